@@ -1,0 +1,8 @@
+public enum BoardDirectionEnum
+{
+	None,
+	Down,
+	Left,
+	Up,
+	Right
+}

@@ -1,0 +1,6 @@
+public enum BoardFillModeEnum
+{
+	Full,
+	Source,
+	Live
+}

@@ -1,0 +1,5 @@
+public enum BoardHiddenObjectTypeEnum
+{
+	None,
+	MiniMonster
+}

@@ -1,0 +1,13 @@
+namespace com.elroria.puzzlerone.common.fileLoading.model.assetbundles
+{
+	public enum BundlesRequestState
+	{
+		Unknown,
+		Ready,
+		ReadyOnCache,
+		Downloading,
+		Successed,
+		Failed,
+		NoSpace
+	}
+}

@@ -1,0 +1,4 @@
+namespace com.elroria.puzzlerone.common.fileLoading.model.assetbundles
+{
+	public delegate void preloadSuccess();
+}

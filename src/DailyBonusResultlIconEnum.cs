@@ -1,0 +1,9 @@
+/// <summary>
+/// Icon chosen for a daily bonus result.
+/// </summary>
+public enum DailyBonusResultlIconEnum
+{
+	Hammer_Booster,
+	Heart,
+	Hc
+}

@@ -1,0 +1,8 @@
+public enum DisplayStateEnum
+{
+	/// <summary>
+	/// Active is the zero value and so the default for unset fields.
+	/// </summary>
+	Active,
+	Passive
+}

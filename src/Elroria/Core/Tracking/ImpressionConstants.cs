@@ -1,0 +1,8 @@
+namespace Elroria.Core.Tracking
+{
+	public static class ImpressionConstants
+	{
+		public const int EVENT_ID = 8;
+	}
+
+}

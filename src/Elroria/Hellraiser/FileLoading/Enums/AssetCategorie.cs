@@ -1,0 +1,9 @@
+namespace ElroRia.Hellraiser.FileLoading.Enums
+{
+    public enum AssetCategorie
+    {
+        None,
+        UI,
+        Gameplay   
+    }
+}

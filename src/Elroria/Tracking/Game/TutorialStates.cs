@@ -1,0 +1,95 @@
+namespace Elroria.Tracking.Game
+{
+    /// <summary>
+    /// Values are level * 1000 + step, so LEVEL_2_Match4LBubble_shown = 2005 is level 2, step 5.
+    /// Within a level, steps run one apart from STARTED (step 0) to FINISHED. Every value is
+    /// explicit, so renaming or moving a member keeps its number, but changing a number changes the
+    /// integer every later reader sees for that marker. Add new markers with unused numbers inside
+    /// their level's block. Levels reach 12, so the block scheme holds while a level has fewer than
+    /// 1000 steps.
+    /// </summary>
+    public enum TutorialStates
+    {
+        LEVEL_1_STARTED = 1000,
+        LEVEL_1_IntroBubble_shown = 1001,
+        LEVEL_1_IntroBubble_closed = 1002,
+        LEVEL_1_Match3Bubble_shown = 1003,
+        LEVEL_1_Match3Bubble_closed = 1004,
+        LEVEL_1_tryItBubble_1_shown = 1005,
+        LEVEL_1_tryItBubble_1_closed = 1006,
+        LEVEL_1_Controlled_match_1 = 1007,
+        LEVEL_1_Controlled_match_2 = 1008,
+        LEVEL_1_Controlled_match_3 = 1009,
+        LEVEL_1_ChargeBubble_shown = 1010,
+        LEVEL_1_ChargeBubble_closed = 1011,
+        LEVEL_1_tryItBubble_2_shown = 1012,
+        LEVEL_1_tryItBubble_2_closed = 1013,
+        LEVEL_1_ChargeMatch2Bubble_shown = 1014,
+        LEVEL_1_ChargeMatch2Bubble_closed = 1015,
+        LEVEL_1_ActivationBubble_shown = 1016,
+        LEVEL_1_ActivationBubble_closed = 1017,
+        LEVEL_1_FINISHED = 1018,
+        LEVEL_2_STARTED = 2000,
+        LEVEL_2_Loopy1Bubble_shown = 2001,
+        LEVEL_2_Loopy1Bubble_closed = 2002,
+        LEVEL_2_Match_1_done = 2003,
+        LEVEL_2_Board_1_Finished = 2004,
+        LEVEL_2_Match4LBubble_shown = 2005,
+        LEVEL_2_Match4LBubble_closed = 2006,
+        LEVEL_2_Match_2_done = 2007,
+        LEVEL_2_Board_2_Finished = 2008,
+        LEVEL_2_Match4SBubble_shown = 2009,
+        LEVEL_2_Match4SBubble_closed = 2010,
+        LEVEL_2_Match_3_done = 2011,
+        LEVEL_2_Board_3_Finished = 2012,
+        LEVEL_2_Match5TBubble_shown = 2013,
+        LEVEL_2_Match5TBubble_closed = 2014,
+        LEVEL_2_Match_4_done = 2015,
+        LEVEL_2_FINISHED = 2016,
+        LEVEL_3_STARTED = 3000,
+        LEVEL_3_Combos1Bubble_shown = 3001,
+        LEVEL_3_Combos1Bubble_closed = 3002,
+        LEVEL_3_Match_1_done = 3003,
+        LEVEL_3_Board_1_Finished = 3004,
+        LEVEL_3_Match5Bubble_shown = 3005,
+        LEVEL_3_Match5Bubble_closed = 3006,
+        LEVEL_3_Match_3_done = 3007,
+        LEVEL_3_FINISHED = 3008,
+        LEVEL_4_STARTED = 4000,
+        LEVEL_4_RevelBubble_shown = 4001,
+        LEVEL_4_RevelBubble_closed = 4002,
+        LEVEL_4_Match_1_done = 4003,
+        LEVEL_4_FINISHED = 4004,
+        LEVEL_5_STARTED = 5000,
+        LEVEL_5_SelectionBubble_shown = 5001,
+        LEVEL_5_SelectionBubble_closed = 5002,
+        LEVEL_5_Match_1_done = 5003,
+        LEVEL_5_FINISHED = 5004,
+        LEVEL_6_STARTED = 6000,
+        LEVEL_6_loopy2Bubble_shown = 6001,
+        LEVEL_6_loopy2Bubble_closed = 6002,
+        LEVEL_6_Match_1_done = 6003,
+        LEVEL_6_FINISHED = 6004,
+        LEVEL_7_STARTED = 7000,
+        LEVEL_7_booster1Bubble_shown = 7001,
+        LEVEL_7_booster1Bubble_closed = 7002,
+        LEVEL_7_Match_1_done = 7003,
+        LEVEL_7_FINISHED = 7004,
+        /// <summary>
+        /// Levels with no bubbles have only two markers, so FINISHED is STARTED + 1, e.g. 8001.
+        /// </summary>
+        LEVEL_8_STARTED = 8000,
+        LEVEL_8_FINISHED = 8001,
+        LEVEL_9_STARTED = 9000,
+        LEVEL_9_loopy3Bubble_shown = 9001,
+        LEVEL_9_loopy3Bubble_closed = 9002,
+        LEVEL_9_Match_1_done = 9003,
+        LEVEL_9_FINISHED = 9004,
+        LEVEL_10_STARTED = 10000,
+        LEVEL_10_FINISHED = 10001,
+        LEVEL_11_STARTED = 11000,
+        LEVEL_11_FINISHED = 11001,
+        LEVEL_12_STARTED = 12000,
+        LEVEL_12_FINISHED = 12001
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members, so nothing reads or stores state through it.
+/// </summary>
+public class EnvironmentGlobalsHandler
+{
+}

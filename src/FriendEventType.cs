@@ -1,0 +1,9 @@
+/// <summary>
+/// Kinds of friend progress event.
+/// </summary>
+public enum FriendEventType
+    {
+        Beaten,
+        Passed,
+        First
+    }

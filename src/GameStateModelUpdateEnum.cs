@@ -1,0 +1,14 @@
+/// <summary>
+/// Which part of the game state model changed.
+/// </summary>
+public enum GameStateModelUpdateEnum {
+    Lives,
+    UnlimitedLives,
+    GameState,
+    FinishLevel,
+    ResetLevel,
+    HardCurrency,
+    Boosters,
+    Creatures
+
+}

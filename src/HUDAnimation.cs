@@ -1,0 +1,8 @@
+public enum HUDAnimation
+{
+	/// <summary>
+	/// Direction of a HUD animation.
+	/// </summary>
+	AnimateIn,
+	AnimateOut
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Builds a board from its settings.
+/// </summary>
+public interface IBoardFactory
+    {
+        BoardVO ProduceBoard(BoardSettingsVO boardSettingsVo);
+    }

@@ -1,0 +1,7 @@
+/// <summary>
+/// Shows the current star total.
+/// </summary>
+public interface ILevelMapStarsPanelView
+{
+	void SetCurrentStars(int stars);
+}

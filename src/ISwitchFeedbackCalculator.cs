@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Picks the feedback category to show after a step, after a cycle or when all goals are complete.
+/// </summary>
+public interface ISwitchFeedbackCalculator
+{
+    void Reset();
+    /// <summary>
+    /// Must be called with the board before the getters are used, and Reset clears that state
+    /// again.
+    /// </summary>
+    void Init(BoardVO boardVo);
+    /// <summary>
+    /// A step-end choice depends on both the score and the cascade count.
+    /// </summary>
+    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForStepEnd(int scoreAmount, int cascadeCount);
+    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForCycleEnd(int scoreAmount);
+    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForGoalsComplete();
+
+    List<SwitchFeedbackCategoryVO> BeatStepEndCategoryList { get; }
+    List<SwitchFeedbackCategoryVO> BeatCycleEndCategoryList { get; }
+    List<SwitchFeedbackCategoryVO> GoalsCompleteCategoryList { get; }
+}

@@ -1,0 +1,17 @@
+/// <summary>
+/// Describes a level node's state on the map.
+/// </summary>
+public enum LevelMapLevelStatusEnum
+{
+	Current,
+
+	CurrentCleared,
+
+	Cleared,
+
+	Locked,
+
+    Reveal,
+
+    RevealLocked
+}

@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+using com.elroria.cyleNor;
+using strange.extensions.command.impl;
+using UnityEngine;
+using Object = System.Object;
+
+class LocalProtoSaveCommand : Command
+{
+    #region Properties
+
+    [Inject]
+    public LocalProtoRequestVO LocalProtoRequestVO { get; set; }
+
+    #endregion
+
+    public override void Execute()
+    {
+        String filename = Path.Combine(Application.persistentDataPath,
+            Path.GetFileName(LocalProtoRequestVO.ProtoInstance.GetType().Name + ".bin"));
+        try
+        {
+            File.WriteAllBytes(filename, LocalProtoRequestVO.ProtoInstance.ToBytes());
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Carries no arguments; listeners react to the dispatch alone.
+/// </summary>
+public class MovesAddedSignal : Signal {
+
+}

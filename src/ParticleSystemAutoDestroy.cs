@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class ParticleSystemAutoDestroy : MonoBehaviour
+{
+		private ParticleSystem ps;
+
+		public void Start ()
+		{
+				ps = GetComponent<ParticleSystem> ();
+		}
+ 
+		public void Update ()
+		{
+				// The null check covers objects without a ParticleSystem, which are then never
+				// destroyed.
+				if (ps && !ps.IsAlive ()) {
+						Destroy (gameObject);
+				}
+		}
+}

@@ -1,0 +1,38 @@
+namespace Pz.Protobuf.Raw.Client.Puzzlercore.Corecommands
+{
+	public enum CoreCommands
+	{
+		/// <summary>
+		/// Codes are implicit from 0, so inserting or reordering shifts every later code up to
+		/// APPROVAL_CHECK (22).
+		/// </summary>
+		NO_OP,
+		PING,
+		AUTOREGISTER,
+		LINK_PLATFORM,
+		PUSH_GAME_STATE,
+		PULL_GAME_STATE,
+		FETCH_PUBLIC_PLAYER_INFO,
+		GET_MESSAGES,
+		SEND_PLATFORM_MESSAGE,
+		ACCEPT_PLATFORM_MESSAGE,
+		VERSION_CHECK,
+		FACEBOOK_PAYMENT_PACKAGE_LIST,
+		GET_FACEBOOK_REQUEST_ID,
+		GET_PAYMENT,
+		PLAYER_TEST_CASE_INFO,
+		UNLOCK_FRIEND_GATE,
+		GET_RUNNING_OFFERS,
+		MOBILE_PAYMENT_PACKAGE_LIST,
+		VERIFY_PAYMENT_RECEIPT,
+		OPEN_TRANSACTION_LIST,
+		FINISH_TRANSACTION_LIST,
+		OFFLINE_BATCH,
+		APPROVAL_CHECK,
+		/// <summary>
+		/// Fixed at 98, so RESET_DATA_CHEAT is 99.
+		/// </summary>
+		SET_HARD_CURRENCY_CHEAT = 98,
+		RESET_DATA_CHEAT
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+namespace React.Behaviours
+{
+    public enum DamageType
+    {
+        Base,
+        Ext
+    }
+}

@@ -1,0 +1,10 @@
+namespace React
+{
+    /* The LeafNode is the base class for all ReactNodes that cannot
+     * have children.
+     */
+    [System.Serializable]
+    public class LeafNode : BaseNode
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace React
+{
+	/// <summary>
+	/// Empty component; attaching it adds no behaviour to its GameObject.
+	/// </summary>
+	public class Move : MonoBehaviour
+	{
+	}
+}

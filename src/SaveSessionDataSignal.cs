@@ -1,0 +1,6 @@
+using System;
+using strange.extensions.signal.impl;
+
+public class SaveSessionDataSignal : Signal<String>
+{
+}

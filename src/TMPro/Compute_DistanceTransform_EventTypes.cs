@@ -1,0 +1,11 @@
+namespace TMPro
+{
+	/// <summary>
+	/// Processing is 0 and so the default; Completed is 1.
+	/// </summary>
+	public enum Compute_DistanceTransform_EventTypes
+	{
+		Processing,
+		Completed
+	}
+}

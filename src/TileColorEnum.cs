@@ -1,0 +1,14 @@
+/// <summary>
+/// The visual color variant of a tile.
+/// </summary>
+public enum TileColorEnum
+{
+    Blue,
+    Dark,
+    Green,
+    Light,
+    Orange,
+    Red,
+    Violet,
+    Yellow
+}

@@ -1,0 +1,29 @@
+using strange.extensions.command.impl;
+
+public class TrackAccountCommand : BaseSplunkTrackingCommand<AccountSplunkEvent>
+{
+    [Inject]
+    public AccountEventVo AccountEventVo { get; set; }
+
+    public TrackAccountCommand()
+    {
+    }
+
+    public override void Populate(AccountSplunkEvent startupEvent)
+    {
+        // Runs the base population first so the fields set below are written after it and are not
+        // overwritten by defaults.
+        base.Populate(startupEvent);
+
+        // The enum's integer value becomes the event type, so reordering the account event enum
+        // changes reported values.
+        startupEvent.EventType = (int)AccountEventVo.AccountEvent;
+        startupEvent.EventId = 7000;
+        startupEvent.ErrorMessage = AccountEventVo.ErrrorMessage;    
+    }
+
+    public override AccountSplunkEvent Create()
+    {
+        return new AccountSplunkEvent();
+    }
+}

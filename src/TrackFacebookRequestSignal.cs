@@ -1,0 +1,7 @@
+using strange.extensions.signal.impl;
+/// <summary>
+/// Carries the outcome and timing of a Facebook request.
+/// </summary>
+public class TrackFacebookRequestSignal : Signal<TrackFacebookRequestVo>
+{
+}
