@@ -1,7 +1,4 @@
 using System;
-using Com.Quabeto.Core.NetLib.CommandHandler.Listener;
-using Com.Quabeto.Core.NetLib.Messages;
-using Core.Net.Handler;
 
 
 namespace Core.Net

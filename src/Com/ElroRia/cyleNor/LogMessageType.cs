@@ -25,6 +25,7 @@ namespace com.elroria.cyleNor
 		INPUT = 16384,
 		ASSET_BUNDLE = 32768,
 		UI_SYSTEM = 65536,
-		FACEBOOK = 131072
+		FACEBOOK = 131072,
+		AUTOTEST = 262144
 	}
 }

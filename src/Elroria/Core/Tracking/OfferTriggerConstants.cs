@@ -1,4 +1,3 @@
-using Core.NetLib;
 using Elroria.Core.Tracking;
 
 namespace Elroria.Core.Tracking

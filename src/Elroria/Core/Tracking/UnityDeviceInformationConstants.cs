@@ -1,6 +1,4 @@
-using Core.NetLib;
 using Elroria.Core;
-using Elroria.Core.Configuration;
 using Elroria.Core.Tracking;
 namespace Elroria.Core.Tracking
 {

@@ -1,4 +1,3 @@
-using Core.NetLib;
 
 namespace Elroria.Puzzler1.Tracking
 {

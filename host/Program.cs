@@ -1,0 +1,58 @@
+// The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
+// main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
+// Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at).
+using System;
+using System.Diagnostics;
+using System.Threading;
+using com.elroria.puzzlerone.main.bootstrap;
+using Core.Net;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    public const string MainScene = "Main";
+    private const float FrameTime = 1f / 60f;
+
+    public static int Main(string[] args)
+    {
+        int frames = -1;
+        for (int i = 0; i < args.Length - 1; i++)
+        {
+            switch (args[i])
+            {
+                case "--frames": frames = int.Parse(args[++i]); break;
+                case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
+            }
+        }
+        RegisterScenes();
+        SceneManager.LoadScene(MainScene);
+        Run(frames);
+        return 0;
+    }
+
+    /// <summary>What each scene holds: its root objects and their components.</summary>
+    public static void RegisterScenes()
+    {
+        SceneManager.Register(MainScene, () =>
+        {
+            new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            new GameObject("MainContext", typeof(MainContextBootstrap));
+        });
+    }
+
+    private static void Run(int frames)
+    {
+        var clock = Stopwatch.StartNew();
+        double last = -FrameTime;
+        for (int frame = 0; !Application.IsQuitting && (frames < 0 || frame < frames); frame++)
+        {
+            double now = clock.Elapsed.TotalSeconds;
+            PlayerLoop.RunFrame((float)(now - last));
+            last = now;
+            int rest = (int)((now + FrameTime - clock.Elapsed.TotalSeconds) * 1000);
+            if (rest > 0) Thread.Sleep(rest);
+        }
+        Application.Quit();
+    }
+}
