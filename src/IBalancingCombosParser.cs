@@ -6,5 +6,5 @@ public interface IBalancingCombosParser
 	/// <summary>
 	/// Builds the combo list from the balancing XML tree.
 	/// </summary>
-	List<BalancingComboVO> Parse(XElement xmlTree);
+	List<BalancingDefinitionsComboVO> Parse(XElement xmlTree);
 }
