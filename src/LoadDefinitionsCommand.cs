@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using strange.extensions.command.impl;
 using UnityEngine;
 using System.Xml.Linq;
+using com.elroria.cyleNor;
 
 /// <summary>
 /// Startup command that fills BoardBalancingModel and BalancingGameSettingsModel from the bundled
@@ -46,5 +47,11 @@ public class LoadDefinitionsCommand : Command
         Dictionary <string,float> gameSettingProperties = BalancingGameSettingsParser.Parse(gameplaydefDoc);
         // Settings are merged via AddProperties rather than replacing the model's dictionary.
         BalancingGameSettingsModel.AddProperties(gameSettingProperties);
+
+        BalancingDefinitionsVO definitions = this.BoardBalancingModel.BalancingBoardDefinitions;
+        CyleNor.Log("Gameplay definitions loaded: " + definitions.Pieces.Count + " pieces, " + definitions.Shapes.Count + " shapes, "
+            + definitions.Combos.Count + " combos, " + this.BoardBalancingModel.BalancingBoardMatchers.Count + " matchers, "
+            + this.BoardBalancingModel.BalancingEffectSettings.Count + " effects, " + this.BoardBalancingModel.BalancingTargetingSettings.Count
+            + " target tests, " + gameSettingProperties.Count + " game settings", LogMessageType.STARTUP);
     }
 }

@@ -18,8 +18,19 @@ namespace com.elroria.puzzlerone.main.bootstrap
 		protected override void mapBindings()
 		{
 			injectionBinder.Bind<StartSignal>().ToSingleton();
+
+			injectionBinder.Bind<BoardBalancingModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<BalancingGameSettingsModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IBalancingDefinitionsParser>().To<BalancingDefinitionsParser>();
+			injectionBinder.Bind<IBalancingSwitchFeedbackCategoryParser>().To<BalancingSwitchFeedbackCategoryParser>();
+			injectionBinder.Bind<IBalancingMatchesParser>().To<BalancingMatchesParser>();
+			injectionBinder.Bind<IBalancingEffectsParser>().To<BalancingEffectsParser>();
+			injectionBinder.Bind<IBalancingTargetingParser>().To<BalancingTargetingParser>();
+			injectionBinder.Bind<IBalancingGameSettingsParser>().To<BalancingGameSettingsParser>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<FileConfigCommand>()
+				.To<LoadDefinitionsCommand>()
 				.InSequence()
 				.Once();
 		}
