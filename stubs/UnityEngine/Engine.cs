@@ -261,13 +261,13 @@ namespace UnityEngine
         public static Object Load(string path, Type type)
         {
             var dir = Path.GetDirectoryName(Path.Combine(Root, path));
-            if (!Directory.Exists(dir)) return null;
+            if (!Directory.Exists(dir)) return Prefab.Load(path, type);
             foreach (var file in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
             {
                 var asset = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
                 return type.IsInstanceOfType(asset) ? asset : null;
             }
-            return null;
+            return Prefab.Load(path, type);
         }
     }
 

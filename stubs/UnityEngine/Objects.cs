@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class Object
+    public partial class Object
     {
         private string _name;
         internal bool destroyed;
@@ -90,13 +90,13 @@ namespace UnityEngine
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            var t = new Transform();
+            var t = Array.IndexOf(components, typeof(RectTransform)) >= 0 ? new RectTransform() : new Transform();
             t.Attach(this);
             this.components.Add(t);
             PlayerLoop.AddRoot(this);
             foreach (var type in components)
             {
-                AddComponent(type);
+                if (type != typeof(RectTransform)) AddComponent(type);
             }
         }
 
