@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics;
 using System.Threading;
+using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.main.bootstrap;
 using Core.Net;
 using UnityEngine;
@@ -37,6 +38,7 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            new GameObject("UI", typeof(CasualUIManager));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Assertions;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
 using strange.extensions.command.impl;
@@ -8,8 +7,6 @@ using Elroria.Core.Localization;
 using Elroria.Core.Localization.Helpers;
 using Com.ElroRia.CasualUI;
 using TMPro;
-using LightJson;
-using Elroria.MergeDragons;
 
 /// <summary>
 /// View for the win pop-up's body; the mediator fills it and receives the close notice through

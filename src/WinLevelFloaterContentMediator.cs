@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using strange.extensions.mediation.impl;
 using strange.extensions.signal.impl;
 using Com.ElroRia.CasualUI;
-using Elroria.MergeDragons;
 using Elroria.Core.Localization;
 
 /// <summary>

@@ -1,5 +1,6 @@
 using com.elroria.cyleNor;
 using com.elroria.puzzlerone.common.fileLoading.config;
+using com.elroria.puzzlerone.common.startup.commands;
 using strange.extensions.context.impl;
 using UnityEngine;
 
@@ -20,8 +21,18 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<StartSignal>().ToSingleton();
 			commandBinder.Bind<StartSignal>()
 				.To<FileConfigCommand>()
+				.To<InitUICommand>()
 				.InSequence()
 				.Once();
+
+			// UI: dialogs open and close through the CasualUI manager; their views' mediators
+			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<OpenDialogSignal>().To<OpenDialogCommand>();
+			commandBinder.Bind<CloseDialogSignal>().To<CloseDialogCommand>();
+			mediationBinder.Bind<ConnectionLostDialog>().ToAbstraction<IConnectionLostDialog>().To<ConnectionLostDialogMediator>();
+			mediationBinder.Bind<AndroidReadWritePermissionDialog>().ToAbstraction<IAndroidReadWritePermissionDialog>()
+				.To<AndroidReadWritePermissionDialogMediator>();
 		}
 
 		public override void Launch()

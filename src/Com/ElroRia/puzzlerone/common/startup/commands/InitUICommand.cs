@@ -1,0 +1,35 @@
+using System;
+using Com.ElroRia.CasualUI;
+using strange.extensions.command.impl;
+
+namespace com.elroria.puzzlerone.common.startup.commands
+{
+	/// <summary>
+	/// Sets up the scene's UI manager: the layers, bottom to top (Dialogs shows one dialog at a time and takes no
+	/// window without a name), and the windows of the dialogs whose views this build holds.
+	/// </summary>
+	public class InitUICommand : Command
+	{
+		private const string ActionButtonPrefab = "CasualUI/ActionButton";
+
+		public override void Execute()
+		{
+			CasualUIManager ui = CasualUIManager.Instance;
+			ui.Init();
+			foreach (UILayerEnum layer in Enum.GetValues(typeof(UILayerEnum)))
+			{
+				bool dialogs = layer == UILayerEnum.Dialogs;
+				ui.AddLayer(layer.ToString(), dialogs, !dialogs, (int)layer);
+			}
+			ui.AddDialog(UIDialogConstants.NO_SERVER_CONNECTION, "UI/Dialogs/ConnectionLostDialog")
+				.Actions.Add(new ActionDesc(ConnectionLostDialog.ReconnectButtonId, ActionButtonPrefab));
+			ui.AddDialog(UIDialogEnum.AndroidReadWritePermissionDialog.ToString(), "UI/Dialogs/AndroidReadWritePermissionDialog");
+			ui.AddDescriptor(new WindowDesc
+			{
+				Name = UIDialogConstants.WIN_LEVEL_FLOATER,
+				Layer = UIDialogConstants.FLOATERS_LAYER,
+				PrefabPath = "UI/Floaters/WinLevelFloaterContent"
+			});
+		}
+	}
+}

@@ -1,0 +1,105 @@
+using Com.ElroRia.CasualUI;
+using strange.extensions.context.impl;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class DialogTests : GameRun
+{
+    private static readonly string ConnectionLost = UIDialogConstants.NO_SERVER_CONNECTION;
+    private static readonly string Permissions = UIDialogEnum.AndroidReadWritePermissionDialog.ToString();
+
+    private readonly MVCSContext context;
+
+    /// <summary>The main scene loaded as the host loads it, started.</summary>
+    public DialogTests()
+    {
+        Program.RegisterScenes();
+        SceneManager.LoadScene(Program.MainScene);
+        Frames(2);
+        context = (MVCSContext)Context.firstContext;
+    }
+
+    private static CasualUIManager UI
+    {
+        get { return CasualUIManager.Instance; }
+    }
+
+    private void Open(OpenDialogVO vo)
+    {
+        context.injectionBinder.GetInstance<OpenDialogSignal>().Dispatch(vo);
+        Frames(1);
+    }
+
+    private static IWindow Window(string name)
+    {
+        return UI.GetOpenWindow(name).GetComponent<IWindow>();
+    }
+
+    [Fact]
+    public void ADialogOpensBySignalWithItsViewAndMediatorAndClosesByItsCloseButton()
+    {
+        CloseDialogVO closed = null;
+        context.injectionBinder.GetInstance<CloseDialogSignal>().AddListener(vo => closed = vo);
+
+        Open(new OpenDialogVO(ConnectionLost, new ConnectionLostVO(null), true));
+
+        var view = UI.GetOpenWindow(ConnectionLost).GetComponentInChildren<ConnectionLostDialog>();
+        Assert.NotNull(view.GetComponent<ConnectionLostDialogMediator>());
+        Assert.Equal("The game server can't be reached. Please check your connection and try again.",
+            view.GetComponentInChildren<TextMeshProUGUI>().text);
+        Assert.Equal(1, UI.InputBlockingWindowsCount);
+
+        Window(ConnectionLost).CloseButton.Invoke();
+        Frames(1);
+
+        Assert.False(UI.ExistOpenWindow(ConnectionLost));
+        Assert.Equal(0, UI.VisibleWindowsCount);
+        Assert.Equal(ConnectionLost, closed.DialogName);
+        Assert.Contains("ConnectionLostDialogMediator registered", Log);
+        Assert.Contains("ConnectionLostDialogMediator removed", Log);
+    }
+
+    [Fact]
+    public void ANameWithoutDescriptorOpensNothing()
+    {
+        Open(new OpenDialogVO(UIDialogConstants.GET_LIVES, new GenericUIPropertiesVO(), true));
+
+        Assert.False(UI.ExistOpenWindow(UIDialogConstants.GET_LIVES));
+        Assert.Equal(0, UI.VisibleWindowsCount);
+        Assert.Contains("No window descriptor for GetLivesDialog", Log);
+    }
+
+    [Fact]
+    public void TheConnectionLostDialogReplacesTheOpenDialogAndReconnectOpensItAgain()
+    {
+        Open(new OpenDialogVO(Permissions, new GenericUIPropertiesVO(), null));
+        OpenDialogVO busy = UI.Properties.GetOpenDialogVo(Permissions);
+
+        Open(new OpenDialogVO(ConnectionLost, new ConnectionLostVO(busy), true));
+        Assert.False(UI.ExistOpenWindow(Permissions));
+
+        Window(ConnectionLost).GetAction<IActionButton>(ConnectionLostDialog.ReconnectButtonId).Invoke();
+        Frames(1);
+        Assert.False(UI.ExistOpenWindow(ConnectionLost));
+        Assert.Same(busy, UI.GetOpenDialogVo(Permissions));
+
+        Window(Permissions).CloseButton.Invoke();
+        Assert.False(UI.ExistOpenWindow(Permissions));
+    }
+
+    [Fact]
+    public void AWindowTellsItsContentThatItCloses()
+    {
+        bool closed = false;
+        Open(new OpenDialogVO(UIDialogConstants.WIN_LEVEL_FLOATER));
+        UI.GetOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER).GetComponentInChildren<WinLevelFloaterContent>().OnFloaterClosed = () => closed = true;
+        Assert.False(Window(UIDialogConstants.WIN_LEVEL_FLOATER).IsBlockerEnabled);
+
+        Window(UIDialogConstants.WIN_LEVEL_FLOATER).CloseButton.Invoke();
+
+        Assert.True(closed);
+        Assert.False(UI.ExistOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER));
+    }
+}
