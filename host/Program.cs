@@ -1,6 +1,7 @@
 // The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
-// Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at).
+// Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
+// (the game server the game connects to; by default this machine on the game's port).
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -23,12 +24,27 @@ public static class Program
             {
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
+                case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
             }
         }
+        PointAtGameServer();
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);
         return 0;
+    }
+
+    /// <summary>
+    /// Points the game at the server that the setting GAME_SERVER names (HOST:PORT), else at this machine: never at the
+    /// address the game's code names.
+    /// </summary>
+    public static void PointAtGameServer()
+    {
+        string server = Environment.GetEnvironmentVariable("GAME_SERVER");
+        if (string.IsNullOrEmpty(server)) server = "127.0.0.1:" + PuzzlerGameConstants.SERVER_PORT;
+        int colon = server.LastIndexOf(':');
+        EnvironmentConstants.GameServerAddressIp = server.Substring(0, colon);
+        EnvironmentConstants.GameServerAddressPort = int.Parse(server.Substring(colon + 1));
     }
 
     /// <summary>What each scene holds: its root objects and their components.</summary>

@@ -1,5 +1,4 @@
 using com.elroria.cyleNor;
-using com.elroria.puzzlerone.common.model;
 using strange.extensions.command.impl;
 using com.elroria.puzzlerone.common.preferences;
 

@@ -1,5 +1,4 @@
 using strange.extensions.command.impl;
-using Com.Elroria.Puzzler;
 using com.elroria.cyleNor;
 
 public class PushGameStateFailHandlerCommand : IFailResponse

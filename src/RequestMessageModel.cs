@@ -8,7 +8,6 @@ using Com.ElroRia.CasualUI;
 using strange.extensions.signal.api;
 using strange.extensions.signal.impl;
 using System.Diagnostics;
-using Com.Elroria.Puzzler;
 using SilentOrbit.ProtocolBuffers;
 
 /// <summary>
@@ -217,6 +216,7 @@ public class RequestMessageModel : IRequestMessageModel
         {
             command.ToRecreate = false;
             var message = BuildServerRequestMessageCommand(command.RequestMessageVo, command.SignalData);
+            message.Execute();
             command.Message = message.CreatedMessage;
         }
         if (command.Message != null )

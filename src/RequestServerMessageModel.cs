@@ -1,4 +1,3 @@
-using Com.Elroria.Puzzlerbase.Core.Utils;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using com.elroria.cyleNor;
 using UnityEngine;
@@ -37,8 +36,8 @@ public class RequestServerMessageModel
     public PlayerCredential BuildPlayerCredential()
     {
         var playerCredential = new PlayerCredential();
-        playerCredential.PlayerId = PlayerDataModel.GgsPlayerCredentials.PlayerId;
-        playerCredential.ServerId = PlayerDataModel.GgsPlayerCredentials.ServerId;
+        playerCredential.PlayerId = PlayerDataModel.PelsaliaPlayerCredentials.PlayerId;
+        playerCredential.ServerId = PlayerDataModel.PelsaliaPlayerCredentials.ServerId;
         return playerCredential;
     }
 

@@ -1,6 +1,5 @@
 using SilentOrbit.ProtocolBuffers.localStorage.controller;
 using strange.extensions.command.impl;
-using com.elroria.puzzlerone.common.model;
 using com.elroria.puzzlerone.common.preferences;
 
 public class ResetApplicationDataCommand : Command

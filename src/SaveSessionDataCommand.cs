@@ -1,6 +1,5 @@
 using System;
 using com.elroria.cyleNor;
-using com.elroria.puzzlerone.common.model;
 using strange.extensions.command.impl;
 using com.elroria.puzzlerone.common.preferences;
 

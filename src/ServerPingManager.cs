@@ -1,4 +1,3 @@
-using strange.extensions.@event.api;
 using com.elroria.puzzler.signals.model;
 using Com.Elroria.Echaplatformserver.Protobuf;
 using com.elroria.cyleNor;

@@ -1,6 +1,5 @@
 using System;
 using Com.Elroria.Echaplatformserver.Protobuf.Linkplatform;
-using com.elroria.puzzlerone.common.model;
 using com.elroria.puzzlerone.common.preferences;
 
 public class SessionModel : IModel, ISessionModel

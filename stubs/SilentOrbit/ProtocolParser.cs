@@ -163,6 +163,11 @@ namespace SilentOrbit.ProtocolBuffers
             return Encoding.UTF8.GetString(ReadBytes(stream));
         }
 
+        public static void WriteString(Stream stream, string value)
+        {
+            WriteBytes(stream, Encoding.UTF8.GetBytes(value));
+        }
+
         private static void ReadExactly(Stream stream, byte[] buffer)
         {
             int read = 0;

@@ -213,9 +213,10 @@ namespace UnityEngine
             return Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number ? v.GetSingle() : defaultValue;
         }
 
+        /// <summary>Writes the values to the file they came from, unless persistentDataPath has moved on since.</summary>
         public static void Save()
         {
-            if (values == null) return;
+            if (values == null || loadedFrom != FilePath) return;
             File.WriteAllText(loadedFrom, JsonSerializer.Serialize(values));
         }
     }

@@ -3,6 +3,7 @@
 // the signal's arguments by their declared types for that one injection, injects it, sets data to the arguments and
 // SignalType to the signal's type, and executes it. Commands bound InSequence run one after another: a retained
 // command holds the next one until Release; Fail stops the sequence. A binding made Once is dropped after its first run.
+// A signal is bound by its type (the injector's instance of it) or, as in StrangeIoC, by the signal instance itself.
 using System;
 using System.Collections.Generic;
 using strange.extensions.command.api;
@@ -34,6 +35,7 @@ namespace strange.extensions.command.api
     {
         ICommandBinding Bind<T>();
         ICommandBinding Bind(Type signalType);
+        ICommandBinding Bind(IBaseSignal signal);
         ICommandBinding GetBinding<T>();
         void Unbind<T>();
         void Unbind(Type signalType);
@@ -114,7 +116,7 @@ namespace strange.extensions.command.impl
 
     public class SignalCommandBinder : ICommandBinder
     {
-        private readonly Dictionary<Type, CommandBinding> bindings = new Dictionary<Type, CommandBinding>();
+        private readonly Dictionary<IBaseSignal, CommandBinding> bindings = new Dictionary<IBaseSignal, CommandBinding>();
 
         [Inject]
         public IInjectionBinder injectionBinder { get; set; }
@@ -124,19 +126,24 @@ namespace strange.extensions.command.impl
             return Bind(typeof(T));
         }
 
-        /// <summary>Binds the signal as a singleton first where nothing binds it yet, and listens to it.</summary>
+        /// <summary>Binds the signal as a singleton first where nothing binds it yet, and binds that instance.</summary>
         public ICommandBinding Bind(Type signalType)
         {
-            if (bindings.TryGetValue(signalType, out var binding)) return binding;
             if (injectionBinder.GetBinding(signalType) == null) injectionBinder.Bind(signalType).ToSingleton();
-            var signal = (IBaseSignal)injectionBinder.GetInstance(signalType);
+            return Bind((IBaseSignal)injectionBinder.GetInstance(signalType));
+        }
+
+        public ICommandBinding Bind(IBaseSignal signal)
+        {
+            if (bindings.TryGetValue(signal, out var binding)) return binding;
             signal.AddListener(ReactTo);
-            return bindings[signalType] = new CommandBinding();
+            return bindings[signal] = new CommandBinding();
         }
 
         public ICommandBinding GetBinding<T>()
         {
-            return bindings.TryGetValue(typeof(T), out var binding) ? binding : null;
+            var signal = Bound(typeof(T));
+            return signal != null ? bindings[signal] : null;
         }
 
         public void Unbind<T>()
@@ -146,15 +153,28 @@ namespace strange.extensions.command.impl
 
         public void Unbind(Type signalType)
         {
-            if (!bindings.Remove(signalType)) return;
-            ((IBaseSignal)injectionBinder.GetInstance(signalType)).RemoveListener(ReactTo);
+            var signal = Bound(signalType);
+            if (signal != null) Unbind(signal);
+        }
+
+        private void Unbind(IBaseSignal signal)
+        {
+            bindings.Remove(signal);
+            signal.RemoveListener(ReactTo);
+        }
+
+        /// <summary>The injector's instance of the signal type, where that instance is bound to commands.</summary>
+        private IBaseSignal Bound(Type signalType)
+        {
+            if (injectionBinder.GetBinding(signalType) == null) return null;
+            var signal = (IBaseSignal)injectionBinder.GetInstance(signalType);
+            return bindings.ContainsKey(signal) ? signal : null;
         }
 
         private void ReactTo(IBaseSignal signal, object[] args)
         {
-            var signalType = signal.GetType();
-            if (!bindings.TryGetValue(signalType, out var binding)) return;
-            if (binding.once) Unbind(signalType);
+            if (!bindings.TryGetValue(signal, out var binding)) return;
+            if (binding.once) Unbind(signal);
             if (binding.sequence)
             {
                 RunSequence(binding.commands.ToArray(), 0, signal, args);

@@ -18,8 +18,18 @@ namespace com.elroria.puzzlerone.main.bootstrap
 		protected override void mapBindings()
 		{
 			injectionBinder.Bind<StartSignal>().ToSingleton();
+			// The player's data and the device's, which the server requests carry
+			injectionBinder.Bind<ISessionModel>().To<SessionModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IPlayerDataModel>().To<PlayerDataModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<PlayerDataModelUpdatedSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookUserModel>().To<FacebookUserModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookAuthModel>().To<FacebookAuthModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IDeviceInfoModelSetter>().To<DeviceInfoModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<BasicSharedEnvironmentGlobals>().ToSingleton().CrossContext();
 			commandBinder.Bind<StartSignal>()
 				.To<FileConfigCommand>()
+				.To<SocketConfigCommand>()
+				.To<StartServerConnectionCommand>()
 				.InSequence()
 				.Once();
 		}

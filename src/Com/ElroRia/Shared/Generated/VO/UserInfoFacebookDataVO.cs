@@ -1,0 +1,9 @@
+namespace Com.Elroria.Shared.Generated.VO
+{
+	/// <summary>
+	/// The Facebook data of the player's account.
+	/// </summary>
+	public class UserInfoFacebookDataVO
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using strange.extensions.signal.impl;
+
+namespace com.elroria.puzzler.signals.model
+{
+    /// <summary>
+    /// Asks for a change of the game mode (online or offline).
+    /// </summary>
+    public class GameModeChangeSignal : Signal<GameModePropertySignalVo>
+    {
+    }
+}
