@@ -48,7 +48,8 @@ class SocketConfigCommand : BaseConfigCommand
 			typeof(TrackNetworkConnectionErrorSignal), typeof(MessageReceivedSignal), typeof(SendServerMessageSignal),
 			typeof(ServerResponseSignal), typeof(LocksUpdatedSignal), typeof(OfflineBatchRequestSignal),
 			typeof(TrackGamePlayEventSignal), typeof(GameModeChangeSignal), typeof(PingRequestSignal),
-			typeof(PushGameStateRequestSignal), typeof(StartLevelRequestSignal), typeof(FinishLevelRequestSignal)
+			typeof(PushGameStateRequestSignal), typeof(StartLevelRequestSignal), typeof(FinishLevelRequestSignal),
+			typeof(AutoRegisterRequestSignal)
 		})
 		{
 			injectionBinder.Bind(signal).ToSingleton().CrossContext();
@@ -66,6 +67,8 @@ class SocketConfigCommand : BaseConfigCommand
 		commandBinder.Bind<SendServerMessageSignal>().To<SendServerMessageCommand>();
 
 		IRequestMessageModel requestMessageModel = injectionBinder.GetInstance<IRequestMessageModel>();
+		requestMessageModel.Register<AutoRegisterRequestSignal, AutoRegisterRequestMessageCommand>(
+			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 		requestMessageModel.Register<PingRequestSignal, PingRequestMessageCommand>(
 			new RequestMessageConditionsVO { Timeout = PingTimeoutSeconds });
 		requestMessageModel.Register<PushGameStateRequestSignal, PushGameStateRequestMessageCommand>(
@@ -75,6 +78,7 @@ class SocketConfigCommand : BaseConfigCommand
 		requestMessageModel.Register<FinishLevelRequestSignal, FinishLevelRequestMessageCommand>(
 			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 
+		RegisterResponse<AutoRegisterResponseHandlerCommand>(CoreCommands.AUTOREGISTER);
 		RegisterResponse<PingResponseHandlerCommand>(CoreCommands.PING);
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
 

@@ -1,30 +1,20 @@
-using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
 using Core.Net;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
-using strange.extensions.context.impl;
-using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 using GameCommands = Pz.Protobuf.Raw.Client.Puzzlergame.Gamecommands.GameCommands;
 
-public class ServerConnectionTests : GameRun
+public class ServerConnectionTests : HostRun
 {
-    private GameServer server;
-
     [Fact]
     public void ARequestIsAnsweredThroughTheSocketAndTheServersStopIsSeen()
     {
-        server = new GameServer();
-        StartHost(server.Port);
+        Server = new GameServer();
+        StartHost(Server.Port);
         RunUntil("Connected to the game server");
 
         var level = new LevelState { Ordinal = 3, Score = 1200, Stars = 2 };
@@ -33,7 +23,7 @@ public class ServerConnectionTests : GameRun
         Frames(11, 1f);
         Assert.DoesNotContain("Go online to cheat", Log);
 
-        server.Dispose();
+        Server.Dispose();
         RunUntil("Lost the connection to the game server");
     }
 
@@ -97,48 +87,5 @@ public class ServerConnectionTests : GameRun
     {
         bytes.CopyTo(state.Buffer, state.Offset);
         state.TotalBytesCount += bytes.Length;
-    }
-
-    /// <summary>Starts the program as the host does, pointed at the server on this machine's port, without running frames.</summary>
-    private static void StartHost(int port)
-    {
-        Environment.SetEnvironmentVariable("GAME_SERVER", "127.0.0.1:" + port);
-        Program.PointAtGameServer();
-        Program.RegisterScenes();
-        SceneManager.LoadScene(Program.MainScene);
-    }
-
-    private static int ClosedPort()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        return port;
-    }
-
-    private static T Get<T>()
-    {
-        return ((MVCSContext)Context.firstContext).injectionBinder.GetInstance<T>();
-    }
-
-    /// <summary>Runs frames in real time until the log holds the line.</summary>
-    private void RunUntil(string line)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!Log.Contains(line))
-        {
-            Assert.True(clock.Elapsed.TotalSeconds < 10, "No log line: " + line);
-            Frames(1);
-            Thread.Sleep(10);
-        }
-    }
-
-    public override void Dispose()
-    {
-        Application.Quit();
-        server?.Dispose();
-        Environment.SetEnvironmentVariable("GAME_SERVER", null);
-        base.Dispose();
     }
 }

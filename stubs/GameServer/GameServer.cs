@@ -1,8 +1,9 @@
 // Stand-in for the game's server (not rebuilt). It listens on loopback, speaks the LEBA framing ([length:4][command
 // id:4][payload], big-endian, the length counting id and payload), and answers each request with the response that the
-// client's handler reads, built from the request: PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and
-// FINISH_LEVEL with a PushGameStateResponse holding the player's game state as the requests left it. Requests that
-// no client handler reads get no answer. It keeps one player's game state, in memory.
+// client's handler reads, built from the request: AUTOREGISTER with the login of the request's device (a new player id
+// for a new device) and a new session; PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and FINISH_LEVEL with a
+// PushGameStateResponse holding the player's game state as the requests left it. Requests that no client handler
+// reads get no answer. It keeps the players and one game state in memory.
 // Run: dotnet run --project stubs/GameServer [-- --port N]   (by default the game's port, PuzzlerGameConstants)
 using System;
 using System.Buffers.Binary;
@@ -11,6 +12,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Com.Elroria.Echaplatformserver.Protobuf.Autoregister;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
@@ -26,6 +28,7 @@ public class GameServer : IDisposable
 {
     private readonly TcpListener listener;
     private readonly List<TcpClient> clients = new List<TcpClient>();
+    private readonly Dictionary<string, PlayerCredential> players = new Dictionary<string, PlayerCredential>();
     private readonly GameState gameState = new GameState { CompletedLevels = new List<LevelState>() };
 
     /// <summary>Starts listening on 127.0.0.1; port 0 takes a free one.</summary>
@@ -109,6 +112,15 @@ public class GameServer : IDisposable
         {
             switch (commandId)
             {
+                case (int)CoreCommands.AUTOREGISTER:
+                    var register = ProtoUtil.GetProtoObject<AutoregisterRequest>(payload);
+                    PlayerCredential player;
+                    if (!players.TryGetValue(register.Header.DeviceId, out player))
+                    {
+                        player = new PlayerCredential { PlayerId = (uint)players.Count + 1, ServerId = 1 };
+                        players[register.Header.DeviceId] = player;
+                    }
+                    return new AutoregisterResponse { Header = Header(), PlayerCredentials = player, SessionId = Guid.NewGuid().ToString("N") };
                 case (int)CoreCommands.PING:
                     ProtoUtil.GetProtoObject<PingRequest>(payload);
                     return new PingResponse { Header = Header() };

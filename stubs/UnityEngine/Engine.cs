@@ -213,6 +213,12 @@ namespace UnityEngine
             return Values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.Number ? v.GetSingle() : defaultValue;
         }
 
+        /// <summary>A new player reads the file again.</summary>
+        internal static void Reset()
+        {
+            values = null;
+        }
+
         /// <summary>Writes the values to the file they came from, unless persistentDataPath has moved on since.</summary>
         public static void Save()
         {

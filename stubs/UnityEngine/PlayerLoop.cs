@@ -62,7 +62,10 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Destroys every object, the kept ones too, and resets the clock: a fresh player for the next run.</summary>
+        /// <summary>
+        /// Destroys every object, the kept ones too, resets the clock and forgets the preferences read: a fresh player
+        /// for the next run.
+        /// </summary>
         public static void Reset()
         {
             foreach (var root in roots.ToArray())
@@ -71,6 +74,7 @@ namespace UnityEngine
             }
             pendingDestroy.Clear();
             Time.Reset();
+            PlayerPrefs.Reset();
             Application.IsQuitting = false;
         }
 

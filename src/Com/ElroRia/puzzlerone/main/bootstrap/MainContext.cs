@@ -26,8 +26,16 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<IFacebookAuthModel>().To<FacebookAuthModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IDeviceInfoModelSetter>().To<DeviceInfoModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BasicSharedEnvironmentGlobals>().ToSingleton().CrossContext();
+			injectionBinder.Bind<GameStateModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SaveSessionDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<ResetApplicationDataSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<SaveSessionDataSignal>().To<SaveSessionDataCommand>();
+			commandBinder.Bind<ResetApplicationDataSignal>().To<ResetApplicationDataCommand>();
 			commandBinder.Bind<StartSignal>()
 				.To<FileConfigCommand>()
+				.To<LocalProtoConfigCommand>()
+				.To<LoadSessionDataCommand>()
+				.To<LoadPlayerDataCommand>()
 				.To<SocketConfigCommand>()
 				.To<StartServerConnectionCommand>()
 				.InSequence()

@@ -1,0 +1,138 @@
+using SilentOrbit.ProtocolBuffers;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Com.Elroria.Echaplatformserver.Protobuf.Autoregister
+{
+    /// <summary>
+    /// Registers a new player from this device: 1 Header.
+    /// </summary>
+    public class AutoregisterRequest : SilentOrbit.ProtocolBuffers.IProtoBuf
+    {
+        public Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader Header { get; set; }
+
+        public SilentOrbit.ProtocolBuffers.IProtoBuf ToObject(byte[] buffer)
+        {
+            return AutoregisterRequest.Deserialize(buffer, this);
+        }
+
+        public static AutoregisterRequest Deserialize(Stream stream)
+        {
+            var instance = new AutoregisterRequest();
+            AutoregisterRequest.Deserialize(stream, instance);
+            return instance;
+        }
+
+        public static AutoregisterRequest DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new AutoregisterRequest();
+            AutoregisterRequest.DeserializeLengthDelimited(stream, instance);
+            return instance;
+        }
+
+        public static AutoregisterRequest Deserialize(byte[] buffer, AutoregisterRequest instance)
+        {
+            using (var ms = new MemoryStream(buffer))
+                AutoregisterRequest.Deserialize(ms, instance);
+            return instance;
+        }
+
+        /// <summary>
+        /// Reads until end of stream, so the stream must hold only this message.
+        /// </summary>
+        public static AutoregisterRequest Deserialize(Stream stream, AutoregisterRequest instance)
+        {
+            while (true)
+            {
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
+                    break;
+                switch (keyByte)
+                {
+                    case 10:
+                        if (instance.Header == null)
+                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream);
+                        else
+                            Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream, instance.Header);
+                        break;
+                    default:
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
+                        if (key.Field == 0)
+                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
+                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
+                        break;
+                }
+            }
+            return instance;
+        }
+
+        /// <summary>
+        /// The varint length prefix gives the end of the message, so other data may follow it.
+        /// </summary>
+        public static AutoregisterRequest DeserializeLengthDelimited(Stream stream, AutoregisterRequest instance)
+        {
+            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+            limit += stream.Position;
+            while (true)
+            {
+                if (stream.Position >= limit)
+                {
+                    if (stream.Position == limit)
+                        break;
+                    else
+                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
+                }
+                int keyByte = stream.ReadByte();
+                if (keyByte == -1)
+                    throw new System.IO.EndOfStreamException();
+                switch (keyByte)
+                {
+                    case 10:
+                        if (instance.Header == null)
+                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream);
+                        else
+                            Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream, instance.Header);
+                        break;
+                    default:
+                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
+                        if (key.Field == 0)
+                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
+                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
+                        break;
+                }
+            }
+            return instance;
+        }
+
+        public byte[] ToBytes()
+        {
+            return AutoregisterRequest.SerializeToBytes(this);
+        }
+
+        /// <summary>
+        /// Numbers are always written; Header only when set.
+        /// </summary>
+        public static void Serialize(Stream stream, AutoregisterRequest instance)
+        {
+            MemoryStream memStream = SilentOrbit.ProtocolBuffers.ProtocolParser.Stack.Pop();
+            if (instance.Header != null)
+            {
+                stream.WriteByte(10);
+                memStream.SetLength(0);
+                Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.Serialize(memStream, instance.Header);
+                SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, (uint) memStream.Length);
+                memStream.WriteTo(stream);
+            }
+            SilentOrbit.ProtocolBuffers.ProtocolParser.Stack.Push(memStream);
+        }
+
+        public static byte[] SerializeToBytes(AutoregisterRequest instance)
+        {
+            using (var ms = new MemoryStream())
+            {
+                AutoregisterRequest.Serialize(ms, instance);
+                return ms.ToArray();
+            }
+        }
+    }
+}
