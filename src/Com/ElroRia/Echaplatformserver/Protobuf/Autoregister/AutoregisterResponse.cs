@@ -18,20 +18,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Autoregister
             return AutoregisterResponse.Deserialize(buffer, this);
         }
 
-        public static AutoregisterResponse Deserialize(Stream stream)
-        {
-            var instance = new AutoregisterResponse();
-            AutoregisterResponse.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static AutoregisterResponse DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new AutoregisterResponse();
-            AutoregisterResponse.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static AutoregisterResponse Deserialize(byte[] buffer, AutoregisterResponse instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -77,60 +63,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Autoregister
             return instance;
         }
 
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static AutoregisterResponse DeserializeLengthDelimited(Stream stream, AutoregisterResponse instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 18:
-                        if (instance.PlayerCredentials == null)
-                            instance.PlayerCredentials = Com.Elroria.Echaplatformserver.Protobuf.Common.PlayerCredential.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.PlayerCredential.DeserializeLengthDelimited(stream, instance.PlayerCredentials);
-                        break;
-                    case 26:
-                        instance.SessionId = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadString(stream);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
         public byte[] ToBytes()
         {
             return AutoregisterResponse.SerializeToBytes(this);
         }
 
         /// <summary>
-        /// Numbers are always written; Header, PlayerCredentials, SessionId only when set.
+        /// Header, PlayerCredentials, SessionId are written only when set.
         /// </summary>
         public static void Serialize(Stream stream, AutoregisterResponse instance)
         {

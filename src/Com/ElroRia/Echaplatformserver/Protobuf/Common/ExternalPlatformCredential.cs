@@ -17,20 +17,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
             return ExternalPlatformCredential.Deserialize(buffer, this);
         }
 
-        public static ExternalPlatformCredential Deserialize(Stream stream)
-        {
-            var instance = new ExternalPlatformCredential();
-            ExternalPlatformCredential.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static ExternalPlatformCredential DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new ExternalPlatformCredential();
-            ExternalPlatformCredential.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static ExternalPlatformCredential Deserialize(byte[] buffer, ExternalPlatformCredential instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -48,44 +34,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 8:
-                        instance.Platform = (Com.Elroria.Echaplatformserver.Protobuf.Common.ExternalPlatform)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
-                        break;
-                    case 18:
-                        instance.PlatformUserId = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadString(stream);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static ExternalPlatformCredential DeserializeLengthDelimited(Stream stream, ExternalPlatformCredential instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 8:

@@ -17,20 +17,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
             return PlayerCredential.Deserialize(buffer, this);
         }
 
-        public static PlayerCredential Deserialize(Stream stream)
-        {
-            var instance = new PlayerCredential();
-            PlayerCredential.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static PlayerCredential DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new PlayerCredential();
-            PlayerCredential.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static PlayerCredential Deserialize(byte[] buffer, PlayerCredential instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -64,6 +50,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static PlayerCredential DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new PlayerCredential();
+            PlayerCredential.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

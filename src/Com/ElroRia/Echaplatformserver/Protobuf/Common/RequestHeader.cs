@@ -24,20 +24,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
             return RequestHeader.Deserialize(buffer, this);
         }
 
-        public static RequestHeader Deserialize(Stream stream)
-        {
-            var instance = new RequestHeader();
-            RequestHeader.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static RequestHeader DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new RequestHeader();
-            RequestHeader.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static RequestHeader Deserialize(byte[] buffer, RequestHeader instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -95,6 +81,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static RequestHeader DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new RequestHeader();
+            RequestHeader.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

@@ -25,20 +25,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
             return ResponseHeader.Deserialize(buffer, this);
         }
 
-        public static ResponseHeader Deserialize(Stream stream)
-        {
-            var instance = new ResponseHeader();
-            ResponseHeader.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static ResponseHeader DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new ResponseHeader();
-            ResponseHeader.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static ResponseHeader Deserialize(byte[] buffer, ResponseHeader instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -72,6 +58,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static ResponseHeader DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new ResponseHeader();
+            ResponseHeader.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

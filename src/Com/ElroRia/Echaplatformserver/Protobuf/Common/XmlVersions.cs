@@ -18,20 +18,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
             return XmlVersions.Deserialize(buffer, this);
         }
 
-        public static XmlVersions Deserialize(Stream stream)
-        {
-            var instance = new XmlVersions();
-            XmlVersions.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static XmlVersions DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new XmlVersions();
-            XmlVersions.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static XmlVersions Deserialize(byte[] buffer, XmlVersions instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -68,6 +54,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static XmlVersions DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new XmlVersions();
+            XmlVersions.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 
@@ -118,7 +111,7 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Common
         }
 
         /// <summary>
-        /// Numbers are always written; CreaturesVersion, LevelMapVersion, MonetizationVersion only when set.
+        /// CreaturesVersion, LevelMapVersion, MonetizationVersion are written only when set.
         /// </summary>
         public static void Serialize(Stream stream, XmlVersions instance)
         {

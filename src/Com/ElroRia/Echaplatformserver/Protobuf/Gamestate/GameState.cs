@@ -16,20 +16,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Gamestate
             return GameState.Deserialize(buffer, this);
         }
 
-        public static GameState Deserialize(Stream stream)
-        {
-            var instance = new GameState();
-            GameState.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static GameState DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new GameState();
-            GameState.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static GameState Deserialize(byte[] buffer, GameState instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -62,6 +48,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Gamestate
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static GameState DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new GameState();
+            GameState.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

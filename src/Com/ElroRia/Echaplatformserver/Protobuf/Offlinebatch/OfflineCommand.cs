@@ -17,20 +17,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Offlinebatch
             return OfflineCommand.Deserialize(buffer, this);
         }
 
-        public static OfflineCommand Deserialize(Stream stream)
-        {
-            var instance = new OfflineCommand();
-            OfflineCommand.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static OfflineCommand DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new OfflineCommand();
-            OfflineCommand.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static OfflineCommand Deserialize(byte[] buffer, OfflineCommand instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -48,44 +34,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Offlinebatch
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 8:
-                        instance.CommandId = (int)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
-                        break;
-                    case 18:
-                        instance.Request = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadBytes(stream);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static OfflineCommand DeserializeLengthDelimited(Stream stream, OfflineCommand instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 8:

@@ -16,20 +16,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Ping
             return PingResponse.Deserialize(buffer, this);
         }
 
-        public static PingResponse Deserialize(Stream stream)
-        {
-            var instance = new PingResponse();
-            PingResponse.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static PingResponse DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new PingResponse();
-            PingResponse.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static PingResponse Deserialize(byte[] buffer, PingResponse instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -66,51 +52,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Ping
             return instance;
         }
 
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static PingResponse DeserializeLengthDelimited(Stream stream, PingResponse instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
         public byte[] ToBytes()
         {
             return PingResponse.SerializeToBytes(this);
         }
 
         /// <summary>
-        /// Numbers are always written; Header only when set.
+        /// Header is written only when set.
         /// </summary>
         public static void Serialize(Stream stream, PingResponse instance)
         {

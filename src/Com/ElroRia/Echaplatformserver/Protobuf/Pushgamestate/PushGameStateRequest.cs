@@ -17,20 +17,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate
             return PushGameStateRequest.Deserialize(buffer, this);
         }
 
-        public static PushGameStateRequest Deserialize(Stream stream)
-        {
-            var instance = new PushGameStateRequest();
-            PushGameStateRequest.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static PushGameStateRequest DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new PushGameStateRequest();
-            PushGameStateRequest.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static PushGameStateRequest Deserialize(byte[] buffer, PushGameStateRequest instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -73,57 +59,13 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate
             return instance;
         }
 
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static PushGameStateRequest DeserializeLengthDelimited(Stream stream, PushGameStateRequest instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 18:
-                        if (instance.GameState == null)
-                            instance.GameState = Com.Elroria.Echaplatformserver.Protobuf.Gamestate.GameState.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Gamestate.GameState.DeserializeLengthDelimited(stream, instance.GameState);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
         public byte[] ToBytes()
         {
             return PushGameStateRequest.SerializeToBytes(this);
         }
 
         /// <summary>
-        /// Numbers are always written; Header, GameState only when set.
+        /// Header, GameState are written only when set.
         /// </summary>
         public static void Serialize(Stream stream, PushGameStateRequest instance)
         {

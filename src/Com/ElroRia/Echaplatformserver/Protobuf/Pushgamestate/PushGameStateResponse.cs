@@ -24,20 +24,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate
             return PushGameStateResponse.Deserialize(buffer, this);
         }
 
-        public static PushGameStateResponse Deserialize(Stream stream)
-        {
-            var instance = new PushGameStateResponse();
-            PushGameStateResponse.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static PushGameStateResponse DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new PushGameStateResponse();
-            PushGameStateResponse.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static PushGameStateResponse Deserialize(byte[] buffer, PushGameStateResponse instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -55,53 +41,6 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 16:
-                        instance.customError = (PushGameStateResponse.CustomError)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
-                        break;
-                    case 26:
-                        if (instance.GameState == null)
-                            instance.GameState = Com.Elroria.Echaplatformserver.Protobuf.Gamestate.GameState.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Gamestate.GameState.DeserializeLengthDelimited(stream, instance.GameState);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static PushGameStateResponse DeserializeLengthDelimited(Stream stream, PushGameStateResponse instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 10:

@@ -18,20 +18,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate
             return LevelState.Deserialize(buffer, this);
         }
 
-        public static LevelState Deserialize(Stream stream)
-        {
-            var instance = new LevelState();
-            LevelState.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static LevelState DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new LevelState();
-            LevelState.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static LevelState Deserialize(byte[] buffer, LevelState instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -68,6 +54,13 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static LevelState DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new LevelState();
+            LevelState.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

@@ -24,13 +24,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Getmessages
             return instance;
         }
 
-        public static GetMessagesResponse DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new GetMessagesResponse();
-            GetMessagesResponse.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static GetMessagesResponse Deserialize(byte[] buffer, GetMessagesResponse instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -50,49 +43,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Getmessages
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 18:
-                        instance.Messages.Add(Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Messagecenter.PuzzlerMessage.DeserializeLengthDelimited(stream));
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static GetMessagesResponse DeserializeLengthDelimited(Stream stream, GetMessagesResponse instance)
-        {
-            if (instance.Messages == null)
-                instance.Messages = new List<Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Messagecenter.PuzzlerMessage>();
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 10:

@@ -16,20 +16,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Messagecenter
             return PuzzlerMessage.Deserialize(buffer, this);
         }
 
-        public static PuzzlerMessage Deserialize(Stream stream)
-        {
-            var instance = new PuzzlerMessage();
-            PuzzlerMessage.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static PuzzlerMessage DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new PuzzlerMessage();
-            PuzzlerMessage.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static PuzzlerMessage Deserialize(byte[] buffer, PuzzlerMessage instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -60,6 +46,13 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Messagecenter
                         break;
                 }
             }
+            return instance;
+        }
+
+        public static PuzzlerMessage DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new PuzzlerMessage();
+            PuzzlerMessage.DeserializeLengthDelimited(stream, instance);
             return instance;
         }
 

@@ -26,20 +26,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Game.Finishlevel
             return FinishLevelRequest.Deserialize(buffer, this);
         }
 
-        public static FinishLevelRequest Deserialize(Stream stream)
-        {
-            var instance = new FinishLevelRequest();
-            FinishLevelRequest.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static FinishLevelRequest DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new FinishLevelRequest();
-            FinishLevelRequest.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static FinishLevelRequest Deserialize(byte[] buffer, FinishLevelRequest instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -57,56 +43,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Game.Finishlevel
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 18:
-                        if (instance.LevelState == null)
-                            instance.LevelState = Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate.LevelState.DeserializeLengthDelimited(stream);
-                        else
-                            Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate.LevelState.DeserializeLengthDelimited(stream, instance.LevelState);
-                        break;
-                    case 24:
-                        instance.State = (FinishLevelRequest.LevelFinishState)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
-                        break;
-                    case 34:
-                        instance.CreatureId = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadString(stream);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static FinishLevelRequest DeserializeLengthDelimited(Stream stream, FinishLevelRequest instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 10:

@@ -17,20 +17,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Game.Startlevel
             return StartLevelRequest.Deserialize(buffer, this);
         }
 
-        public static StartLevelRequest Deserialize(Stream stream)
-        {
-            var instance = new StartLevelRequest();
-            StartLevelRequest.Deserialize(stream, instance);
-            return instance;
-        }
-
-        public static StartLevelRequest DeserializeLengthDelimited(Stream stream)
-        {
-            var instance = new StartLevelRequest();
-            StartLevelRequest.DeserializeLengthDelimited(stream, instance);
-            return instance;
-        }
-
         public static StartLevelRequest Deserialize(byte[] buffer, StartLevelRequest instance)
         {
             using (var ms = new MemoryStream(buffer))
@@ -48,47 +34,6 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Game.Startlevel
                 int keyByte = stream.ReadByte();
                 if (keyByte == -1)
                     break;
-                switch (keyByte)
-                {
-                    case 10:
-                        if (instance.Header == null)
-                            instance.Header = Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream);
-                        else
-                            Com.Elroria.Echaplatformserver.Protobuf.Common.RequestHeader.DeserializeLengthDelimited(stream, instance.Header);
-                        break;
-                    case 16:
-                        instance.LevelOrdinal = (int)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
-                        break;
-                    default:
-                        SilentOrbit.ProtocolBuffers.Key key = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadKey((byte)keyByte, stream);
-                        if (key.Field == 0)
-                            throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
-                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                        break;
-                }
-            }
-            return instance;
-        }
-
-        /// <summary>
-        /// The varint length prefix gives the end of the message, so other data may follow it.
-        /// </summary>
-        public static StartLevelRequest DeserializeLengthDelimited(Stream stream, StartLevelRequest instance)
-        {
-            long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
-            limit += stream.Position;
-            while (true)
-            {
-                if (stream.Position >= limit)
-                {
-                    if (stream.Position == limit)
-                        break;
-                    else
-                        throw new SilentOrbit.ProtocolBuffers.ProtocolBufferException("Read past max limit");
-                }
-                int keyByte = stream.ReadByte();
-                if (keyByte == -1)
-                    throw new System.IO.EndOfStreamException();
                 switch (keyByte)
                 {
                     case 10:
