@@ -1,5 +1,5 @@
 /// <summary>
-/// A board position or offset: X is the column, Y the row.
+/// A whole-number position or size: X and Y.
 /// </summary>
 public struct Point
 {
@@ -10,5 +10,10 @@ public struct Point
 	{
 		X = x;
 		Y = y;
+	}
+
+	public override string ToString()
+	{
+		return "(" + X + ", " + Y + ")";
 	}
 }

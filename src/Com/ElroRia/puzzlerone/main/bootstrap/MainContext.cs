@@ -19,7 +19,7 @@ namespace com.elroria.puzzlerone.main.bootstrap
 		protected override void mapBindings()
 		{
 			injectionBinder.Bind<StartSignal>().ToSingleton();
-
+			// Gameplay definitions
 			injectionBinder.Bind<BoardBalancingModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BalancingGameSettingsModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingDefinitionsParser>().To<BalancingDefinitionsParser>();
@@ -29,10 +29,29 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<IBalancingTargetingParser>().To<BalancingTargetingParser>();
 			injectionBinder.Bind<IBalancingGameSettingsParser>().To<BalancingGameSettingsParser>();
 
+			// The player's data and the device's, which the server requests carry
+			injectionBinder.Bind<ISessionModel>().To<SessionModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IPlayerDataModel>().To<PlayerDataModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<PlayerDataModelUpdatedSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookUserModel>().To<FacebookUserModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookAuthModel>().To<FacebookAuthModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IDeviceInfoModelSetter>().To<DeviceInfoModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<BasicSharedEnvironmentGlobals>().ToSingleton().CrossContext();
+			injectionBinder.Bind<GameStateModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SaveSessionDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<ResetApplicationDataSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<SaveSessionDataSignal>().To<SaveSessionDataCommand>();
+			commandBinder.Bind<ResetApplicationDataSignal>().To<ResetApplicationDataCommand>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<FileConfigCommand>()
 				.To<InitUICommand>()
 				.To<LoadDefinitionsCommand>()
+				.To<LocalProtoConfigCommand>()
+				.To<LoadSessionDataCommand>()
+				.To<LoadPlayerDataCommand>()
+				.To<SocketConfigCommand>()
+				.To<StartServerConnectionCommand>()
 				.InSequence()
 				.Once();
 
