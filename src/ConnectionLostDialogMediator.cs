@@ -3,8 +3,8 @@ using Com.ElroRia.CasualUI;
 using strange.extensions.mediation.impl;
 
 /// <summary>
-/// Closes the connection-lost dialog on its close button. Reconnect closes it too and opens again the dialog that was
-/// open when the connection failed, so that its request can be made once more.
+/// Closes the connection-lost dialog on its close button. Reconnect closes it too, connects to the server again and
+/// opens again the dialog that was open when the connection failed, so that its request can be made once more.
 /// </summary>
 public class ConnectionLostDialogMediator : Mediator
 {
@@ -16,6 +16,9 @@ public class ConnectionLostDialogMediator : Mediator
 
 	[Inject]
 	public CloseDialogSignal CloseDialogSignal { get; set; }
+
+	[Inject]
+	public ReconnectServerSignal ReconnectServerSignal { get; set; }
 
 	public override void OnRegister()
 	{
@@ -40,6 +43,7 @@ public class ConnectionLostDialogMediator : Mediator
 	{
 		ConnectionLostVO vo = CasualUIManager.Instance.GetProperties<ConnectionLostVO>(UIDialogConstants.NO_SERVER_CONNECTION);
 		OnCloseDialog();
+		ReconnectServerSignal.Dispatch();
 		if (vo != null && vo.BusyDialogVo != null) OpenDialogSignal.Dispatch(vo.BusyDialogVo);
 	}
 }

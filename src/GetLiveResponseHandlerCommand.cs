@@ -1,6 +1,5 @@
 using strange.extensions.command.impl;
 using Com.ElroRia.CasualUI;
-using Com.Elroria.Puzzler;
 
 /// <summary>
 /// Opens the no-connection dialog, passing it the get-lives dialog settings through

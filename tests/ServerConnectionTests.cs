@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Com.ElroRia.CasualUI;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
@@ -25,6 +26,7 @@ public class ServerConnectionTests : HostRun
 
         Server.Dispose();
         RunUntil("Lost the connection to the game server");
+        Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.NO_SERVER_CONNECTION));
     }
 
     [Fact]
