@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Com.ElroRia.CasualUI;
 using strange.extensions.context.impl;
 using TMPro;
@@ -101,5 +103,38 @@ public class DialogTests : GameRun
 
         Assert.True(closed);
         Assert.False(UI.ExistOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER));
+    }
+
+    [Fact]
+    public void TheShopAndTheFriendsDialogOpenWithTheirContentAndClose()
+    {
+        string shop = UIDialogConstants.HARD_CURRENCY_SHOP;
+        Open(new OpenDialogVO(shop, new GenericUIPropertiesVO(), true));
+        int shopClosed = 0;
+        UI.GetOpenWindow(shop).GetComponentInChildren<HardCurrencyShopSubview>().SetOnCloseButton(() => shopClosed++);
+
+        Window(shop).CloseButton.Invoke();
+        Assert.Equal(1, shopClosed);
+        Assert.False(UI.ExistOpenWindow(shop));
+
+        string friends = UIDialogConstants.FACEBOOK_FRIENDS;
+        Open(new OpenDialogVO(friends, new GenericUIPropertiesVO(), true));
+        var view = UI.GetOpenWindow(friends).GetComponentInChildren<FacebookFriendsDialogSubview>();
+        var texts = UI.GetOpenWindow(friends).GetComponentsInChildren<TextMeshProUGUI>().Select(t => t.text).ToList();
+        Assert.Contains("Select all", texts);
+        Assert.Contains("Send", texts);
+        Assert.Contains("Finding friends...", texts);
+
+        List<KeyValuePair<string, bool>> checkedFriends = null;
+        view.SetFriendCollection(new FacebookUserCollection { new FacebookUser { Id = "1" }, new FacebookUser { Id = "2" } });
+        view.OnFriendsChecked = friendsChecked => checkedFriends = friendsChecked;
+        view.AllFriendsCheckCallback = check => view.CheckAllFriends(check, true);
+        Window(friends).GetAction<IActionToggle>("SelectAll").IsOn = true;
+        Assert.Equal(new[] { "1", "2" }, checkedFriends.Where(f => f.Value).Select(f => f.Key));
+
+        Window(friends).CloseButton.Invoke();
+        Frames(1);
+        Assert.False(UI.ExistOpenWindow(friends));
+        Assert.DoesNotContain("Exception", Log);
     }
 }

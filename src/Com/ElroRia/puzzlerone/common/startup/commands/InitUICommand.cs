@@ -11,6 +11,7 @@ namespace com.elroria.puzzlerone.common.startup.commands
 	public class InitUICommand : Command
 	{
 		private const string ActionButtonPrefab = "CasualUI/ActionButton";
+		private const string ActionTogglePrefab = "CasualUI/ActionToggle";
 
 		public override void Execute()
 		{
@@ -24,6 +25,10 @@ namespace com.elroria.puzzlerone.common.startup.commands
 			ui.AddDialog(UIDialogConstants.NO_SERVER_CONNECTION, "UI/Dialogs/ConnectionLostDialog")
 				.Actions.Add(new ActionDesc(ConnectionLostDialog.ReconnectButtonId, ActionButtonPrefab));
 			ui.AddDialog(UIDialogEnum.AndroidReadWritePermissionDialog.ToString(), "UI/Dialogs/AndroidReadWritePermissionDialog");
+			ui.AddDialog(UIDialogConstants.HARD_CURRENCY_SHOP, "UI/Dialogs/HardCurrencyShopSubview");
+			WindowDesc friends = ui.AddDialog(UIDialogConstants.FACEBOOK_FRIENDS, "UI/Dialogs/FacebookFriendsDialogSubview");
+			friends.Actions.Add(new ActionDesc("SelectAll", ActionTogglePrefab));
+			friends.Actions.Add(new ActionDesc("Send", ActionButtonPrefab));
 			ui.AddDescriptor(new WindowDesc
 			{
 				Name = UIDialogConstants.WIN_LEVEL_FLOATER,
