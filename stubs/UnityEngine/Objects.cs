@@ -185,6 +185,12 @@ namespace UnityEngine
             return this.tag == tag;
         }
 
+        /// <summary>Calls the method of that name on each behaviour of this object, as Unity's SendMessage does.</summary>
+        public void SendMessage(string methodName, object value)
+        {
+            foreach (var b in GetComponents<MonoBehaviour>()) PlayerLoop.Send(b, methodName, value);
+        }
+
         /// <summary>Finds an active object by name, or by a path of names separated by '/'.</summary>
         public static GameObject Find(string name)
         {

@@ -15,11 +15,25 @@ namespace UnityEngine
         private static readonly HashSet<MonoBehaviour> enabledNow = new HashSet<MonoBehaviour>();
         private static readonly List<Object> pendingDestroy = new List<Object>();
         private static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+        private static readonly List<Action> posted = new List<Action>();
+
+        /// <summary>Runs the action at the start of the next frame, on the frame loop's thread (from any thread).</summary>
+        public static void Post(Action action)
+        {
+            lock (posted) posted.Add(action);
+        }
 
         /// <summary>Runs one frame: Start of new behaviours, Update, coroutines, LateUpdate, end-of-frame coroutines, destruction.</summary>
         public static void RunFrame(float deltaTime)
         {
             Time.Advance(deltaTime);
+            Action[] now;
+            lock (posted)
+            {
+                now = posted.ToArray();
+                posted.Clear();
+            }
+            foreach (var action in now) action();
             foreach (var b in Live())
             {
                 if (!b.started && b.isActiveAndEnabled)
@@ -73,6 +87,7 @@ namespace UnityEngine
                 DestroyNow(root);
             }
             pendingDestroy.Clear();
+            lock (posted) posted.Clear();
             Time.Reset();
             PlayerPrefs.Reset();
             Application.IsQuitting = false;
@@ -216,7 +231,7 @@ namespace UnityEngine
             return found;
         }
 
-        private static void Send(MonoBehaviour b, string message, params object[] args)
+        internal static void Send(MonoBehaviour b, string message, params object[] args)
         {
             var method = FindMessage(b.GetType(), message);
             if (method == null) return;
