@@ -4,10 +4,13 @@
 // (the game server the game connects to; by default this machine on the game's port).
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.main.bootstrap;
 using Core.Net;
+using Core.Payment;
+using CoreCommands = Pz.Protobuf.Raw.Client.Puzzlercore.Corecommands.CoreCommands;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -54,9 +57,24 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            SceneObject<CorePaymentPrefabSetup>("CorePayment", ("OTLCommandId", (int)CoreCommands.OPEN_TRANSACTION_LIST),
+                ("FTACommandId", (int)CoreCommands.FINISH_TRANSACTION_LIST), ("VPPCommandId", (int)CoreCommands.VERIFY_PAYMENT_RECEIPT));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
+    }
+
+    /// <summary>A scene object with the component T whose serialized fields hold the scene's values when it awakes.</summary>
+    private static void SceneObject<T>(string name, params (string Field, object Value)[] serialized) where T : Component
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        T component = go.AddComponent<T>();
+        foreach (var (field, value) in serialized)
+        {
+            typeof(T).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(component, value);
+        }
+        go.SetActive(true);
     }
 
     private static void Run(int frames)

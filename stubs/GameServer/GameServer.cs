@@ -2,8 +2,11 @@
 // id:4][payload], big-endian, the length counting id and payload), and answers each request with the response that the
 // client's handler reads, built from the request: AUTOREGISTER with the login of the request's device (a new player id
 // for a new device) and a new session; PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and FINISH_LEVEL with a
-// PushGameStateResponse holding the player's game state as the requests left it. Requests that no client handler
-// reads get no answer. It keeps the players and one game state in memory.
+// PushGameStateResponse holding the player's game state as the requests left it; VERIFY_PAYMENT_RECEIPT with a VPP
+// response that accepts only a receipt the Google Play store stand-in issued (the purchase is then open, and the open
+// transactions follow), OPEN_TRANSACTION_LIST with the open transactions, FINISH_TRANSACTION_LIST closes one (no
+// answer). Requests that no client handler reads get no answer. It keeps the players, one game state and the open
+// transactions in memory.
 // Run: dotnet run --project stubs/GameServer [-- --port N]   (by default the game's port, PuzzlerGameConstants)
 using System;
 using System.Buffers.Binary;
@@ -11,12 +14,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
 using System.Threading;
 using Com.Elroria.Echaplatformserver.Protobuf.Autoregister;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
+using Core.Payment;
+using GooglePlayStore = com.elroria.core.payments.googleplay.GoogleIAB;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using Pz.Protobuf.Raw.Client.Puzzlergame.Game.Finishlevel;
 using Pz.Protobuf.Raw.Client.Puzzlergame.Game.Startlevel;
@@ -30,6 +37,10 @@ public class GameServer : IDisposable
     private readonly List<TcpClient> clients = new List<TcpClient>();
     private readonly Dictionary<string, PlayerCredential> players = new Dictionary<string, PlayerCredential>();
     private readonly GameState gameState = new GameState { CompletedLevels = new List<LevelState>() };
+    private const string BadChecksum = "-7", AlreadyCompleted = "-1";
+
+    /// <summary>The purchases verified and not finished yet (their JSON).</summary>
+    public readonly List<string> OpenTransactions = new List<string>();
 
     /// <summary>Starts listening on 127.0.0.1; port 0 takes a free one.</summary>
     public GameServer(int port = 0)
@@ -95,6 +106,10 @@ public class GameServer : IDisposable
                 IProtoBuf answer = Answer(commandId, frame.AsSpan(4).ToArray());
                 Console.WriteLine("Game server: command " + commandId + (answer != null ? " answered" : " has no answer"));
                 if (answer != null) Send(stream, commandId, answer.ToBytes());
+                if (answer is VPPResponse verified && verified.PHPResponse != BadChecksum)
+                {
+                    Send(stream, (int)CoreCommands.OPEN_TRANSACTION_LIST, Answer((int)CoreCommands.OPEN_TRANSACTION_LIST, new byte[0]).ToBytes());
+                }
             }
         }
         catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is EndOfStreamException)
@@ -139,6 +154,18 @@ public class GameServer : IDisposable
                         gameState.CompletedLevels.Add(finish.LevelState);
                     }
                     return GameStateResponse();
+                case (int)CoreCommands.VERIFY_PAYMENT_RECEIPT:
+                    var verify = (VPPRequest)new VPPRequest().ToObject(payload);
+                    string purchase = Encoding.UTF8.GetString(Convert.FromBase64String(verify.Receipt));
+                    string result = OpenTransactions.Contains(purchase) ? AlreadyCompleted : GooglePlayStore.Issued(purchase) ? "0" : BadChecksum;
+                    if (result == "0") OpenTransactions.Add(purchase);
+                    return new VPPResponse { ResponseCode = result == "0" ? 0 : 1, PHPResponse = result };
+                case (int)CoreCommands.OPEN_TRANSACTION_LIST:
+                    return new OTLResponse { Transactions = new List<string>(OpenTransactions) };
+                case (int)CoreCommands.FINISH_TRANSACTION_LIST:
+                    var finished = (FTARequest)new FTARequest().ToObject(payload);
+                    OpenTransactions.RemoveAll(open => JsonDocument.Parse(open).RootElement.GetProperty("orderId").GetString() == finished.TransactionId);
+                    return null;
                 default:
                     return null;
             }

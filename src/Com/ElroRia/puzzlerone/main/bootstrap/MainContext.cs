@@ -55,6 +55,9 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.InSequence()
 				.Once();
 
+			// Payments: the Core payment module joined once the server connection is set up (last of the startup sequence)
+			commandBinder.Bind<StartSignal>().To<StartPaymentCommand>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
