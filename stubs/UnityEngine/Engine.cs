@@ -247,7 +247,10 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Loads the files under Resources/ beside the running program; a file's extension is left out of its path.</summary>
+    /// <summary>
+    /// Loads the files under Resources/ beside the running program (a file's extension is left out of its path): a text
+    /// asset, or a data asset (ScriptableObject) from the JSON of its fields.
+    /// </summary>
     public static class Resources
     {
         public static string Root
@@ -271,6 +274,11 @@ namespace UnityEngine
             if (!Directory.Exists(dir)) return Prefab.Load(path, type);
             foreach (var file in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
             {
+                if (typeof(ScriptableObject).IsAssignableFrom(type))
+                {
+                    // A data asset: its serialized fields, as JSON.
+                    return (Object)JsonSerializer.Deserialize(File.ReadAllText(file), type, new JsonSerializerOptions { IncludeFields = true });
+                }
                 var asset = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
                 return type.IsInstanceOfType(asset) ? asset : null;
             }
