@@ -8,4 +8,6 @@ public class GameStateModel
     public GameState CurrentGameState { get; set; }
 
     public ulong HardCurrency { get; set; }
+
+    public int CurrentLevelOrdinal { get; set; }
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// A friend gate of the level map.
+/// </summary>
+public class FriendGateVO
+{
+}
