@@ -6,7 +6,7 @@ public interface IOfferBuyCreatureConfirmationDialog
 	/// <summary>
 	/// isBanner selects the banner layout of the creature display.
 	/// </summary>
-	void SetCreature(BalancingCreatureVO balancingCreatureVo, BalancingShapeVO BalancingShapeVO, bool isBanner);
+	void SetCreature(BalancingCreatureVO balancingCreatureVo, BalancingDefinitionsShapeVO BalancingShapeVO, bool isBanner);
 
 	Signal CloseButtonClickedSignal { get; }
 	Signal BuyButtonClickedSignal { get; }

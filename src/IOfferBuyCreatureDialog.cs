@@ -12,7 +12,7 @@ public interface IOfferBuyCreatureDialog
 	/// The caller passes the remaining seconds; the dialog only shows them.
 	/// </summary>
 	void UpdateTime(int secondsLeft);	
-	void SetCreature(BalancingCreatureVO balancingCreatureVo, BalancingShapeVO BalancingShapeVO, bool isBanner);
+	void SetCreature(BalancingCreatureVO balancingCreatureVo, BalancingDefinitionsShapeVO BalancingShapeVO, bool isBanner);
 
 	Signal CloseButtonClickedSignal { get; }
 	Signal BuyButtonClickedSignal { get; }

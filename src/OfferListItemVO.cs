@@ -1,0 +1,6 @@
+/// <summary>
+/// A row of an offer list.
+/// </summary>
+public class OfferListItemVO
+{
+}
