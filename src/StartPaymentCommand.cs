@@ -6,9 +6,9 @@ using strange.extensions.command.impl;
 using UnityEngine;
 
 /// <summary>
-/// Startup: joins the game to the Core payment module. It binds the payment service, and once the game server is
-/// connected (the store's pending payments are verified there) starts the store and reads the product infos of the
-/// game's packages (Config/PaymentPackages: one product id a line). Purchases end in the log.
+/// Startup: joins the game to the Core payment module. Once the game server is connected (the store's pending payments
+/// are verified there) it starts the store and reads the product infos of the game's packages (Config/PaymentPackages:
+/// one product id a line). Product infos and purchases end in the log.
 /// </summary>
 public class StartPaymentCommand : Command
 {
@@ -20,13 +20,13 @@ public class StartPaymentCommand : Command
 	public override void Execute()
 	{
 		IPaymentService paymentService = Modularity.GetService<IPaymentService>();
-		injectionBinder.Bind<IPaymentService>().ToValue(paymentService).CrossContext();
 
 		paymentService.OnProductInfosReceived += packages =>
 		{
 			foreach (IGamePaymentPackage package in packages)
 			{
-				CyleNor.Log("Product info: " + package.ProductIdentifier + " " + package.ShopData.Title + " " + package.ShopData.PriceAsString, LogMessageType.STARTUP);
+				string info = package.ShopData != null ? package.ShopData.Title + " " + package.ShopData.PriceAsString : "not in the store";
+				CyleNor.Log("Product info: " + package.ProductIdentifier + " " + info, LogMessageType.STARTUP);
 			}
 		};
 		paymentService.OnPurchaseSuccess += productId => CyleNor.Log("Purchase done: " + productId, LogMessageType.STARTUP);

@@ -1,3 +1,4 @@
+using Core;
 using Core.Payment;
 using UnityEngine;
 using Xunit;
@@ -23,7 +24,7 @@ public class PaymentTests : HostRun
         StartWithStore();
         Assert.Contains("[STARTUP] Payment store started: True", Log);
 
-        Get<IPaymentService>().BuyPackage(Package("hard_currency_small"));
+        Modularity.GetService<IPaymentService>().BuyPackage(Package("hard_currency_small"));
 
         RunUntil("Purchase failed: -1005 User cancelled.");
         Assert.DoesNotContain("Verifying transaction", Log);
@@ -36,7 +37,7 @@ public class PaymentTests : HostRun
         StartWithStore();
         GooglePlayStore.PayNextPurchase();
 
-        Get<IPaymentService>().BuyPackage(Package("hard_currency_medium"));
+        Modularity.GetService<IPaymentService>().BuyPackage(Package("hard_currency_medium"));
 
         RunUntil("Purchase done: hard_currency_medium");
         Assert.Contains("Finishing transaction: GooglePlay", Log);
@@ -69,7 +70,7 @@ public class PaymentTests : HostRun
         Assert.Empty(Server.OpenTransactions);
 
         GooglePlayStore.PayNextPurchase();
-        Get<IPaymentService>().BuyPackage(Package("hard_currency_small"));
+        Modularity.GetService<IPaymentService>().BuyPackage(Package("hard_currency_small"));
         RunUntil("Purchase done: hard_currency_small");
     }
 }
