@@ -2,7 +2,7 @@ using com.elroria.puzzlerone.board.bootstrap;
 using strange.extensions.context.impl;
 using React;
 using Com.ElroRia.CasualUI;
-using React.Util;
+using React.Utils;
 using com.elroria.puzzlerone.board.model;
 using UnityEngine;
 

@@ -388,4 +388,15 @@ namespace UnityEngine
     public class AudioClip : Object
     {
     }
+
+    /// <summary>A blank placeholder: no sound is played.</summary>
+    public class AudioSource : Behaviour
+    {
+    }
+
+    /// <summary>Lists a ScriptableObject class in the editor's create menu (no editor here).</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class CreateAssetMenuAttribute : Attribute
+    {
+    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not rebuilt): the math structs and helpers (Vector2, Vector3, Quaternion, Color, Mathf, Random).
+// Stand-in for the Unity engine (not rebuilt): the math structs and helpers (Vector2, Vector3, Vector4, Quaternion, Color, Mathf, Random).
 using System;
 
 namespace UnityEngine
@@ -97,6 +97,19 @@ namespace UnityEngine
         public override string ToString()
         {
             return "(" + x.ToString("F1") + ", " + y.ToString("F1") + ", " + z.ToString("F1") + ")";
+        }
+    }
+
+    public struct Vector4
+    {
+        public float x, y, z, w;
+
+        public Vector4(float x, float y, float z, float w)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            this.w = w;
         }
     }
 
