@@ -1,7 +1,8 @@
 // The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
-// (the game server the game connects to; by default this machine on the game's port).
+// (the game server the game connects to; by default this machine on the game's port), --push VALUE and
+// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin).
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -26,6 +27,8 @@ public static class Program
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
                 case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
+                case "--push": Environment.SetEnvironmentVariable("GAME_PUSH", args[++i]); break;
+                case "--push-allowed": Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", args[++i]); break;
             }
         }
         PointAtGameServer();
@@ -54,6 +57,7 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            new GameObject("CoreNotifications", typeof(CoreNotificationsPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Core.Net;
 using Core;
-using ProtoBuf;
 using Core.PushNotifications;
 
 /// <summary>

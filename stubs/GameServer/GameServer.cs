@@ -2,8 +2,9 @@
 // id:4][payload], big-endian, the length counting id and payload), and answers each request with the response that the
 // client's handler reads, built from the request: AUTOREGISTER with the login of the request's device (a new player id
 // for a new device) and a new session; PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and FINISH_LEVEL with a
-// PushGameStateResponse holding the player's game state as the requests left it. Requests that no client handler
-// reads get no answer. It keeps the players and one game state in memory.
+// PushGameStateResponse holding the player's game state as the requests left it; the device's push status (the
+// notifications module's command) with the status it took from the request. Requests that no client handler reads get
+// no answer. It keeps the players and one game state in memory.
 // Run: dotnet run --project stubs/GameServer [-- --port N]   (by default the game's port, PuzzlerGameConstants)
 using System;
 using System.Buffers.Binary;
@@ -17,6 +18,8 @@ using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
+using Com.Quabeto.Core.Protocol.Player.Mobile.Pushnotification;
+using Core.PushNotifications;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using Pz.Protobuf.Raw.Client.Puzzlergame.Game.Finishlevel;
 using Pz.Protobuf.Raw.Client.Puzzlergame.Game.Startlevel;
@@ -110,6 +113,12 @@ public class GameServer : IDisposable
     {
         lock (gameState)
         {
+            if (commandId == NotificationModuleSettings.Instance.PDSCommandID)
+            {
+                var status = ProtoUtil.GetProtoObject<ChangePushNotificationDeviceStatusRequestMsg>(payload);
+                Console.WriteLine("Game server: push notifications " + (status.Active ? "active for device " + status.Device : "inactive"));
+                return status;
+            }
             switch (commandId)
             {
                 case (int)CoreCommands.AUTOREGISTER:

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using Core;
-using Core.Events;
 using Core.PushNotifications;
 
 namespace Core.PushNotifications
