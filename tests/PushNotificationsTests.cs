@@ -63,7 +63,7 @@ public class PushNotificationsTests : HostRun
     }
 
     [Fact]
-    public void NotificationsAreReportedInTheBackgroundOrForegroundAndSettingsAreReadAgainOnResume()
+    public void NotificationsAreReportedInTheBackgroundOrForegroundOrCancelledAndSettingsAreReadAgainOnResume()
     {
         Server = new GameServer();
         StartHost(Server.Port);
@@ -78,8 +78,11 @@ public class PushNotificationsTests : HostRun
 
         Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", "local");
         PlayerLoop.Pause(false);
-        Service.ScheduleLocalNotification("in the foreground", InMilliseconds(20), "title", 0, 8);
+        Service.ScheduleLocalNotification("cancelled", InMilliseconds(20), "title", 0, 9);
+        Service.CancelLocalNotification(9);
+        Service.ScheduleLocalNotification("in the foreground", InMilliseconds(60), "title", 0, 8);
         RunUntil("NativeNotificationReceivedInForeground 8");
+        Assert.DoesNotContain("NotificationReceivedInForeground 9", Log);
         RunUntil("NativeRegisterNotificationSettings localEnabled = true || pushEnabled = false");
         Assert.False(Service.ArePushNotificationsRunning);
     }
