@@ -1,11 +1,15 @@
 // The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
-// (the game server the game connects to; by default this machine on the game's port).
+// (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
+// stands for the bundle server; by default the game's own folder of asset bundles).
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using Com.ElroRia.CasualUI;
+using com.elroria.puzzlerone.common.fileLoading.constants;
+using com.elroria.puzzlerone.common.pathconfig.builder;
 using com.elroria.puzzlerone.main.bootstrap;
 using Core.Net;
 using UnityEngine;
@@ -26,9 +30,11 @@ public static class Program
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
                 case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
+                case "--bundles": Environment.SetEnvironmentVariable("GAME_BUNDLES", args[++i]); break;
             }
         }
         PointAtGameServer();
+        PointAtBundleServer();
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);
@@ -48,6 +54,16 @@ public static class Program
         EnvironmentConstants.GameServerAddressPort = int.Parse(server.Substring(colon + 1));
     }
 
+    /// <summary>
+    /// Points the bundle server's path at the folder that the setting GAME_BUNDLES names; without it the game keeps its
+    /// own folder of asset bundles.
+    /// </summary>
+    public static void PointAtBundleServer()
+    {
+        string bundles = Environment.GetEnvironmentVariable("GAME_BUNDLES");
+        if (!string.IsNullOrEmpty(bundles)) BuildConfigData.Instance().ServerBundlePath = FileConstants.LocalProtocol + Path.GetFullPath(bundles);
+    }
+
     /// <summary>What each scene holds: its root objects and their components.</summary>
     public static void RegisterScenes()
     {
@@ -55,8 +71,11 @@ public static class Program
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
+            new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
+        SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
+        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), () => { });
     }
 
     private static void Run(int frames)

@@ -15,7 +15,7 @@ internal class BoardLevelSwitcher : ReactCoroutine
 	private GameStateModel _gameStateModel;
 	private ClientGameStateModel _clientGameStateModel;
 	private AssetBundleModel _assetBundleModel;
-	private AssetBundleListFactory _assetBundleListFactory;
+	private AssetBundleHelper _assetBundleListFactory;
 	private CreatureInventoryModel _creatureInventory;
 	private RequestLevelStartSignal _requestLevelStartSignal;
 	
@@ -79,7 +79,7 @@ internal class BoardLevelSwitcher : ReactCoroutine
 		if (!string.IsNullOrEmpty(unlockCreatureId))
 		{
 			// Reveal prefabs are preloaded only for levels that unlock a creature.
-			CreatureRevealPrefabsCache.Instance.PreloadRevealCreaturePrefabs(unlockCreatureId);
+			CreaturePrefabsCache.PreloadRevealCreaturePrefabs(unlockCreatureId);
 		}
 
 		LevelStartRequestPayloadVO payload = new LevelStartRequestPayloadVO(level, StartLevelTypeEnum.Start);
@@ -106,14 +106,13 @@ internal class BoardLevelSwitcher : ReactCoroutine
 			var levelMapBootstrap = mapGO.GetComponent<LevelMapContextBootstrap>();
 			var levelMapContext = levelMapBootstrap.context as LevelMapContext;
 
-			_assetBundleListFactory = levelMapContext.injectionBinder.GetInstance<AssetBundleListFactory>();
+			_assetBundleListFactory = levelMapContext.injectionBinder.GetInstance<AssetBundleHelper>();
 			_levelMapLayoutModel = levelMapContext.injectionBinder.GetInstance<LevelMapLayoutModel>();
 			_gameStateModel = levelMapContext.injectionBinder.GetInstance<GameStateModel>();
 			_clientGameStateModel = levelMapContext.injectionBinder.GetInstance<ClientGameStateModel>();
 			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<AssetBundleModel>();
 			_creatureInventory = levelMapContext.injectionBinder.GetInstance<CreatureInventoryModel>();
 			_requestLevelStartSignal = levelMapContext.injectionBinder.GetInstance<RequestLevelStartSignal>();
-			var prefabsCache = levelMapContext.injectionBinder.GetInstance<CreatureRevealPrefabsCache>();
 			return true;
 		}
 		return false;

@@ -15,7 +15,7 @@ internal class BoardLevelSwitcherReplayable : ReactCoroutine
 	private GameStateModel _gameStateModel;
 	private ClientGameStateModel _clientGameStateModel;
 	private AssetBundleModel _assetBundleModel;
-	private AssetBundleListFactory _assetBundleListFactory;
+	private AssetBundleHelper _assetBundleListFactory;
 	private CreatureInventoryModel _creatureInventory;
 	private StartWriteReplayFromLevelMapSignal _startWriteReplayFromLevelMapSignal;
 	
@@ -78,7 +78,7 @@ internal class BoardLevelSwitcherReplayable : ReactCoroutine
 		// Reveal prefabs are preloaded only for levels that unlock a creature.
 		if (!string.IsNullOrEmpty(unlockCreatureId))
 		{
-			CreatureRevealPrefabsCache.Instance.PreloadRevealCreaturePrefabs(unlockCreatureId);
+			CreaturePrefabsCache.PreloadRevealCreaturePrefabs(unlockCreatureId);
 		}
 
 		// Without a bound replay signal the node fails; it does not start the level unrecorded.
@@ -114,14 +114,13 @@ internal class BoardLevelSwitcherReplayable : ReactCoroutine
 			var levelMapBootstrap = mapGO.GetComponent<LevelMapContextBootstrap>();
 			var levelMapContext = levelMapBootstrap.context as LevelMapContext;
 
-			_assetBundleListFactory = levelMapContext.injectionBinder.GetInstance<AssetBundleListFactory>();
+			_assetBundleListFactory = levelMapContext.injectionBinder.GetInstance<AssetBundleHelper>();
 			_levelMapLayoutModel = levelMapContext.injectionBinder.GetInstance<LevelMapLayoutModel>();
 			_gameStateModel = levelMapContext.injectionBinder.GetInstance<GameStateModel>();
 			_clientGameStateModel = levelMapContext.injectionBinder.GetInstance<ClientGameStateModel>();
 			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<AssetBundleModel>();
 			_creatureInventory = levelMapContext.injectionBinder.GetInstance<CreatureInventoryModel>();
 			_startWriteReplayFromLevelMapSignal = levelMapContext.injectionBinder.GetInstance<StartWriteReplayFromLevelMapSignal>();
-			var prefabsCache = levelMapContext.injectionBinder.GetInstance<CreatureRevealPrefabsCache>();
 			return true;
 		}
 		return false;

@@ -112,6 +112,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The folder of the files the game ships with: here the Resources folder beside the program.</summary>
+        public static string streamingAssetsPath
+        {
+            get { return Resources.Root; }
+        }
+
         /// <summary>Reachable unless a test's own call says otherwise.</summary>
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
@@ -275,6 +281,10 @@ namespace UnityEngine
                 return type.IsInstanceOfType(asset) ? asset : null;
             }
             return Prefab.Load(path, type);
+        }
+
+        public static void UnloadUnusedAssets()
+        {
         }
     }
 

@@ -16,13 +16,22 @@ namespace UnityEngine
 
     public partial class Object
     {
-        /// <summary>Makes a new object from a prefab that Resources.Load gave.</summary>
+        /// <summary>Makes a new object from a prefab that Resources.Load gave, or a blank object from an asset bundle's.</summary>
         public static Object Instantiate(Object original)
         {
             if (original is Prefab prefab) return prefab.Instantiate();
+            if (original is GameObject go) return new GameObject(go.name + "(Clone)");
             throw new ArgumentException(original == null
                 ? "The Object you want to instantiate is null."
                 : "Only prefabs can be instantiated here, not " + original);
+        }
+    }
+
+    public partial class Object
+    {
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            return (T)Instantiate((Object)original);
         }
     }
 

@@ -127,4 +127,15 @@ namespace strange.extensions.signal.impl
         public override List<Type> GetTypes() { return new List<Type> { typeof(T), typeof(U), typeof(V) }; }
         public void Dispatch(T a, U b, V c) { Invoke(listeners, once, l => l(a, b, c), new object[] { a, b, c }); }
     }
+
+    public class Signal<T, U, V, W> : BaseSignal
+    {
+        private readonly List<Action<T, U, V, W>> listeners = new List<Action<T, U, V, W>>(), once = new List<Action<T, U, V, W>>();
+
+        public void AddListener(Action<T, U, V, W> callback) { AddUnique(listeners, callback); }
+        public void AddOnce(Action<T, U, V, W> callback) { AddUnique(once, callback); }
+        public void RemoveListener(Action<T, U, V, W> callback) { listeners.Remove(callback); once.Remove(callback); }
+        public override List<Type> GetTypes() { return new List<Type> { typeof(T), typeof(U), typeof(V), typeof(W) }; }
+        public void Dispatch(T a, U b, V c, W d) { Invoke(listeners, once, l => l(a, b, c, d), new object[] { a, b, c, d }); }
+    }
 }

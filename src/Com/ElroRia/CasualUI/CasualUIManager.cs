@@ -61,6 +61,7 @@ namespace Com.ElroRia.CasualUI
 		protected void Awake()
 		{
 			Instance = this;
+			DontDestroyOnLoad(gameObject);
 		}
 
 		protected void Update()

@@ -1,5 +1,8 @@
 using com.elroria.cyleNor;
 using com.elroria.puzzlerone.common.fileLoading.config;
+using com.elroria.puzzlerone.common.fileLoading.controller;
+using com.elroria.puzzlerone.common.fileLoading.model;
+using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
 using com.elroria.puzzlerone.common.startup.commands;
 using strange.extensions.context.impl;
 using UnityEngine;
@@ -52,8 +55,18 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.To<LoadPlayerDataCommand>()
 				.To<SocketConfigCommand>()
 				.To<StartServerConnectionCommand>()
+				.To<InitFileLoadingSystemCommand>()
 				.InSequence()
 				.Once();
+
+			// File loading: the bundle version index and manifest, file requests by priority, the asset bundles, resources
+			injectionBinder.Bind<IFileDataModel>().To<FileDataModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IAssetBundleModel>().To<AssetBundleModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FileRequestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<PredownloadAssetBundlesSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<FileRequestSignal>().To<FileRequestCommand>();
+			commandBinder.Bind<PredownloadAssetBundlesSignal>().To<PredownloadAssetBundlesCommand>();
+			injectionBinder.Bind<IResourcesService>().To<ResourcesService>().ToSingleton().CrossContext();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();

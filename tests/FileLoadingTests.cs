@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using com.elroria.puzzlerone.common.fileLoading.constants;
+using com.elroria.puzzlerone.common.fileLoading.enums;
+using com.elroria.puzzlerone.common.fileLoading.model;
+using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
+using Xunit;
+
+public class FileLoadingTests : HostRun
+{
+    public FileLoadingTests()
+    {
+        StartHost(ClosedPort());
+        RunUntil("[STARTUP] Scene loaded: MAP");
+    }
+
+    [Fact]
+    public void TheStartupReadsTheVersionIndexAndTheManifestThenLoadsTheMap()
+    {
+        var files = Get<IFileDataModel>();
+
+        Assert.Contains("[STARTUP] Startup finished: bundle version index and manifest loaded", Log);
+        Assert.Equal(SceneLoader.Scene.MAP, SceneLoader.Instance.CurrentScene);
+        Assert.NotNull(UnityEngine.GameObject.Find("MainContext"));
+        Assert.Contains("300002", files.GetBundlesName());
+        Assert.False(files.GetBundleVersionByPath("300002").LocalFile);
+        Assert.Equal(new[] { "creatures_shared" }, files.GetAllDependencies("300002"));
+        Assert.False(files.BundleVersionExists("300999"));
+
+        SceneLoader.Instance.CustomLoadingFinished = true;
+        Assert.Contains("[STARTUP] Loading screen hidden", Log);
+    }
+
+    [Fact]
+    public void FileRequestsAreServedByPriorityAndAMissingFileFails()
+    {
+        var served = new List<string>();
+        var failed = new List<string>();
+        Request("300001", FileDownloadPriority.High, served, failed);
+        Request("300002", FileDownloadPriority.Low, served, failed);
+        Request("300003", FileDownloadPriority.High, served, failed);
+        Request("300004", FileDownloadPriority.High, served, failed);
+        Frames(3);
+
+        Assert.Equal(new[] { "300001", "300003", "300002" }, served);
+        Assert.Equal(new[] { "300004" }, failed);
+    }
+
+    /// <summary>Asks for the bundle's file on the bundle server; a bundle that the index doesn't know has no file there.</summary>
+    private static void Request(string bundle, FileDownloadPriority priority, List<string> served, List<string> failed)
+    {
+        var version = new AssetVersionVO(bundle, "8b02ac8869179ca9a8f1dc4b9a715e70", false, 0);
+        var files = Get<IFileDataModel>();
+        string file = bundle + "_" + (files.BundleVersionExists(bundle) ? files.GetBundleVersionByPath(bundle) : version);
+        string url = AssetBundlePathCreator.GetAssetBundlePath(TargetPlatform.Android, FileConstants.Location.REMOTE, file);
+        Get<FileRequestSignal>().Dispatch(new FileRequestVO(url, version, priority), response => served.Add(bundle), (name, progress) => { },
+            (request, error) => failed.Add(bundle));
+    }
+
+    [Fact]
+    public void APreloadLoadsTheBundlesAndTheirDependenciesAndFailsOnAnUnknownBundle()
+    {
+        var model = (AssetBundleModel)Get<IAssetBundleModel>();
+        Assert.Same(model, AssetBundleModel.GetInstance());
+        var results = new List<string>();
+        var preload = new AssetBundlePreloadVO(() => results.Add("success"), () => results.Add("failure"));
+        preload.AssetBundleNames = new List<string> { "300002", "episode1_background", "map_animation_set_1" };
+
+        Assert.False(model.AreFilesCached(preload.AssetBundleNames));
+        model.PreloadAssets(preload);
+        Frames(2);
+
+        Assert.Equal(new[] { "success" }, results);
+        Assert.Equal(BundlesRequestState.Successed, model.BundlesRequestState);
+        Assert.True(model.IsFilePreloaded("creatures_shared"));
+        Assert.True(model.AreFilesCached(preload.AssetBundleNames));
+        Assert.Equal("300002", model.TryGetPrefab("300002", "300002").name);
+        Assert.Null(model.TryGetPrefab("300003", "300003"));
+
+        preload.AssetBundleNames = new List<string> { "300001", "300999" };
+        model.PreloadAssets(preload);
+        Frames(2);
+
+        Assert.Equal(new[] { "success", "failure" }, results);
+        Assert.Equal(BundlesRequestState.Failed, model.BundlesRequestState);
+        Assert.False(model.IsFilePreloaded("300002"));
+    }
+}
