@@ -55,6 +55,19 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.InSequence()
 				.Once();
 
+			// Facebook: the login sequence, the login service filling the auth, user and friends models, the
+			// connection signals the map listens to, and the life request to friends
+			injectionBinder.Bind<IFriendsModel>().To<FriendsModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookLoginService>().To<FacebookLoginService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<ConnectFacebookSuccessSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<DisconnectFacebookSuccessSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FBSendLifeRequestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackAccountSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackFacebookLoginSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackFacebookRequestSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
+			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();

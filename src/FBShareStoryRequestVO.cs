@@ -1,0 +1,6 @@
+/// <summary>
+/// A story to share on Facebook, as the open graph story factory builds it.
+/// </summary>
+public class FBShareStoryRequestVO
+{
+}
