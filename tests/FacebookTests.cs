@@ -35,6 +35,23 @@ public class FacebookTests : HostRun
         Assert.Equal("Ben", user.GetAppFriendById("10002").FirstName);
         Assert.Equal(new[] { "10002", "10003" }, Get<IFriendsModel>().Friends.Select(f => f.Credentials.PlatformUserId));
         Assert.Equal("10001", Preferences.GetString("facebookId", null));
+
+        string token = Get<IFacebookAuthModel>().AccessToken;
+        Get<FacebookLoginSignal>().Dispatch();
+        Assert.Equal(new[] { "connected", "connected" }, announced);
+        Assert.NotEqual(token, Get<IFacebookAuthModel>().AccessToken);
+    }
+
+    [Fact]
+    public void ALoginAsAnotherUserThanTheStoredOneKeepsTheStoredIdAsThePreviousOne()
+    {
+        Preferences.SetString("facebookId", "10002");
+        StartAs("10001");
+
+        Get<FacebookLoginSignal>().Dispatch();
+
+        Assert.Equal("10002", Get<IFacebookUserModel>().PreviousPlatformUserId);
+        Assert.Equal(("10001", "10002"), (Preferences.GetString("facebookId", null), Preferences.GetString("previousFacebookId", null)));
     }
 
     [Fact]
