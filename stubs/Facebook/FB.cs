@@ -33,8 +33,6 @@ namespace Facebook.Unity
         private static readonly TimeSpan TokenLifetime = TimeSpan.FromDays(60);
         private static Dictionary<string, TestUser> users;
 
-        public static bool IsInitialized { get; private set; }
-
         public static bool IsLoggedIn
         {
             get { return AccessToken.CurrentAccessToken != null; }
@@ -42,7 +40,6 @@ namespace Facebook.Unity
 
         public static void Init(InitDelegate onInitComplete)
         {
-            IsInitialized = true;
             AccessToken.CurrentAccessToken = null;
             onInitComplete?.Invoke();
         }
