@@ -1,12 +1,17 @@
 // The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
-// (the game server the game connects to; by default this machine on the game's port).
+// (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
+// stands for the bundle server; by default the game's own folder of asset bundles), --push VALUE and
+// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin).
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using Com.ElroRia.CasualUI;
+using com.elroria.puzzlerone.common.fileLoading.constants;
+using com.elroria.puzzlerone.common.pathconfig.builder;
 using com.elroria.puzzlerone.main.bootstrap;
 using Core.Net;
 using Core.Payment;
@@ -29,9 +34,13 @@ public static class Program
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
                 case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
+                case "--push": Environment.SetEnvironmentVariable("GAME_PUSH", args[++i]); break;
+                case "--push-allowed": Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", args[++i]); break;
+                case "--bundles": Environment.SetEnvironmentVariable("GAME_BUNDLES", args[++i]); break;
             }
         }
         PointAtGameServer();
+        PointAtBundleServer();
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);
@@ -51,6 +60,16 @@ public static class Program
         EnvironmentConstants.GameServerAddressPort = int.Parse(server.Substring(colon + 1));
     }
 
+    /// <summary>
+    /// Points the bundle server's path at the folder that the setting GAME_BUNDLES names; without it the game keeps its
+    /// own folder of asset bundles.
+    /// </summary>
+    public static void PointAtBundleServer()
+    {
+        string bundles = Environment.GetEnvironmentVariable("GAME_BUNDLES");
+        if (!string.IsNullOrEmpty(bundles)) BuildConfigData.Instance().ServerBundlePath = FileConstants.LocalProtocol + Path.GetFullPath(bundles);
+    }
+
     /// <summary>What each scene holds: its root objects and their components.</summary>
     public static void RegisterScenes()
     {
@@ -59,9 +78,13 @@ public static class Program
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
             SceneObject<CorePaymentPrefabSetup>("CorePayment", ("OTLCommandId", (int)CoreCommands.OPEN_TRANSACTION_LIST),
                 ("FTACommandId", (int)CoreCommands.FINISH_TRANSACTION_LIST), ("VPPCommandId", (int)CoreCommands.VERIFY_PAYMENT_RECEIPT));
+            new GameObject("CoreNotifications", typeof(CoreNotificationsPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
+            new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
+        SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
+        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), () => { });
     }
 
     /// <summary>A scene object with the component T whose serialized fields hold the scene's values when it awakes.</summary>

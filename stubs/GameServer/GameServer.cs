@@ -2,8 +2,9 @@
 // id:4][payload], big-endian, the length counting id and payload), and answers each request with the response that the
 // client's handler reads, built from the request: AUTOREGISTER with the login of the request's device (a new player id
 // for a new device) and a new session; PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and FINISH_LEVEL with a
-// PushGameStateResponse holding the player's game state as the requests left it; VERIFY_PAYMENT_RECEIPT with a VPP
-// response that accepts only a receipt the Google Play store stand-in issued (the purchase is then open, and the open
+// PushGameStateResponse holding the player's game state as the requests left it; the device's push status (the
+// notifications module's command) with the status it took from the request; VERIFY_PAYMENT_RECEIPT with a VPP response
+// that accepts only a receipt the Google Play store stand-in issued (the purchase is then open, and the open
 // transactions follow), OPEN_TRANSACTION_LIST with the open transactions, FINISH_TRANSACTION_LIST closes one (no
 // answer). Requests that no client handler reads get no answer. It keeps the players, one game state and the open
 // transactions in memory.
@@ -22,6 +23,8 @@ using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
+using Com.Quabeto.Core.Protocol.Player.Mobile.Pushnotification;
+using Core.PushNotifications;
 using Core.Payment;
 using GooglePlayStore = com.elroria.core.payments.googleplay.GoogleIAB;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
@@ -125,6 +128,12 @@ public class GameServer : IDisposable
     {
         lock (gameState)
         {
+            if (commandId == NotificationModuleSettings.Instance.PDSCommandID)
+            {
+                var status = ProtoUtil.GetProtoObject<ChangePushNotificationDeviceStatusRequestMsg>(payload);
+                Console.WriteLine("Game server: push notifications " + (status.Active ? "active for device " + status.Device : "inactive"));
+                return status;
+            }
             switch (commandId)
             {
                 case (int)CoreCommands.AUTOREGISTER:
