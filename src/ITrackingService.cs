@@ -1,5 +1,4 @@
 using Thrift.Protocol;
-using Thrift.Protocol.Entities;
 using System;
 
 /// <summary>

@@ -1,0 +1,63 @@
+using System.Linq;
+using System.IO;
+using System.Text.Json;
+using Core.Tracking;
+using Elroria.Core.Tracking;
+using Thrift.Protocol;
+using Thrift.Transport;
+using Xunit;
+
+public class TrackingTests : HostRun
+{
+    private static byte[] WriteBinary(TBase trackingEvent)
+    {
+        var stream = new MemoryStream();
+        trackingEvent.Write(new TBinaryProtocol(new TStreamTransport(null, stream)));
+        return stream.ToArray();
+    }
+
+    private static T ReadBinary<T>(byte[] bytes) where T : TBase, new()
+    {
+        var trackingEvent = new T();
+        trackingEvent.Read(new TBinaryProtocol(new TStreamTransport(new MemoryStream(bytes), null)));
+        return trackingEvent;
+    }
+
+    [Fact]
+    public void AThriftEventIsReadBackWithItsOptionalFieldsAsTheyWereSet()
+    {
+        var click = new GamePaymentshopClick(67, 22, 1, 5, 1234, 1700000000, "session", 2130706433, 3) { ZoneId = 9 };
+
+        var read = ReadBinary<GamePaymentshopClick>(WriteBinary(click));
+
+        Assert.Equal(click.ToString(), read.ToString());
+        Assert.Equal("session", read.SessionId);
+        Assert.True(read.__isset.zoneId);
+        Assert.Equal(9, read.ZoneId);
+        Assert.False(read.__isset.deviceId);
+    }
+
+    [Fact]
+    public void AReaderSkipsFieldsOfAnotherTypeAndRefusesAMissingRequiredField()
+    {
+        // Field 4 is an i32 in the click and the string referrer in FirstLoader.
+        byte[] click = WriteBinary(new GamePaymentshopClick(67, 22, 1, 5, 1234, 0, "s", 0, 3));
+
+        var error = Assert.Throws<TProtocolException>(() => ReadBinary<FirstLoader>(click));
+        Assert.Equal(TProtocolException.INVALID_DATA, error.Type);
+    }
+
+    [Fact]
+    public void TheCoreJsonProtocolWritesAnEventAsOneFlatObject()
+    {
+        var protocol = new TCoreJsonProtocol(null);
+        new FirstLoader(62, 22, 7, "store").Write(protocol);
+
+        var json = JsonDocument.Parse(protocol.json()).RootElement;
+        Assert.Equal(4, json.EnumerateObject().Count());
+        Assert.Equal(62, json.GetProperty("eventId").GetInt32());
+        Assert.Equal(22, json.GetProperty("gameId").GetInt32());
+        Assert.Equal(7, json.GetProperty("version").GetInt32());
+        Assert.Equal("store", json.GetProperty("referrer").GetString());
+    }
+}
