@@ -1,7 +1,8 @@
 // The start. The host does Unity's part only: it registers the scenes and the objects each one holds, loads the
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
-// (the game server the game connects to; by default this machine on the game's port).
+// (the game server the game connects to; by default this machine on the game's port), --splunk FILE (the file where
+// the Splunk events land; by default splunk-events.log in the data folder).
 using System;
 using System.Diagnostics;
 using System.Threading;
@@ -26,9 +27,11 @@ public static class Program
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
                 case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
+                case "--splunk": Environment.SetEnvironmentVariable("SPLUNK_COLLECTOR", args[++i]); break;
             }
         }
         PointAtGameServer();
+        SplunkService.CollectorFile = Environment.GetEnvironmentVariable("SPLUNK_COLLECTOR");
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);

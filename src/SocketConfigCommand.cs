@@ -45,9 +45,9 @@ class SocketConfigCommand : BaseConfigCommand
 		{
 			typeof(ConnectToServerSignal), typeof(DisconnectFromServerSignal), typeof(ReconnectServerSignal),
 			typeof(ConnectedSignal), typeof(ConnectionFailedSignal), typeof(ConnectionLostSignal),
-			typeof(TrackNetworkConnectionErrorSignal), typeof(MessageReceivedSignal), typeof(SendServerMessageSignal),
+			typeof(MessageReceivedSignal), typeof(SendServerMessageSignal),
 			typeof(ServerResponseSignal), typeof(LocksUpdatedSignal), typeof(OfflineBatchRequestSignal),
-			typeof(TrackGamePlayEventSignal), typeof(GameModeChangeSignal), typeof(PingRequestSignal),
+			typeof(GameModeChangeSignal), typeof(PingRequestSignal),
 			typeof(PushGameStateRequestSignal), typeof(StartLevelRequestSignal), typeof(FinishLevelRequestSignal),
 			typeof(AutoRegisterRequestSignal)
 		})

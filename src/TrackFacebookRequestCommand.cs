@@ -1,5 +1,4 @@
 using strange.extensions.command.impl;
-using com.elroria.puzzlerone.common.socket;
 
 public class TrackFacebookRequestCommand : BaseSplunkTrackingCommand<FacebookRequestSplunkEvent>
 {

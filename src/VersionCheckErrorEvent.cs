@@ -17,6 +17,6 @@ public class VersionCheckErrorEvent : BaseSplunkEvent
     /// </summary>
     public override SplunkEnvironmentFilter EnvironmentFilter()
     {
-        return SplunkEnvironmentFilter.STAGE | SplunkEnvironmentFilter.ORIGINAL;
+        return SplunkEnvironmentFilter.Stage | SplunkEnvironmentFilter.Production;
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Text.Json;
@@ -9,6 +10,46 @@ using Xunit;
 
 public class TrackingTests : HostRun
 {
+    /// <summary>The events that landed at the Splunk collector stand-in, the file in the data folder.</summary>
+    private List<JsonElement> SplunkEvents()
+    {
+        string file = Path.Combine(DataDir, "splunk-events.log");
+        if (!File.Exists(file)) return new List<JsonElement>();
+        return File.ReadAllLines(file).Select(line => JsonDocument.Parse(line).RootElement).ToList();
+    }
+
+    private static string Field(JsonElement sent, string name)
+    {
+        return sent.GetProperty("event").GetProperty(name).GetString();
+    }
+
+    [Fact]
+    public void TrackSignalsSendTheirEventsToTheSplunkCollector()
+    {
+        StartHost(ClosedPort());
+        RunUntil("Connection failed");
+        Get<TrackGamePlayEventSignal>().Dispatch(new GameEventVo(EGameEvent.PlayerCheated, "Level3"));
+
+        List<JsonElement> events = SplunkEvents();
+        Assert.Equal(2, events.Count);
+        Assert.Equal("3000", Field(events[0], "eventId"));
+        Assert.Equal("4000", Field(events[1], "eventId"));
+        Assert.Equal("4001", Field(events[1], "eventType"));
+        Assert.Equal("PlayerCheated in Level3", Field(events[1], "errorMessage"));
+        Assert.True(events[1].GetProperty("time").GetDouble() > 1.7e9);
+    }
+
+    [Fact]
+    public void AOneOffEventIsSentOncePerDevice()
+    {
+        StartHost(ClosedPort());
+        Frames(2);
+        Get<TrackStartupLoadingSignal>().Dispatch(1500L);
+        Get<TrackStartupLoadingSignal>().Dispatch(900L);
+
+        JsonElement sent = Assert.Single(SplunkEvents(), e => Field(e, "eventId") == "66");
+        Assert.Equal("1500", Field(sent, "deltaTime"));
+    }
     private static byte[] WriteBinary(TBase trackingEvent)
     {
         var stream = new MemoryStream();

@@ -55,6 +55,25 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.InSequence()
 				.Once();
 
+			// Tracking: the track signals, dispatched in every context, send their Splunk events
+			injectionBinder.Bind<ISplunkService>().To<SplunkService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackAccountSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAccountSignal>().To<TrackAccountCommand>();
+			injectionBinder.Bind<TrackAssetBundleSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAssetBundleSignal>().To<TrackAssetBundleCommand>();
+			injectionBinder.Bind<TrackFacebookLoginSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookLoginSignal>().To<TrackFacebookLoginCommand>();
+			injectionBinder.Bind<TrackFacebookRequestSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookRequestSignal>().To<TrackFacebookRequestCommand>();
+			injectionBinder.Bind<TrackGamePlayEventSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackGamePlayEventSignal>().To<TrackGamePlayCommand>();
+			injectionBinder.Bind<TrackNetworkConnectionErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackNetworkConnectionErrorSignal>().To<TrackNetworkConnectionErrorCommand>();
+			injectionBinder.Bind<TrackStartupLoadingSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackStartupLoadingSignal>().To<TrackStartupLoadingCommand>();
+			injectionBinder.Bind<TrackVersionCheckErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackVersionCheckErrorSignal>().To<TrackVersionCheckErrorCommand>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
