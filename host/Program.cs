@@ -57,6 +57,7 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            new GameObject("CoreNanigans", typeof(CoreNanigansPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });

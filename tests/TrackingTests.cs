@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Text.Json;
+using Core;
+using Core.Nanigans;
 using Core.Tracking;
 using Elroria.Core.Tracking;
 using Thrift.Protocol;
@@ -100,5 +102,15 @@ public class TrackingTests : HostRun
         Assert.Equal(22, json.GetProperty("gameId").GetInt32());
         Assert.Equal(7, json.GetProperty("version").GetInt32());
         Assert.Equal("store", json.GetProperty("referrer").GetString());
+    }
+
+    [Fact]
+    public void TheHostInstallsTheNanigansModuleWhichStartsItsTracker()
+    {
+        StartProgram(3);
+
+        Assert.Contains("Initializing, using Core.Nanigans.AndroidNanigansService as tracker", Log);
+        Assert.IsType<AndroidNanigansService>(Modularity.GetService<INanigansService>());
+        Assert.Contains("NanigansTracker: started", Log);
     }
 }
