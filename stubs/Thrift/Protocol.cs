@@ -103,7 +103,6 @@ namespace Thrift.Protocol
 
     public class TProtocolException : Exception
     {
-        public const int UNKNOWN = 0;
         public const int INVALID_DATA = 1;
         public const int NEGATIVE_SIZE = 2;
         public const int BAD_VERSION = 4;
@@ -128,11 +127,6 @@ namespace Thrift.Protocol
         protected TProtocol(TTransport trans)
         {
             this.trans = trans;
-        }
-
-        public TTransport Transport
-        {
-            get { return trans; }
         }
 
         public abstract void WriteMessageBegin(TMessage message);
