@@ -81,11 +81,31 @@ public class TrackingTests : HostRun
     }
 
     [Fact]
-    public void AReaderSkipsFieldsOfAnotherTypeAndRefusesAMissingRequiredField()
+    public void AReaderSkipsFieldsItDoesNotKnowAndRefusesAMissingRequiredField()
     {
+        var stream = new MemoryStream();
+        var protocol = new TBinaryProtocol(new TStreamTransport(null, stream));
+        protocol.WriteFieldBegin(new TField("eventId", TType.I32, 1));
+        protocol.WriteI32(62);
+        protocol.WriteFieldBegin(new TField("later", TType.List, 9));
+        protocol.WriteListBegin(new TList(TType.String, 2));
+        protocol.WriteString("unknown");
+        protocol.WriteString("field");
+        protocol.WriteFieldBegin(new TField("gameId", TType.String, 2));
+        protocol.WriteString("of another type");
+        protocol.WriteFieldBegin(new TField("gameId", TType.I32, 2));
+        protocol.WriteI32(22);
+        protocol.WriteFieldBegin(new TField("version", TType.I32, 3));
+        protocol.WriteI32(7);
+        protocol.WriteFieldBegin(new TField("referrer", TType.String, 4));
+        protocol.WriteString("store");
+        protocol.WriteFieldStop();
+
+        var read = ReadBinary<FirstLoader>(stream.ToArray());
+        Assert.Equal(new FirstLoader(62, 22, 7, "store").ToString(), read.ToString());
+
         // Field 4 is an i32 in the click and the string referrer in FirstLoader.
         byte[] click = WriteBinary(new GamePaymentshopClick(67, 22, 1, 5, 1234, 0, "s", 0, 3));
-
         var error = Assert.Throws<TProtocolException>(() => ReadBinary<FirstLoader>(click));
         Assert.Equal(TProtocolException.INVALID_DATA, error.Type);
     }
