@@ -52,6 +52,7 @@ public class TrackingTests : HostRun
         JsonElement sent = Assert.Single(SplunkEvents(), e => Field(e, "eventId") == "66");
         Assert.Equal("1500", Field(sent, "deltaTime"));
     }
+
     private static byte[] WriteBinary(TBase trackingEvent)
     {
         var stream = new MemoryStream();
