@@ -83,5 +83,27 @@ public class FileLoadingTests : HostRun
         Assert.Equal(new[] { "success", "failure" }, results);
         Assert.Equal(BundlesRequestState.Failed, model.BundlesRequestState);
         Assert.False(model.IsFilePreloaded("300002"));
+
+        Get<IFileDataModel>().SetBundleVersions("<AssetBundles><BundleDescriptor><fileName>map_animation_set_2_accbc79cb574fbc3f7e32a98e7789839"
+            + "</fileName><fileSize>" + long.MaxValue + "</fileSize></BundleDescriptor></AssetBundles>");
+        preload.AssetBundleNames = new List<string> { "map_animation_set_2" };
+        model.PreloadAssets(preload);
+
+        Assert.Equal(new[] { "success", "failure", "failure" }, results);
+        Assert.Equal(BundlesRequestState.NoSpace, model.BundlesRequestState);
+    }
+
+    [Fact]
+    public void AllBundlesCanBePredownloadedIntoTheCache()
+    {
+        var model = Get<IAssetBundleModel>();
+        var bundles = new List<string>(Get<IFileDataModel>().GetBundlesName());
+        Assert.False(model.AreFilesCached(bundles));
+
+        model.DownloadAllRequest();
+        Frames(2);
+
+        Assert.True(model.AreFilesCached(bundles));
+        Assert.False(model.IsFilePreloaded("300002"));
     }
 }

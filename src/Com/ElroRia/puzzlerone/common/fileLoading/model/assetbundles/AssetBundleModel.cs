@@ -114,6 +114,7 @@ namespace com.elroria.puzzlerone.common.fileLoading.model.assetbundles
 				return;
 			}
 
+			// One step a bundle, and one for the requests all being sent: a preload with nothing to load ends at once.
 			_pending = bundles.Count + 1;
 			SetState(BundlesRequestState.Downloading);
 			if (downloadSize > 0) ShowViewSignal.Dispatch();
