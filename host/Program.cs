@@ -2,7 +2,8 @@
 // main scene, and runs frames until the game quits or the frame limit given with --frames is reached.
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
 // (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
-// stands for the bundle server; by default the game's own folder of asset bundles).
+// stands for the bundle server; by default the game's own folder of asset bundles), --push VALUE and
+// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin).
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -30,6 +31,8 @@ public static class Program
                 case "--frames": frames = int.Parse(args[++i]); break;
                 case "--data": Environment.SetEnvironmentVariable("GAME_DATA_DIR", args[++i]); break;
                 case "--server": Environment.SetEnvironmentVariable("GAME_SERVER", args[++i]); break;
+                case "--push": Environment.SetEnvironmentVariable("GAME_PUSH", args[++i]); break;
+                case "--push-allowed": Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", args[++i]); break;
                 case "--bundles": Environment.SetEnvironmentVariable("GAME_BUNDLES", args[++i]); break;
             }
         }
@@ -70,6 +73,7 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            new GameObject("CoreNotifications", typeof(CoreNotificationsPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
