@@ -1,8 +1,12 @@
 using System.Collections.Generic;
+using System.Reflection;
+using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using com.elroria.puzzlerone.common.fileLoading.constants;
 using com.elroria.puzzlerone.common.fileLoading.enums;
 using com.elroria.puzzlerone.common.fileLoading.model;
 using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
+using UnityEngine;
 using Xunit;
 
 public class FileLoadingTests : HostRun
@@ -91,6 +95,43 @@ public class FileLoadingTests : HostRun
 
         Assert.Equal(new[] { "success", "failure", "failure" }, results);
         Assert.Equal(BundlesRequestState.NoSpace, model.BundlesRequestState);
+    }
+
+    [Fact]
+    public void TheBundlesOfTheCurrentLevelArePreloaded()
+    {
+        var helper = new GameObject("Helper").AddComponent<AssetBundleHelper>();
+        helper.AssetBundleModel = Get<IAssetBundleModel>();
+        helper.EpisodesModel = DispatchProxy.Create<IEpisodesModel, OneEpisode>();
+        helper.LevelMapLayoutModel = new LevelMapLayoutModel { LevelDefinitions = new Dictionary<int, LevelMapLevelBalancingVO>
+        {
+            { 1, new LevelMapLevelBalancingVO { LevelOrdinal = 1, UnlockCreatureId = "300001" } },
+            { 2, new LevelMapLevelBalancingVO { LevelOrdinal = 2, UnlockCreatureId = "300002" } },
+            { 3, new LevelMapLevelBalancingVO { LevelOrdinal = 3, UnlockCreatureId = "300002" } }
+        } };
+        helper.GameStateModel = new GameStateModel { CurrentLevelOrdinal = 3, CurrentGameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1 } } } };
+        helper.LevelMapProgressHelper = new LevelMapProgressHelper { GameStateModel = helper.GameStateModel, LevelMapLayoutModel = helper.LevelMapLayoutModel };
+        helper.CreatureInventoryModel = new CreatureInventoryModel();
+        helper.CreatureInventoryModel.GetAll().Add(new CreatureVO { BalancingCreature = new BalancingCreatureVO { Id = "300001" } });
+        helper.CreatureInventoryModel.GetAll().Add(new CreatureVO { BalancingCreature = new BalancingCreatureVO { Id = "300003" } });
+        var results = new List<string>();
+        var preload = new AssetBundlePreloadVO(() => results.Add("success"), () => results.Add("failure"));
+
+        preload.AssetBundleNames = helper.GetAssetListForCurrentGameState();
+        AssetBundleModel.GetInstance().PreloadAssets(preload);
+        Frames(2);
+
+        Assert.Equal(new[] { "300002", "300001", "300003", "episode1_background", "map_animation_set_1" }, preload.AssetBundleNames);
+        Assert.Equal(new[] { "success" }, results);
+    }
+
+    /// <summary>The level map's one episode, with one map animation set.</summary>
+    public class OneEpisode : DispatchProxy
+    {
+        protected override object Invoke(MethodInfo method, object[] args)
+        {
+            return method.Name == "GetEpisodeByLevelOrdinal" ? new BalancingEpisodeVO { BackgroundName = "episode1_background" } : (object)1;
+        }
     }
 
     [Fact]
