@@ -13,7 +13,7 @@ public class PaymentTests : HostRun
 
     private void StartWithStore()
     {
-        Server = new GameServer();
+        Server = Server ?? new GameServer();
         StartHost(Server.Port);
         RunUntil("Product info: hard_currency_large");
     }
@@ -47,13 +47,16 @@ public class PaymentTests : HostRun
     }
 
     [Fact]
-    public void APaidPurchaseLeftOpenIsVerifiedAndFinishedAtStart()
+    public void AnOpenTransactionIsFinishedAtStart()
     {
-        GooglePlayStore.AddPaidPurchase("hard_currency_large");
+        string purchase = GooglePlayStore.AddPaidPurchase("hard_currency_large");
+        Server = new GameServer();
+        Server.OpenTransactions.Add(purchase);
 
         StartWithStore();
 
         RunUntil("Purchase done: hard_currency_large");
+        Assert.Contains("PHPResponse: -1", Log);
         Assert.Equal(0, GooglePlayStore.OwnedCount);
         RunUntil("Game server: command 20 has no answer");
         Assert.Empty(Server.OpenTransactions);

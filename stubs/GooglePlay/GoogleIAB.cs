@@ -35,10 +35,15 @@ namespace com.elroria.core.payments.googleplay
             lock (owned) nextPurchasePaid = true;
         }
 
-        /// <summary>A test's own call: a paid purchase of the product that was not consumed (an earlier run's).</summary>
-        public static void AddPaidPurchase(string sku)
+        /// <summary>A test's own call: a paid purchase of the product that was not consumed (an earlier run's); its JSON.</summary>
+        public static string AddPaidPurchase(string sku)
         {
-            lock (owned) owned.Add(Issue(sku, ""));
+            lock (owned)
+            {
+                Purchase purchase = Issue(sku, "");
+                owned.Add(purchase);
+                return purchase.Json;
+            }
         }
 
         /// <summary>Whether this store issued the purchase (its JSON), as a server checks a purchase's signature.</summary>
