@@ -1,11 +1,12 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Holds the gameplay definitions and the matchers, effects and target tests read against them. Lookups
-/// return null for an unknown id.
+/// Holds the gameplay definitions and the matchers, effects and target tests read against them, and the board
+/// balancing of the level in play. Lookups return null for an unknown id.
 /// </summary>
 public class BoardBalancingModel
 {
+	public BalancingBoardVO BalancingBoard { get; set; }
 	public BalancingDefinitionsVO BalancingBoardDefinitions { get; set; }
 	public List<MatchTestBase> BalancingBoardMatchers { get; set; }
 	public List<EffectSettingsBase> BalancingEffectSettings { get; set; }

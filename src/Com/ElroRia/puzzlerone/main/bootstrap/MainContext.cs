@@ -55,6 +55,9 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.InSequence()
 				.Once();
 
+			// Board scene: the level picked on the map, which the board scene's context plays
+			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();

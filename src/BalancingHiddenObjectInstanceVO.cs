@@ -1,0 +1,6 @@
+/// <summary>
+/// Named by a parser or factory interface that no job reaches yet; no member is read.
+/// </summary>
+public class BalancingHiddenObjectInstanceVO
+{
+}
