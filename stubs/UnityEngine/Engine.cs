@@ -112,6 +112,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The folder of the files the game ships with: here the Resources folder beside the program.</summary>
+        public static string streamingAssetsPath
+        {
+            get { return Resources.Root; }
+        }
+
         /// <summary>Reachable unless a test's own call says otherwise.</summary>
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
@@ -276,6 +282,10 @@ namespace UnityEngine
             }
             return Prefab.Load(path, type);
         }
+
+        public static void UnloadUnusedAssets()
+        {
+        }
     }
 
     public static class SystemInfo
@@ -386,6 +396,17 @@ namespace UnityEngine
 
     /// <summary>A blank placeholder: no sound is played.</summary>
     public class AudioClip : Object
+    {
+    }
+
+    /// <summary>A blank placeholder: no sound is played.</summary>
+    public class AudioSource : Behaviour
+    {
+    }
+
+    /// <summary>Lists a ScriptableObject class in the editor's create menu (no editor here).</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class CreateAssetMenuAttribute : Attribute
     {
     }
 }
