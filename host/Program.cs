@@ -79,7 +79,7 @@ public static class Program
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
         SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
-        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), () => { });
+        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), BoardScene.Build);
     }
 
     private static void Run(int frames)

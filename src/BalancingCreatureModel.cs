@@ -11,4 +11,12 @@ public class BalancingCreatureModel
 	{
 		return Creatures.Find(creature => creature.Id == id);
 	}
+
+	/// <summary>
+	/// The creature's next evolution level; null for the last.
+	/// </summary>
+	public BalancingCreatureVO GetNextLevel(BalancingCreatureVO creature)
+	{
+		return creature.UpgradeId != null ? GetCreatureById(creature.UpgradeId) : null;
+	}
 }

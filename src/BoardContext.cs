@@ -1,4 +1,5 @@
 using com.elroria.cyleNor;
+using strange.extensions.context.api;
 using strange.extensions.context.impl;
 using UnityEngine;
 
@@ -6,11 +7,12 @@ namespace com.elroria.puzzlerone.board.bootstrap
 {
 	/// <summary>
 	/// The board scene's context, made after the main context, whose shared bindings it sees. Launch dispatches its
-	/// StartSignal, which builds the board of the level picked on the map.
+	/// StartSignal, which builds the board of the level picked on the map, then readies it: the creature is focused (and
+	/// confirmed, unless the player has to choose in the creature selection) and the board preview starts.
 	/// </summary>
 	public class BoardContext : MVCSContext
 	{
-		public BoardContext(MonoBehaviour view) : base(view)
+		public BoardContext(MonoBehaviour view, ContextStartupFlags flags) : base(view, flags)
 		{
 		}
 
@@ -39,8 +41,33 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IBoardPieceFillValidationCalculator>().To<BoardPieceFillValidationCalculator>().ToSingleton();
 			injectionBinder.GetInstance<IBoardPieceFillValidationCalculator>().RegisterValidator(typeof(NoMatchPieceFillValidator));
 
+			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
+			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
+			injectionBinder.Bind<TutorialModel>().ToSingleton();
+			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
+			injectionBinder.Bind<CreatureHelper>().ToSingleton();
+			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();
+			injectionBinder.Bind<BoardStateReadySignal>().ToSingleton();
+			injectionBinder.Bind<BoardSetupCompletedSignal>().ToSingleton();
+			injectionBinder.Bind<StartBoardPreviewSignal>().ToSingleton();
+			injectionBinder.Bind<FocusCreatureSignal>().ToSingleton();
+			injectionBinder.Bind<CreatureFocusedSignal>().ToSingleton();
+			injectionBinder.Bind<ConfirmSelectedCreatureSignal>().ToSingleton();
+			injectionBinder.Bind<CreatureSelectedSignal>().ToSingleton();
+			injectionBinder.Bind<ActivateCreatureSignal>().ToSingleton();
+			injectionBinder.Bind<CreatureEvolvedSignal>().ToSingleton();
+			injectionBinder.Bind<CreatureFullyChargedSignal>().ToSingleton();
+			injectionBinder.Bind<AnimateCreatureSignal>().ToSingleton();
+			injectionBinder.Bind<ShowBoardBorderGlowSignal>().ToSingleton();
+			injectionBinder.Bind<PlaySoundEffectSignal>().ToSingleton();
+			commandBinder.Bind<FocusCreatureSignal>().To<FocusCreatureCommand>();
+			commandBinder.Bind<ConfirmSelectedCreatureSignal>().To<ConfirmSelectedCreatureCommand>();
+			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
+			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()
+				.To<BoardStateInitializedCommand>()
 				.InSequence()
 				.Once();
 		}
@@ -48,6 +75,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 		public override void Launch()
 		{
 			CyleNor.Log("Board context launched", LogMessageType.BOARD);
+			injectionBinder.GetInstance<BoardStateReadySignal>().AddListener(level => CyleNor.Log("Board ready: level " + level.LevelOrdinal, LogMessageType.BOARD));
 			injectionBinder.GetInstance<StartSignal>().Dispatch();
 		}
 	}

@@ -11,6 +11,7 @@ using UnityEngine;
 /// One creature card showing the model, colour background, berry, level steps, ability icon, and an
 /// evolve button.
 /// </summary>
+[RequireComponent(typeof(BoxCollider))]
 public class CreatureSelectionViewItem : MonoBehaviour
 {
     private const float CREATURE_OFFSET_TOWARDS_CAMERA = 0.5f;

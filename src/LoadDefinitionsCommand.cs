@@ -31,6 +31,12 @@ public class LoadDefinitionsCommand : Command
     [Inject]
     public IBalancingGameSettingsParser BalancingGameSettingsParser { get; set; }
 
+    [Inject]
+    public BalancingCreatureModel BalancingCreatureModel { get; set; }
+
+    [Inject]
+    public IBalancingCreaturesParser BalancingCreaturesParser { get; set; }
+
     public override void Execute()
     {
         this.BoardBalancingModel.BalancingBoardDefinitions = BalancingDefinitionsParser.Parse("Config/Definitions/gameplay_definitions");
@@ -48,10 +54,12 @@ public class LoadDefinitionsCommand : Command
         // Settings are merged via AddProperties rather than replacing the model's dictionary.
         BalancingGameSettingsModel.AddProperties(gameSettingProperties);
 
+        BalancingCreatureModel.Creatures = BalancingCreaturesParser.Parse(BoardConstants.CreatureDefinitionConfigFile);
+
         BalancingDefinitionsVO definitions = this.BoardBalancingModel.BalancingBoardDefinitions;
         CyleNor.Log("Gameplay definitions loaded: " + definitions.Pieces.Count + " pieces, " + definitions.Shapes.Count + " shapes, "
             + definitions.Combos.Count + " combos, " + this.BoardBalancingModel.BalancingBoardMatchers.Count + " matchers, "
             + this.BoardBalancingModel.BalancingEffectSettings.Count + " effects, " + this.BoardBalancingModel.BalancingTargetingSettings.Count
-            + " target tests, " + gameSettingProperties.Count + " game settings", LogMessageType.STARTUP);
+            + " target tests, " + gameSettingProperties.Count + " game settings, " + BalancingCreatureModel.Creatures.Count + " creatures", LogMessageType.STARTUP);
     }
 }

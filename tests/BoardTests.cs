@@ -1,11 +1,16 @@
+using System.Collections.Generic;
 using System.Linq;
-using com.elroria.puzzlerone.board.bootstrap;
+using BoardBootstrap.UnityHelper;
+using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
+using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using strange.extensions.context.impl;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// The board scene, started beside the main scene for the level picked on the map.
+/// The board scene, loaded after the map for the level picked there, with the creatures the player owns.
 /// </summary>
 public class BoardTests : HostRun
 {
@@ -16,21 +21,39 @@ public class BoardTests : HostRun
         return board.injectionBinder.GetInstance<T>();
     }
 
-    private void StartBoard(int level)
+    /// <summary>Starts the game, owns the creatures and preloads their bundles as the map does.</summary>
+    private void StartGame(params string[] creatures)
     {
         StartHost(ClosedPort());
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        foreach (string id in creatures)
+        {
+            Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById(id) });
+        }
+        bool preloaded = false;
+        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => preloaded = true, null) { AssetBundleNames = creatures.ToList() });
+        Frames(2);
+        Assert.True(preloaded);
+    }
+
+    /// <summary>Loads the board scene for the level, as picked on the map.</summary>
+    private void LoadBoard(int level)
+    {
         Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
         {
             LevelOrdinal = level,
             BalancingLevelVo = new BoardLevelVO("Config/Boards/level_" + level, level, null, 1, level)
         };
-        board = (MVCSContext) new GameObject("BoardContext", typeof(BoardBootstrap)).GetComponent<BoardBootstrap>().context;
+        SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
+        Frames(1);
+        board = (MVCSContext) GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
     }
 
     [Fact]
     public void TheBoardIsBuiltFromTheLevelsDataWithNoMatchStanding()
     {
-        StartBoard(2);
+        StartGame("300001");
+        LoadBoard(2);
         BoardVO boardVo = GetBoard<BoardDataModel>().BoardVo;
 
         Assert.Contains("[BOARD] Board of level 2 made from Config/Boards/level_2: 64 tiles, 60 pieces, 4 tile layers, 1 lockers, 1 flags, 20 moves", Log);
@@ -60,5 +83,59 @@ public class BoardTests : HostRun
                 return count;
             }
         }
+    }
+
+    [Fact]
+    public void WithOneCreatureOwnedItIsChosenAndTheBoardReadiedWithoutTheSelection()
+    {
+        StartGame("300001");
+        LoadBoard(1);
+
+        Assert.Contains("[CREATURES] Creature chosen: 300001", Log);
+        Assert.Contains("[BOARD] Board ready: level 1", Log);
+        Assert.Equal("300001", GetBoard<BoardCreatureModel>().SelectedCreature.CreatureVo.BalancingCreature.Id);
+        Assert.False(GameObject.Find("BoardContext").transform.Find("CreatureSelection").gameObject.activeSelf);
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+        Assert.True(SceneLoader.Instance.CustomLoadingFinished);
+    }
+
+    [Fact]
+    public void WithSeveralCreaturesOwnedTheSelectionListsThemAndTheChoiceIsConfirmed()
+    {
+        StartGame("300001", "300003");
+        Get<GameStateModel>().CurrentGameState = new GameState
+        {
+            CompletedLevels = Enumerable.Range(1, 11).Select(ordinal => new LevelState { Ordinal = ordinal }).ToList()
+        };
+        Get<GameStateModel>().StarBankAvailableXP = 100;
+        LoadBoard(3);
+        var previews = new List<string>();
+        GetBoard<StartBoardPreviewSignal>().AddListener(() => previews.Add("preview"));
+
+        // Recommended and focused: the first the board can use; none confirmed, the selection open, the board waiting.
+        var creatures = GetBoard<BoardCreatureModel>();
+        Assert.Equal("300001", creatures.FocusedCreature.BalancingCreature.Id);
+        Assert.Null(creatures.SelectedCreature);
+        Assert.DoesNotContain("Creature chosen", Log);
+        Assert.Contains("[BOARD] Board ready: level 3", Log);
+        Transform panel = GameObject.Find("BoardContext").transform.Find("CreatureSelection");
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
+        CreatureSelectionViewItem[] items = panel.GetComponentsInChildren<CreatureSelectionViewItem>();
+        Assert.Equal(new[] { "Puddle", "Sprout" }, items.Select(item => item.NameSprite.text));
+        Assert.Equal(new[] { true, true }, items.Select(item => item.Selectable));
+        // Only the first has a next level, whose XP the star bank holds.
+        Assert.Equal(new[] { true, false }, items.Select(item => item.EvolutionButton.gameObject.activeSelf));
+
+        // The player picks the second creature: the selection closes, the board takes input and its preview starts.
+        GetBoard<FocusCreatureSignal>().Dispatch(items[1].CreatureVo);
+        Assert.Equal("300003", creatures.FocusedCreature.BalancingCreature.Id);
+        Assert.False(panel.gameObject.activeSelf);
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+        Assert.Equal(new[] { "preview" }, previews);
+
+        GetBoard<ConfirmSelectedCreatureSignal>().Dispatch(creatures.FocusedCreature);
+        Assert.Contains("[CREATURES] Creature chosen: 300003", Log);
+        Assert.Equal("300003", creatures.SelectedCreature.CreatureVo.BalancingCreature.Id);
     }
 }

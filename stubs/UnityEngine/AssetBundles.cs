@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not rebuilt): WWW, AssetBundle, AssetBundleManifest, Hash128 and Caching. The bundle
 // server is not rebuilt: a file:// URL reads the disk, and no other scheme is served. A download is done from the frame
-// after the one that started it. A bundle is a plain file; its assets are blank placeholders of the type asked for; the
+// after the one that started it. A bundle is a plain file; its assets are blank placeholders of the type asked for (a
+// prefab with the root component its line "name: Component" names); the
 // platform manifest is a plain text file, its first line "AssetBundleManifest", then one line a bundle:
 // "name: dependency dependency". The cache of downloaded bundles is the folder BundleCache under persistentDataPath.
 using System;
@@ -138,7 +139,10 @@ namespace UnityEngine
             return new T[0];
         }
 
-        /// <summary>A blank placeholder named name; an inactive object for a GameObject.</summary>
+        /// <summary>
+        /// A blank placeholder named name; an inactive object for a GameObject, holding the component that the bundle's
+        /// line "name: Component" names, if any (a prefab's root component).
+        /// </summary>
         public T LoadAsset<T>(string name) where T : Object
         {
             Object asset;
@@ -146,6 +150,12 @@ namespace UnityEngine
             {
                 var go = new GameObject(name);
                 go.SetActive(false);
+                foreach (string line in _text.Split('\n'))
+                {
+                    string[] parts = line.Split(':');
+                    Type root = parts.Length == 2 && parts[0].Trim() == name ? typeof(Object).Assembly.GetType(parts[1].Trim()) : null;
+                    if (root != null) go.AddComponent(root);
+                }
                 asset = go;
             }
             else if (typeof(T) == typeof(TextAsset)) asset = new TextAsset(new byte[0]);

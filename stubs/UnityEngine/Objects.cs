@@ -136,6 +136,10 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
+            foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (GetComponent(require.m_Type0) == null) AddComponent(require.m_Type0);
+            }
             var component = (Component)Activator.CreateInstance(type, true);
             component.Attach(this);
             components.Add(component);

@@ -2,7 +2,9 @@
 // Prefabs are engine assets and are not written: Resources.Load of a path whose file name is the name of a component
 // class gives the prefab of an object with that component at its root. Instantiate builds that object as a prefab
 // wires it: each serialized field (public, or marked [SerializeField]) that holds a GameObject or a component gets a
-// blank child object before Awake runs. No art: the parts are empty.
+// blank child object before Awake runs, and each serialized array of them a blank child for each empty slot (an array
+// left null is empty, as Unity gives it). An object instantiated from a prefab stands for that prefab too: instantiating
+// it, or one of its components, makes a new object from the prefab. No art: the parts are empty.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,11 +18,18 @@ namespace UnityEngine
 
     public partial class Object
     {
-        /// <summary>Makes a new object from a prefab that Resources.Load gave, or a blank object from an asset bundle's.</summary>
+        /// <summary>Makes a new object from a prefab that Resources.Load gave, or from the prefab an object was made from, or a
+        /// blank object with the components of an asset bundle's.</summary>
         public static Object Instantiate(Object original)
         {
             if (original is Prefab prefab) return prefab.Instantiate();
-            if (original is GameObject go) return new GameObject(go.name + "(Clone)");
+            var made = original as GameObject ?? (original as Component)?.gameObject;
+            if (made != null && Prefab.Origins.TryGetValue(made, out prefab))
+            {
+                var copy = prefab.Instantiate();
+                return original is Component part ? copy.GetComponent(part.GetType()) : copy;
+            }
+            if (original is GameObject go) return new GameObject(go.name + "(Clone)", go.components.Skip(1).Select(c => c.GetType()).ToArray());
             throw new ArgumentException(original == null
                 ? "The Object you want to instantiate is null."
                 : "Only prefabs can be instantiated here, not " + original);
@@ -38,6 +47,8 @@ namespace UnityEngine
     internal sealed class Prefab : Object
     {
         private static Dictionary<string, Type> components;
+        internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, Prefab> Origins =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, Prefab>();
         private readonly Type _root;
 
         private Prefab(Type root, string name)
@@ -65,6 +76,7 @@ namespace UnityEngine
             var go = new GameObject(name + "(Clone)", typeof(RectTransform));
             go.SetActive(false);
             Wire(go.AddComponent(_root), new HashSet<Type> { _root });
+            Origins.AddOrUpdate(go, this);
             go.SetActive(true);
             return go;
         }
@@ -77,20 +89,33 @@ namespace UnityEngine
                 {
                     var part = field.FieldType;
                     if (!field.IsPublic && !field.IsDefined(typeof(SerializeField))) continue;
+                    if (part.IsArray && typeof(Component).IsAssignableFrom(part.GetElementType()))
+                    {
+                        var slots = (Array)field.GetValue(component) ?? Array.CreateInstance(part.GetElementType(), 0);
+                        for (int i = 0; i < slots.Length; i++)
+                        {
+                            if (slots.GetValue(i) == null) slots.SetValue(Part(component, field.Name + i, part.GetElementType(), path), i);
+                        }
+                        field.SetValue(component, slots);
+                        continue;
+                    }
                     if (field.GetValue(component) != null || path.Contains(part) || part.IsAbstract) continue;
                     if (part != typeof(GameObject) && !typeof(Component).IsAssignableFrom(part)) continue;
-                    var child = new GameObject(field.Name, typeof(RectTransform));
-                    child.transform.SetParent(component.transform, false);
-                    if (part == typeof(GameObject)) field.SetValue(component, child);
-                    else if (typeof(Transform).IsAssignableFrom(part)) field.SetValue(component, child.transform);
-                    else
-                    {
-                        var added = child.AddComponent(part);
-                        field.SetValue(component, added);
-                        Wire(added, new HashSet<Type>(path) { part });
-                    }
+                    field.SetValue(component, Part(component, field.Name, part, path));
                 }
             }
+        }
+
+        /// <summary>A blank child object of the component's, given as the part's type.</summary>
+        private static object Part(Component component, string name, Type part, HashSet<Type> path)
+        {
+            var child = new GameObject(name, typeof(RectTransform));
+            child.transform.SetParent(component.transform, false);
+            if (part == typeof(GameObject)) return child;
+            if (typeof(Transform).IsAssignableFrom(part)) return child.transform;
+            var added = child.AddComponent(part);
+            Wire(added, new HashSet<Type>(path) { part });
+            return added;
         }
     }
 }

@@ -68,8 +68,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<PredownloadAssetBundlesSignal>().To<PredownloadAssetBundlesCommand>();
 			injectionBinder.Bind<IResourcesService>().To<ResourcesService>().ToSingleton().CrossContext();
 
-			// Board scene: the level picked on the map, which the board scene's context plays
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
