@@ -138,4 +138,24 @@ public class BoardTests : HostRun
         Assert.Contains("[CREATURES] Creature chosen: 300003", Log);
         Assert.Equal("300003", creatures.SelectedCreature.CreatureVo.BalancingCreature.Id);
     }
+
+    [Fact]
+    public void AFullyChargedCreatureIsAnimatedWithTheBackgroundDimmedUnlessATutorialOverlayShows()
+    {
+        StartGame("300001");
+        LoadBoard(1);
+        var shown = new List<string>();
+        GetBoard<AnimateCreatureSignal>().AddListener((animation, creature) => shown.Add(animation + " " + creature.BalancingCreature.Id));
+        GetBoard<ShowBoardBorderGlowSignal>().AddListener(() => shown.Add("glow"));
+
+        GetBoard<CreatureFullyChargedSignal>().Dispatch();
+        Assert.Equal(new[] { "FullyCharged 300001", "glow" }, shown);
+        Assert.True(BoardBackgroundDimming.Dimmed);
+
+        BoardBackgroundDimming.SetDimming(false, false);
+        GetBoard<TutorialModel>().ActiveStep = new TutorialStepVO { Cutouts = new List<TutorialCutoutVO> { new TutorialCutoutVO() } };
+        GetBoard<CreatureFullyChargedSignal>().Dispatch();
+        Assert.Equal(4, shown.Count);
+        Assert.False(BoardBackgroundDimming.Dimmed);
+    }
 }
