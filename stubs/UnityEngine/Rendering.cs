@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine (not rebuilt): cameras, renderers, materials and shaders, colliders and the physics
-// raycast. Nothing is drawn and there is no physics world: a raycast hits nothing. RequireComponent makes AddComponent
-// add the required components first, as Unity does. The layers are Unity's built-in ones and the game's
-// CreatureSelection layer.
+// Stand-in for the Unity engine (not rebuilt): cameras, renderers, materials and shaders, colliders, the physics
+// raycast and particle systems. Nothing is drawn, there is no physics world (a raycast hits nothing) and no particle is
+// simulated. RequireComponent makes AddComponent add the required components first, as Unity does. The layers are
+// Unity's built-in ones and the game's CreatureSelection layer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -127,6 +127,37 @@ namespace UnityEngine
         public Ray ScreenPointToRay(Vector3 position)
         {
             return new Ray(transform.position + new Vector3(position.x / Screen.width - 0.5f, position.y / Screen.height - 0.5f), new Vector3(0, 0, 1));
+        }
+    }
+}
+
+namespace UnityEngine
+{
+    /// <summary>No particles are simulated: a system is alive while it plays, and holds no particle.</summary>
+    public class ParticleSystem : Component
+    {
+        private bool _playing;
+
+        public float startSize { get; set; } = 1f;
+
+        public int particleCount
+        {
+            get { return 0; }
+        }
+
+        public void Play()
+        {
+            _playing = true;
+        }
+
+        public void Stop()
+        {
+            _playing = false;
+        }
+
+        public bool IsAlive()
+        {
+            return _playing;
         }
     }
 }
