@@ -1,6 +1,8 @@
-// Replacement for DOTween (DG.Tweening), which no registry serves: the tweens the game starts, advanced by the frame
-// loop (a [DOTween] object's Update, as DOTween's own): a delay, the eased progress applied to the target, loops
-// (restarting or going back and forth; -1 for ever), then OnComplete. DOKill stops a target's tweens.
+// Stand-in for DOTween (DG.Tweening), the tweening library, which no registry serves: a small working replacement with
+// only the members the built files call. Tweens advance with the frame loop (Time.deltaTime, after their delay) in a
+// hidden [DOTween] object that survives scene loads: the eased progress is applied to the target, loops restart or go
+// back and forth (-1 for ever), OnUpdate runs each frame and OnComplete at the end. DOKill stops a target's tweens.
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -21,82 +23,86 @@ namespace DG.Tweening
         Yoyo
     }
 
-    public class Tweener
+    public class Tween
     {
-        private readonly System.Action<float> _apply;
-        private readonly float _duration;
-        internal readonly object Target;
-        private float _elapsed;
-        private float _delay;
-        private int _loops = 1;
-        private LoopType _loopType;
-        private Ease _ease;
-        private TweenCallback _onUpdate;
-        private TweenCallback _onComplete;
+        internal object target;
+        internal float delay;
+        internal float duration;
+        internal float elapsed;
+        internal int loops = 1;
+        internal LoopType loopType;
+        internal Ease ease;
+        internal Action<float> apply;
+        internal TweenCallback onUpdate;
+        internal TweenCallback onComplete;
 
-        internal Tweener(object target, System.Action<float> apply, float duration)
+        /// <summary>Moves the tween on by the time given; false once it has ended.</summary>
+        internal virtual bool Advance(float deltaTime)
         {
-            Target = target;
-            _apply = apply;
-            _duration = duration;
-            DOTweenComponent.Add(this);
-        }
-
-        public Tweener OnUpdate(TweenCallback action)
-        {
-            _onUpdate = action;
-            return this;
-        }
-
-        public Tweener OnComplete(TweenCallback action)
-        {
-            _onComplete = action;
-            return this;
-        }
-
-        public Tweener SetEase(Ease ease)
-        {
-            _ease = ease;
-            return this;
-        }
-
-        public Tweener SetLoops(int loops, LoopType loopType)
-        {
-            _loops = loops;
-            _loopType = loopType;
-            return this;
-        }
-
-        public Tweener SetDelay(float delay)
-        {
-            _delay = delay;
-            return this;
-        }
-
-        /// <summary>Moves the tween on; true once it is complete.</summary>
-        internal bool Advance(float deltaTime)
-        {
-            _elapsed += deltaTime;
-            float played = _elapsed - _delay;
-            if (played < 0f) return false;
-            int loop = _duration > 0f ? (int)(played / _duration) : int.MaxValue;
-            bool complete = _loops >= 0 && loop >= _loops;
-            float t = complete ? 1f : (played - loop * _duration) / _duration;
-            if (_loopType == LoopType.Yoyo && (complete ? _loops - 1 : loop) % 2 == 1) t = 1f - t;
-            _apply(Eased(t));
-            _onUpdate?.Invoke();
-            if (complete) _onComplete?.Invoke();
-            return complete;
+            if (delay > 0f)
+            {
+                delay -= deltaTime;
+                if (delay > 0f) return true;
+                deltaTime = -delay;
+            }
+            elapsed += deltaTime;
+            int loop = duration > 0f ? (int)(elapsed / duration) : int.MaxValue;
+            bool ended = loops >= 0 && loop >= loops;
+            float t = ended ? 1f : (elapsed - loop * duration) / duration;
+            if (loopType == LoopType.Yoyo && (ended ? loops - 1 : loop) % 2 == 1) t = 1f - t;
+            apply(Eased(t));
+            onUpdate?.Invoke();
+            if (!ended) return true;
+            onComplete?.Invoke();
+            return false;
         }
 
         private float Eased(float t)
         {
-            switch (_ease)
+            switch (ease)
             {
-                case Ease.OutSine: return (float)System.Math.Sin(t * System.Math.PI / 2);
-                case Ease.InOutSine: return (float)(1 - System.Math.Cos(t * System.Math.PI)) / 2f;
+                case Ease.OutSine: return (float)Math.Sin(t * Math.PI / 2);
+                case Ease.InOutSine: return (float)(1 - Math.Cos(t * Math.PI)) / 2f;
                 default: return t;
             }
+        }
+    }
+
+    public class Tweener : Tween
+    {
+    }
+
+    public static class TweenSettingsExtensions
+    {
+        public static T SetDelay<T>(this T t, float delay) where T : Tween
+        {
+            t.delay = delay;
+            return t;
+        }
+
+        public static T SetEase<T>(this T t, Ease ease) where T : Tween
+        {
+            t.ease = ease;
+            return t;
+        }
+
+        public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween
+        {
+            t.loops = loops;
+            t.loopType = loopType;
+            return t;
+        }
+
+        public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onUpdate = action;
+            return t;
+        }
+
+        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onComplete = action;
+            return t;
         }
     }
 
@@ -105,60 +111,74 @@ namespace DG.Tweening
         public static Tweener DOLocalMove(this Transform target, Vector3 endValue, float duration)
         {
             Vector3 start = target.localPosition;
-            return new Tweener(target, t => target.localPosition = start + (endValue - start) * t, duration);
+            return DOTween.Add(new Tweener { target = target, duration = duration, apply = t => target.localPosition = start + (endValue - start) * t });
         }
 
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
         {
             Vector3 start = target.position;
-            return new Tweener(target, t => target.position = start + (endValue - start) * t, duration);
+            return DOTween.Add(new Tweener { target = target, duration = duration, apply = t => target.position = start + (endValue - start) * t });
         }
 
         /// <summary>Moves by the amount, adding onto the other tweens that move the target.</summary>
         public static Tweener DOBlendableLocalMoveBy(this Transform target, Vector3 byValue, float duration)
         {
             float last = 0f;
-            return new Tweener(target, t =>
+            return DOTween.Add(new Tweener
             {
-                target.localPosition += byValue * (t - last);
-                last = t;
-            }, duration);
+                target = target,
+                duration = duration,
+                apply = t =>
+                {
+                    target.localPosition += byValue * (t - last);
+                    last = t;
+                }
+            });
         }
 
-        public static void DOKill(this Component target)
+        public static int DOKill(this Component target, bool complete = false)
         {
-            DOTweenComponent.Kill(target);
+            return DOTween.Kill(target);
         }
     }
 
-    /// <summary>The object that advances the tweens each frame.</summary>
-    public class DOTweenComponent : MonoBehaviour
+    public static class DOTween
     {
-        private static DOTweenComponent instance;
-        private readonly List<Tweener> _tweens = new List<Tweener>();
+        private static readonly List<Tween> running = new List<Tween>();
+        private static DOTweenComponent component;
 
-        internal static void Add(Tweener tween)
+        internal static T Add<T>(T tween) where T : Tween
         {
-            if (instance == null)
+            if (component == null)
             {
                 var go = new GameObject("[DOTween]");
-                DontDestroyOnLoad(go);
-                instance = go.AddComponent<DOTweenComponent>();
+                UnityEngine.Object.DontDestroyOnLoad(go);
+                component = go.AddComponent<DOTweenComponent>();
             }
-            instance._tweens.Add(tween);
+            running.Add(tween);
+            return tween;
         }
 
-        internal static void Kill(object target)
+        internal static int Kill(object target)
         {
-            if (instance != null) instance._tweens.RemoveAll(tween => tween.Target == target);
+            return running.RemoveAll(tween => tween.target == target);
         }
 
+        internal static void Update(float deltaTime)
+        {
+            foreach (Tween tween in running.ToArray())
+            {
+                if (running.Contains(tween) && !tween.Advance(deltaTime)) running.Remove(tween);
+            }
+        }
+    }
+
+    /// <summary>Runs the tweens once a frame.</summary>
+    public class DOTweenComponent : MonoBehaviour
+    {
         private void Update()
         {
-            foreach (Tweener tween in _tweens.ToArray())
-            {
-                if (_tweens.Contains(tween) && tween.Advance(Time.deltaTime)) _tweens.Remove(tween);
-            }
+            DOTween.Update(Time.deltaTime);
         }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for EasyTouch, the touch input library (no registry serves it): the gesture events the views subscribe
-// to. There is no touch screen: nothing raises them.
+// Stand-in for EasyTouch, the touch-gesture input library (input of a device, not rebuilt): the gesture events the
+// views subscribe to, with the gesture's start and current screen positions. No touch screen raises them.
+using System;
 using UnityEngine;
 
 public class Gesture
@@ -8,13 +9,9 @@ public class Gesture
     public Vector2 position;
 }
 
-public class EasyTouch : MonoBehaviour
+public static class EasyTouch
 {
-    public delegate void DragStartHandler(Gesture gesture);
-    public delegate void DragHandler(Gesture gesture);
-    public delegate void DragEndHandler(Gesture gesture);
-
-    public static event DragStartHandler On_DragStart;
-    public static event DragHandler On_Drag;
-    public static event DragEndHandler On_DragEnd;
+    public static event Action<Gesture> On_DragStart;
+    public static event Action<Gesture> On_DragEnd;
+    public static event Action<Gesture> On_Drag;
 }

@@ -1,6 +1,5 @@
-// Stand-in for the Spine runtime and spine-unity, a skeletal animation renderer no registry serves: the skeleton
-// components and the members the game calls. Nothing is drawn; a skeleton animation's state keeps the animation set
-// on each track.
+// Stand-in for the Spine runtime for Unity (skeletal animation; a renderer, not rebuilt): the skeleton components with
+// only the members the built files call. Nothing is drawn: the animation state keeps the animation set on each track.
 using System.Collections.Generic;
 using UnityEngine;
 
