@@ -88,7 +88,7 @@ public static class Program
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
         SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
-        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), () => { });
+        SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), BoardScene.Build);
     }
 
     /// <summary>A scene object with the component T whose serialized fields hold the scene's values when it awakes.</summary>
