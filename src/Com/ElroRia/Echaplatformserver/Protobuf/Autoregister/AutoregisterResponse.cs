@@ -63,6 +63,23 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Autoregister
             return instance;
         }
 
+        public static AutoregisterResponse DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new AutoregisterResponse();
+            AutoregisterResponse.DeserializeLengthDelimited(stream, instance);
+            return instance;
+        }
+
+        /// <summary>
+        /// The varint length prefix gives the end of the message, so other data may follow it.
+        /// </summary>
+        public static AutoregisterResponse DeserializeLengthDelimited(Stream stream, AutoregisterResponse instance)
+        {
+            var buffer = new byte[SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream)];
+            stream.ReadExactly(buffer);
+            return AutoregisterResponse.Deserialize(buffer, instance);
+        }
+
         public byte[] ToBytes()
         {
             return AutoregisterResponse.SerializeToBytes(this);

@@ -69,6 +69,23 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate
             return instance;
         }
 
+        public static PushGameStateResponse DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new PushGameStateResponse();
+            PushGameStateResponse.DeserializeLengthDelimited(stream, instance);
+            return instance;
+        }
+
+        /// <summary>
+        /// The varint length prefix gives the end of the message, so other data may follow it.
+        /// </summary>
+        public static PushGameStateResponse DeserializeLengthDelimited(Stream stream, PushGameStateResponse instance)
+        {
+            var buffer = new byte[SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream)];
+            stream.ReadExactly(buffer);
+            return PushGameStateResponse.Deserialize(buffer, instance);
+        }
+
         public byte[] ToBytes()
         {
             return PushGameStateResponse.SerializeToBytes(this);

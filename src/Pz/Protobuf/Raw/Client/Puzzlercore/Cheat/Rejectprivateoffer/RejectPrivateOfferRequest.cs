@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using SilentOrbit.ProtocolBuffers;
-using Pz.Protobuf.Raw.Common;
 
 // ReSharper disable InconsistentNaming
 

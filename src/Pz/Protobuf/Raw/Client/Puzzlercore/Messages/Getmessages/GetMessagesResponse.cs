@@ -65,6 +65,23 @@ namespace Pz.Protobuf.Raw.Client.Puzzlercore.Messages.Getmessages
             return instance;
         }
 
+        public static GetMessagesResponse DeserializeLengthDelimited(Stream stream)
+        {
+            var instance = new GetMessagesResponse();
+            GetMessagesResponse.DeserializeLengthDelimited(stream, instance);
+            return instance;
+        }
+
+        /// <summary>
+        /// The varint length prefix gives the end of the message, so other data may follow it.
+        /// </summary>
+        public static GetMessagesResponse DeserializeLengthDelimited(Stream stream, GetMessagesResponse instance)
+        {
+            var buffer = new byte[SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream)];
+            stream.ReadExactly(buffer);
+            return GetMessagesResponse.Deserialize(buffer, instance);
+        }
+
         public byte[] ToBytes()
         {
             return GetMessagesResponse.SerializeToBytes(this);
