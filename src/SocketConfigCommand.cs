@@ -49,7 +49,7 @@ class SocketConfigCommand : BaseConfigCommand
 			typeof(ServerResponseSignal), typeof(LocksUpdatedSignal), typeof(OfflineBatchRequestSignal),
 			typeof(TrackGamePlayEventSignal), typeof(GameModeChangeSignal), typeof(PingRequestSignal),
 			typeof(PushGameStateRequestSignal), typeof(StartLevelRequestSignal), typeof(FinishLevelRequestSignal),
-			typeof(AutoRegisterRequestSignal)
+			typeof(AutoRegisterRequestSignal), typeof(PlayerTestCaseInfoRequestSignal)
 		})
 		{
 			injectionBinder.Bind(signal).ToSingleton().CrossContext();
@@ -77,10 +77,13 @@ class SocketConfigCommand : BaseConfigCommand
 			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 		requestMessageModel.Register<FinishLevelRequestSignal, FinishLevelRequestMessageCommand>(
 			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
+		requestMessageModel.Register<PlayerTestCaseInfoRequestSignal, PlayerTestCaseInfoRequestMessageCommand>(
+			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 
 		RegisterResponse<AutoRegisterResponseHandlerCommand>(CoreCommands.AUTOREGISTER);
 		RegisterResponse<PingResponseHandlerCommand>(CoreCommands.PING);
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
+		RegisterResponse<PlayerTestCaseInfoResponseHandlerCommand>(CoreCommands.PLAYER_TEST_CASE_INFO);
 
 		RaiseSocketEvents(injectionBinder.GetInstance<ISocketService>());
 	}

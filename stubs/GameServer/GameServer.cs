@@ -3,8 +3,9 @@
 // client's handler reads, built from the request: AUTOREGISTER with the login of the request's device (a new player id
 // for a new device) and a new session; PING with a PingResponse; PUSH_GAME_STATE, START_LEVEL and FINISH_LEVEL with a
 // PushGameStateResponse holding the player's game state as the requests left it; the device's push status (the
-// notifications module's command) with the status it took from the request. Requests that no client handler reads get
-// no answer. It keeps the players and one game state in memory.
+// notifications module's command) with the status it took from the request; PLAYER_TEST_CASE_INFO with the asked
+// split-run scenario and the player's group in it (B for an odd player id, else A). Requests that no client handler
+// reads get no answer. It keeps the players and one game state in memory.
 // Run: dotnet run --project stubs/GameServer [-- --port N]   (by default the game's port, PuzzlerGameConstants)
 using System;
 using System.Buffers.Binary;
@@ -17,6 +18,7 @@ using Com.Elroria.Echaplatformserver.Protobuf.Autoregister;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
+using Com.Elroria.Echaplatformserver.Protobuf.Playertestcaseinfo;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
 using Com.Quabeto.Core.Protocol.Player.Mobile.Pushnotification;
 using Core.PushNotifications;
@@ -148,6 +150,15 @@ public class GameServer : IDisposable
                         gameState.CompletedLevels.Add(finish.LevelState);
                     }
                     return GameStateResponse();
+                case (int)CoreCommands.PLAYER_TEST_CASE_INFO:
+                    var testCase = ProtoUtil.GetProtoObject<PlayerTestCaseInfoRequest>(payload);
+                    PlayerCredential asking = testCase.Header.PlayerCredentials;
+                    return new PlayerTestCaseInfoResponse
+                    {
+                        Header = Header(),
+                        ScenarioName = testCase.ScenarioName,
+                        Group = asking != null && asking.PlayerId % 2 == 1 ? "B" : "A"
+                    };
                 default:
                     return null;
             }

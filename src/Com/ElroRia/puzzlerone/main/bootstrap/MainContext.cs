@@ -81,6 +81,16 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
+			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
+			// its scenario's command
+			injectionBinder.Bind<ISplitrunCacheService>().To<SplitrunCacheService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<RequestSplitrunDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<StartSplitrunTestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunInitializationFinishedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<RequestSplitrunDataSignal>().To<RequestSplitrunDataCommand>();
+			commandBinder.Bind<StartSplitrunTestSignal>().To<StartSplitrunTestCommand>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
