@@ -3,7 +3,8 @@
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
 // (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
 // stands for the bundle server; by default the game's own folder of asset bundles), --push VALUE and
-// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin).
+// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin), --splunk FILE
+// (the file where the Splunk events land; by default splunk-events.log in the data folder).
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -34,10 +35,12 @@ public static class Program
                 case "--push": Environment.SetEnvironmentVariable("GAME_PUSH", args[++i]); break;
                 case "--push-allowed": Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", args[++i]); break;
                 case "--bundles": Environment.SetEnvironmentVariable("GAME_BUNDLES", args[++i]); break;
+                case "--splunk": Environment.SetEnvironmentVariable("SPLUNK_COLLECTOR", args[++i]); break;
             }
         }
         PointAtGameServer();
         PointAtBundleServer();
+        SplunkService.CollectorFile = Environment.GetEnvironmentVariable("SPLUNK_COLLECTOR");
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);
@@ -74,6 +77,7 @@ public static class Program
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
             new GameObject("CoreNotifications", typeof(CoreNotificationsPrefabSetup));
+            new GameObject("CoreNanigans", typeof(CoreNanigansPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));

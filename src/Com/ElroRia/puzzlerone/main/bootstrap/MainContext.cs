@@ -59,6 +59,25 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.InSequence()
 				.Once();
 
+			// Tracking: the track signals, dispatched in every context, send their Splunk events
+			injectionBinder.Bind<ISplunkService>().To<SplunkService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackAccountSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAccountSignal>().To<TrackAccountCommand>();
+			injectionBinder.Bind<TrackAssetBundleSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAssetBundleSignal>().To<TrackAssetBundleCommand>();
+			injectionBinder.Bind<TrackFacebookLoginSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookLoginSignal>().To<TrackFacebookLoginCommand>();
+			injectionBinder.Bind<TrackFacebookRequestSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookRequestSignal>().To<TrackFacebookRequestCommand>();
+			injectionBinder.Bind<TrackGamePlayEventSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackGamePlayEventSignal>().To<TrackGamePlayCommand>();
+			injectionBinder.Bind<TrackNetworkConnectionErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackNetworkConnectionErrorSignal>().To<TrackNetworkConnectionErrorCommand>();
+			injectionBinder.Bind<TrackStartupLoadingSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackStartupLoadingSignal>().To<TrackStartupLoadingCommand>();
+			injectionBinder.Bind<TrackVersionCheckErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackVersionCheckErrorSignal>().To<TrackVersionCheckErrorCommand>();
+
 			// File loading: the bundle version index and manifest, file requests by priority, the asset bundles, resources
 			injectionBinder.Bind<IFileDataModel>().To<FileDataModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IAssetBundleModel>().To<AssetBundleModel>().ToSingleton().CrossContext();
@@ -75,9 +94,6 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<ConnectFacebookSuccessSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<DisconnectFacebookSuccessSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FBSendLifeRequestSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<TrackAccountSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<TrackFacebookLoginSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<TrackFacebookRequestSignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
