@@ -39,6 +39,9 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IBoardPieceFillValidationCalculator>().To<BoardPieceFillValidationCalculator>().ToSingleton();
 			injectionBinder.GetInstance<IBoardPieceFillValidationCalculator>().RegisterValidator(typeof(NoMatchPieceFillValidator));
 
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()
 				.InSequence()

@@ -2,7 +2,6 @@ using UnityEngine;
 using strange.extensions.mediation.impl;
 using strange.extensions.command.impl;
 using strange.extensions.command.api;
-using Com.ElroRia.Targafan;
 using Com.ElroRia.CasualUI;
 
 /// <summary>

@@ -110,6 +110,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			// Board scene: the level picked on the map, which the board scene's context plays
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
 
+			// Tutorial dialogs: the board's tutorial shows a step's dialog in the UI; its button and its hiding are signalled
+			injectionBinder.Bind<TutorialDialogButtonTriggeredSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
+			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();

@@ -29,6 +29,13 @@ namespace com.elroria.puzzlerone.common.startup.commands
 			WindowDesc friends = ui.AddDialog(UIDialogConstants.FACEBOOK_FRIENDS, "UI/Dialogs/FacebookFriendsDialogSubview");
 			friends.Actions.Add(new ActionDesc("SelectAll", ActionTogglePrefab));
 			friends.Actions.Add(new ActionDesc("Send", ActionButtonPrefab));
+			foreach (string tutorial in new[] { UIDialogConstants.TUTORIAL_WITH_ANIM, UIDialogConstants.TUTORIAL_WITH_BTN, UIDialogConstants.TUTORIAL_WITH_TEXT })
+			{
+				var descriptor = new WindowDesc { Name = tutorial, Layer = UIDialogConstants.TUTORIAL_LAYER, PrefabPath = "UI/Tutorial/TutorialDialog" };
+				if (tutorial != UIDialogConstants.TUTORIAL_WITH_TEXT)
+					descriptor.Actions.Add(new ActionDesc(TutorialDialog.ContinueButtonId, ActionButtonPrefab));
+				ui.AddDescriptor(descriptor);
+			}
 			ui.AddDescriptor(new WindowDesc
 			{
 				Name = UIDialogConstants.WIN_LEVEL_FLOATER,

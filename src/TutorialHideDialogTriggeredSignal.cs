@@ -1,0 +1,8 @@
+using strange.extensions.signal.impl;
+
+/// <summary>
+/// Hides the open tutorial dialog.
+/// </summary>
+public class TutorialHideDialogTriggeredSignal : Signal
+{
+}
