@@ -65,6 +65,9 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()
 				.To<BoardStateInitializedCommand>()

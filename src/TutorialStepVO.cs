@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A step of a tutorial: what completes it, and the cutouts of its overlay (an overlay shows with any).
+/// One step of a tutorial part: the dialog it shows, what completes it, and the cutouts of its overlay (an overlay shows
+/// with any).
 /// </summary>
 public class TutorialStepVO
 {
+	public TutorialDialogVO Dialog { get; set; }
 	public TutorialStepCompleteTriggerEnum CompleteType { get; set; }
-	public List<TutorialCutoutVO> Cutouts { get; set; }
+	public List<TutorialCutoutVO> Cutouts { get; set; } = new List<TutorialCutoutVO>();
 
 	public bool HasOverlay()
 	{
