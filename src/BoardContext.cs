@@ -65,6 +65,13 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
+			// The level's end: its result, saved into the game state, the finish request, back to the map
+			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton();
+			injectionBinder.Bind<SaveLevelResultSignal>().ToSingleton();
+			injectionBinder.Bind<BoardCompleteGameSignal>().ToSingleton();
+			commandBinder.Bind<SaveLevelResultSignal>().To<SaveLevelResultCommand>();
+			commandBinder.Bind<BoardCompleteGameSignal>().To<BoardCompleteGameCommand>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()
 				.To<BoardStateInitializedCommand>()

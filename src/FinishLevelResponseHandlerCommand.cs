@@ -28,7 +28,7 @@ public class FinishLevelResponseHandlerCommand : AGameServerMessageCommand<PushG
         // errors included.
         SetServerTime(MessageObject.Header.ServerTime);
 
-        CyleNor.Log("StartLevelResponseHandlerCommand: " + MessageObject.Header.Status, LogMessageType.NETWORK);
+        CyleNor.Log("FinishLevelResponseHandlerCommand: " + MessageObject.Header.Status, LogMessageType.NETWORK);
 
         // Statuses without a case here are ignored, leaving local state unchanged.
         switch (MessageObject.Header.Status)
@@ -52,18 +52,16 @@ public class FinishLevelResponseHandlerCommand : AGameServerMessageCommand<PushG
     /// </summary>
     private void HandleCustomError(PushGameStateResponse.CustomError customError)
     {
-        CyleNor.Log("StartLevelResponseHandlerCommand: " + customError, LogMessageType.NETWORK);
+        CyleNor.Log("FinishLevelResponseHandlerCommand: " + customError, LogMessageType.NETWORK);
 
         switch (customError)
         {
             case PushGameStateResponse.CustomError.INVALID_ACTION:
-                // The event is tagged "StartLevelResponse" even though this handles the
-                // finish-level answer.
-                TrackGamePlayEventSignal.Dispatch(new GameEventVo(EGameEvent.InvalidAction, "StartLevelResponse"));
+                TrackGamePlayEventSignal.Dispatch(new GameEventVo(EGameEvent.InvalidAction, "FinishLevelResponse"));
                 RefreshMap();
                 break;
             case PushGameStateResponse.CustomError.PLAYER_CHEATED:
-                TrackGamePlayEventSignal.Dispatch(new GameEventVo(EGameEvent.PlayerCheated, "StartLevelResponse"));
+                TrackGamePlayEventSignal.Dispatch(new GameEventVo(EGameEvent.PlayerCheated, "FinishLevelResponse"));
                 RefreshMap();
                 break;
         }

@@ -142,6 +142,8 @@ public class GameServer : IDisposable
                     return GameStateResponse();
                 case (int)GameCommands.FINISH_LEVEL:
                     var finish = ProtoUtil.GetProtoObject<FinishLevelRequest>(payload);
+                    Console.WriteLine("Game server: level finished " + finish.State
+                        + (finish.LevelState != null ? ": level " + finish.LevelState.Ordinal + ", score " + finish.LevelState.Score : ""));
                     if (finish.State == FinishLevelRequest.LevelFinishState.WON && finish.LevelState != null)
                     {
                         gameState.CompletedLevels.RemoveAll(level => level.Ordinal == finish.LevelState.Ordinal);

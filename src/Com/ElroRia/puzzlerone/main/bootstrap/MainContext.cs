@@ -103,6 +103,12 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
+			// Finish a level: the map refreshed when the finish reply replaces the game state; the friends a won level
+			// beat or passed
+			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
