@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A level's board data: its size, tiles, predefined pieces (by position index; an id that names no piece, category or stack is none), tile properties,
-/// settings and fill categories. Lookups return null for an unknown id.
+/// A level's board data: its size, tiles, predefined pieces (by position index; an id that names no piece, category
+/// or stack is none), tile properties, settings and fill categories. Lookups return null for an unknown id.
 /// </summary>
 public class BalancingBoardVO
 {

@@ -60,6 +60,7 @@ public class LoadDefinitionsCommand : Command
         CyleNor.Log("Gameplay definitions loaded: " + definitions.Pieces.Count + " pieces, " + definitions.Shapes.Count + " shapes, "
             + definitions.Combos.Count + " combos, " + this.BoardBalancingModel.BalancingBoardMatchers.Count + " matchers, "
             + this.BoardBalancingModel.BalancingEffectSettings.Count + " effects, " + this.BoardBalancingModel.BalancingTargetingSettings.Count
-            + " target tests, " + gameSettingProperties.Count + " game settings, " + BalancingCreatureModel.Creatures.Count + " creatures", LogMessageType.STARTUP);
+            + " target tests, " + gameSettingProperties.Count + " game settings, " + BalancingCreatureModel.Creatures.Count + " creatures",
+            LogMessageType.STARTUP);
     }
 }

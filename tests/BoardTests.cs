@@ -31,7 +31,8 @@ public class BoardTests : HostRun
             Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById(id) });
         }
         bool preloaded = false;
-        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => preloaded = true, null) { AssetBundleNames = creatures.ToList() });
+        var preload = new AssetBundlePreloadVO(() => preloaded = true, null) { AssetBundleNames = creatures.ToList() };
+        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(preload);
         Frames(2);
         Assert.True(preloaded);
     }

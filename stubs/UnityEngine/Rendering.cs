@@ -108,7 +108,10 @@ namespace UnityEngine
 
     public static class LayerMask
     {
-        private static readonly List<string> layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "CreatureSelection" };
+        private static readonly List<string> layers = new List<string>
+        {
+            "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "CreatureSelection"
+        };
 
         public static int NameToLayer(string layerName)
         {
@@ -121,7 +124,11 @@ namespace UnityEngine
     {
         public static Camera main
         {
-            get { return PlayerLoop.Roots().SelectMany(root => root.GetComponentsInChildren<Camera>()).FirstOrDefault(camera => camera.enabled && camera.CompareTag("MainCamera")); }
+            get
+            {
+                return PlayerLoop.Roots().SelectMany(root => root.GetComponentsInChildren<Camera>())
+                    .FirstOrDefault(camera => camera.enabled && camera.CompareTag("MainCamera"));
+            }
         }
 
         public Ray ScreenPointToRay(Vector3 position)
