@@ -3,16 +3,20 @@
 // Options: --frames N (run N frames, then quit), --data DIR (the folder persistentDataPath points at), --server HOST:PORT
 // (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
 // stands for the bundle server; by default the game's own folder of asset bundles), --push VALUE and
-// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin).
+// --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin), --splunk FILE
+// (the file where the Splunk events land; by default splunk-events.log in the data folder).
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.common.fileLoading.constants;
 using com.elroria.puzzlerone.common.pathconfig.builder;
 using com.elroria.puzzlerone.main.bootstrap;
 using Core.Net;
+using Core.Payment;
+using CoreCommands = Pz.Protobuf.Raw.Client.Puzzlercore.Corecommands.CoreCommands;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -34,10 +38,12 @@ public static class Program
                 case "--push": Environment.SetEnvironmentVariable("GAME_PUSH", args[++i]); break;
                 case "--push-allowed": Environment.SetEnvironmentVariable("GAME_PUSH_ALLOWED", args[++i]); break;
                 case "--bundles": Environment.SetEnvironmentVariable("GAME_BUNDLES", args[++i]); break;
+                case "--splunk": Environment.SetEnvironmentVariable("SPLUNK_COLLECTOR", args[++i]); break;
             }
         }
         PointAtGameServer();
         PointAtBundleServer();
+        SplunkService.CollectorFile = Environment.GetEnvironmentVariable("SPLUNK_COLLECTOR");
         RegisterScenes();
         SceneManager.LoadScene(MainScene);
         Run(frames);
@@ -73,13 +79,29 @@ public static class Program
         SceneManager.Register(MainScene, () =>
         {
             new GameObject("CoreNetwork", typeof(CoreNetworkPrefabSetup));
+            SceneObject<CorePaymentPrefabSetup>("CorePayment", ("OTLCommandId", (int)CoreCommands.OPEN_TRANSACTION_LIST),
+                ("FTACommandId", (int)CoreCommands.FINISH_TRANSACTION_LIST), ("VPPCommandId", (int)CoreCommands.VERIFY_PAYMENT_RECEIPT));
             new GameObject("CoreNotifications", typeof(CoreNotificationsPrefabSetup));
+            new GameObject("CoreNanigans", typeof(CoreNanigansPrefabSetup));
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
         SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
         SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), BoardScene.Build);
+    }
+
+    /// <summary>A scene object with the component T whose serialized fields hold the scene's values when it awakes.</summary>
+    private static void SceneObject<T>(string name, params (string Field, object Value)[] serialized) where T : Component
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        T component = go.AddComponent<T>();
+        foreach (var (field, value) in serialized)
+        {
+            typeof(T).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(component, value);
+        }
+        go.SetActive(true);
     }
 
     private static void Run(int frames)
