@@ -43,7 +43,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
 			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
-			injectionBinder.Bind<TutorialModel>().ToSingleton();
 			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
 			injectionBinder.Bind<CreatureHelper>().ToSingleton();
 			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();

@@ -159,4 +159,20 @@ public class BoardTests : HostRun
         Assert.Equal(4, shown.Count);
         Assert.False(BoardBackgroundDimming.Dimmed);
     }
+
+    [Fact]
+    public void ALevelWhoseTutorialNamesACreatureIsPlayedWithItWithoutTheSelection()
+    {
+        StartGame("300001", "300002", "300003");
+        Get<TutorialModel>().Parts.Add(new TutorialPartVO { LevelOrdinal = 1, SelectCreature = "300001" });
+        LoadBoard(1);
+
+        // The creature named, at its highest level owned, is the only one listed and is confirmed.
+        Assert.Equal("300002", GetBoard<BoardCreatureModel>().SelectedCreature.CreatureVo.BalancingCreature.Id);
+        Transform panel = GameObject.Find("BoardContext").transform.Find("CreatureSelection");
+        Assert.False(panel.gameObject.activeSelf);
+        Assert.Equal(new[] { "300002" }, panel.GetComponentsInChildren<CreatureSelectionViewItem>(true)
+            .Where(item => item.CreatureVo != null).Select(item => item.CreatureVo.BalancingCreature.Id));
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+    }
 }

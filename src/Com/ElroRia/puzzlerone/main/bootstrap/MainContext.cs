@@ -98,10 +98,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
-			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures, the tutorial
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
