@@ -73,6 +73,21 @@ public class BoardTests : HostRun
         }
     }
 
+    [Fact]
+    public void TheFillKeepsToItsLimitsAndACategoryStandsForOnePieceOnTheBoard()
+    {
+        StartGame("300001");
+        LoadBoard(3);
+        BoardVO boardVo = GetBoard<BoardDataModel>().BoardVo;
+
+        Assert.Equal(68, boardVo.PieceList.Count);
+        Assert.Null(boardVo.GetPieceAtTile(3, 3));
+        Assert.Equal(boardVo.GetPieceAtTile(0, 8).BalancingPieceVo, boardVo.GetPieceAtTile(7, 8).BalancingPieceVo);
+        Assert.Equal(PieceGroupEnum.BombPiece, boardVo.GetPieceAtTile(0, 8).BalancingPieceVo.Group);
+        Assert.InRange(boardVo.PieceList.Count(piece => piece.Flag == PieceFlagEnum.Minimon), 0, 3);
+        Assert.InRange(boardVo.PieceList.Count(piece => piece.AttachedLocker != null), 0, 2);
+    }
+
     private static int Run(BoardVO boardVo, BoardPieceVO piece, int columnStep, int rowStep)
     {
         int count = 0;
