@@ -55,6 +55,7 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.To<LoadPlayerDataCommand>()
 				.To<SocketConfigCommand>()
 				.To<StartServerConnectionCommand>()
+				.To<StartPaymentCommand>()
 				.To<InitFileLoadingSystemCommand>()
 				.InSequence()
 				.Once();
@@ -97,8 +98,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
-			// Board scene: the level picked on the map, which the board scene's context plays
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
