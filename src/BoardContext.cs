@@ -43,7 +43,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
 			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
-			injectionBinder.Bind<TutorialModel>().ToSingleton();
 			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
 			injectionBinder.Bind<CreatureHelper>().ToSingleton();
 			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();
@@ -67,6 +66,13 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// Tutorial: a step's dialog, of the kind the step asks for
 			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
+
+			// The level's end: its result, saved into the game state, the finish request, back to the map
+			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton();
+			injectionBinder.Bind<SaveLevelResultSignal>().ToSingleton();
+			injectionBinder.Bind<BoardCompleteGameSignal>().ToSingleton();
+			commandBinder.Bind<SaveLevelResultSignal>().To<SaveLevelResultCommand>();
+			commandBinder.Bind<BoardCompleteGameSignal>().To<BoardCompleteGameCommand>();
 
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()

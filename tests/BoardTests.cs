@@ -31,7 +31,8 @@ public class BoardTests : HostRun
             Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById(id) });
         }
         bool preloaded = false;
-        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => preloaded = true, null) { AssetBundleNames = creatures.ToList() });
+        var preload = new AssetBundlePreloadVO(() => preloaded = true, null) { AssetBundleNames = creatures.ToList() };
+        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(preload);
         Frames(2);
         Assert.True(preloaded);
     }
@@ -70,6 +71,21 @@ public class BoardTests : HostRun
             Assert.True(Run(boardVo, piece, 1, 0) + Run(boardVo, piece, -1, 0) < 2, "A row of three at " + piece.Column + "," + piece.Row);
             Assert.True(Run(boardVo, piece, 0, 1) + Run(boardVo, piece, 0, -1) < 2, "A column of three at " + piece.Column + "," + piece.Row);
         }
+    }
+
+    [Fact]
+    public void TheFillKeepsToItsLimitsAndACategoryStandsForOnePieceOnTheBoard()
+    {
+        StartGame("300001");
+        LoadBoard(3);
+        BoardVO boardVo = GetBoard<BoardDataModel>().BoardVo;
+
+        Assert.Equal(68, boardVo.PieceList.Count);
+        Assert.Null(boardVo.GetPieceAtTile(3, 3));
+        Assert.Equal(boardVo.GetPieceAtTile(0, 8).BalancingPieceVo, boardVo.GetPieceAtTile(7, 8).BalancingPieceVo);
+        Assert.Equal(PieceGroupEnum.BombPiece, boardVo.GetPieceAtTile(0, 8).BalancingPieceVo.Group);
+        Assert.InRange(boardVo.PieceList.Count(piece => piece.Flag == PieceFlagEnum.Minimon), 0, 3);
+        Assert.InRange(boardVo.PieceList.Count(piece => piece.AttachedLocker != null), 0, 2);
     }
 
     private static int Run(BoardVO boardVo, BoardPieceVO piece, int columnStep, int rowStep)
@@ -157,5 +173,21 @@ public class BoardTests : HostRun
         GetBoard<CreatureFullyChargedSignal>().Dispatch();
         Assert.Equal(4, shown.Count);
         Assert.False(BoardBackgroundDimming.Dimmed);
+    }
+
+    [Fact]
+    public void ALevelWhoseTutorialNamesACreatureIsPlayedWithItWithoutTheSelection()
+    {
+        StartGame("300001", "300002", "300003");
+        Get<TutorialModel>().Parts.Add(new TutorialPartVO { LevelOrdinal = 1, SelectCreature = "300001" });
+        LoadBoard(1);
+
+        // The creature named, at its highest level owned, is the only one listed and is confirmed.
+        Assert.Equal("300002", GetBoard<BoardCreatureModel>().SelectedCreature.CreatureVo.BalancingCreature.Id);
+        Transform panel = GameObject.Find("BoardContext").transform.Find("CreatureSelection");
+        Assert.False(panel.gameObject.activeSelf);
+        Assert.Equal(new[] { "300002" }, panel.GetComponentsInChildren<CreatureSelectionViewItem>(true)
+            .Where(item => item.CreatureVo != null).Select(item => item.CreatureVo.BalancingCreature.Id));
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
     }
 }

@@ -98,10 +98,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
-			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures, the tutorial
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
@@ -118,6 +119,12 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialDialogButtonTriggeredSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
 			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
+
+			// Finish a level: the map refreshed when the finish reply replaces the game state; the friends a won level
+			// beat or passed
+			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
