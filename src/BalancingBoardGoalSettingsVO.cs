@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+
 /// <summary>
-/// Named by a parser or factory interface that no job reaches yet; no member is read.
+/// A level's goals.
 /// </summary>
 public class BalancingBoardGoalSettingsVO
 {
+	public List<BalancingBoardGoalVO> Goals { get; set; }
 }

@@ -4,12 +4,15 @@ using System.Xml.Linq;
 using Belnorio.Shared.Util.Parse;
 
 /// <summary>
-/// Reads a board's settings element: the moves, the fill and the level's own piece stacks.
+/// Reads a board's settings element: the moves, the fill, the level's own piece stacks and its goals.
 /// </summary>
 public class BalancingBoardSettingsParser : IBalancingBoardSettingsParser
 {
 	[Inject]
 	public IBalancingBoardFillSettingsParser BalancingBoardFillSettingsParser { get; set; }
+
+	[Inject]
+	public IBalancingBoardGoalSettingsParser BalancingBoardGoalSettingsParser { get; set; }
 
 	public BalancingBoardSettingsVO Parse(XElement rootElement, BoardAreaVO boardTotalAreaVo, Dictionary<int, BoardAreaVO> subBoardAreas)
 	{
@@ -22,7 +25,8 @@ public class BalancingBoardSettingsParser : IBalancingBoardSettingsParser
 			{
 				Id = XMLParseUtil.GetAttribute(stack, "id", -1),
 				PieceIdList = XMLParseUtil.GetList<int>(stack, "pieces")
-			}).ToList()
+			}).ToList(),
+			GoalSettings = BalancingBoardGoalSettingsParser.Parse(settings, boardTotalAreaVo, subBoardAreas)
 		};
 	}
 }

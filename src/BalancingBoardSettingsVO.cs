@@ -9,6 +9,7 @@ public class BalancingBoardSettingsVO
 	public int Moves { get; set; }
 	public BalancingBoardFillSettingsVO FillSettings { get; set; }
 	public List<BalancingPieceStackVO> PieceStacks { get; set; }
+	public BalancingBoardGoalSettingsVO GoalSettings { get; set; }
 
 	public BalancingPieceStackVO GetStackConfigurationById(int id)
 	{

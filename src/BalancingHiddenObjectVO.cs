@@ -3,4 +3,6 @@
 /// </summary>
 public class BalancingHiddenObjectVO
 {
+	public int Id { get; set; }
+	public BoardHiddenObjectTypeEnum Type { get; set; }
 }

@@ -4,4 +4,6 @@
 public class BalancingTileLayerVO
 {
 	public int Id { get; set; }
+	public bool AffectsTileColor { get; set; }
+	public TileColorEnum TileColor { get; set; }
 }

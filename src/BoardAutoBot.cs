@@ -14,7 +14,7 @@ using UnityEngine;
 public class BoardAutoBot : ReactCoroutine
 {
 	private BoardDataModel _boardDataModel;
-	private SwitchPiecesCommand _switchPiecesCommand;
+	private SwitchPiecesTrigger _switchPiecesCommand;
 	private TutorialDialogButtonTriggeredSignal _tutorialDialogButtonTriggeredSignal;
 	private TutorialHideDialogTriggeredSignal _tutorialHideDialogTriggeredSignal;
 	private ActivateCreatureSignal _activateCreatureSignal;
@@ -265,7 +265,7 @@ public class BoardAutoBot : ReactCoroutine
 			BoardContext boardContext = boardBootstrap.context as BoardContext;
 			
 			_boardDataModel = boardContext.injectionBinder.GetInstance<BoardDataModel>();
-			_switchPiecesCommand = boardContext.injectionBinder.GetInstance<SwitchPiecesCommand>();
+			_switchPiecesCommand = boardContext.injectionBinder.GetInstance<SwitchPiecesTrigger>();
 			_tutorialDialogButtonTriggeredSignal = boardContext.injectionBinder.GetInstance <TutorialDialogButtonTriggeredSignal>();
 			_tutorialHideDialogTriggeredSignal = boardContext.injectionBinder.GetInstance <TutorialHideDialogTriggeredSignal>();
 			_activateCreatureSignal = boardContext.injectionBinder.GetInstance<ActivateCreatureSignal>();

@@ -65,8 +65,40 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
+			// The beat: piece switch, matches, effects, falling and refill, goals, hints and the operation player
+			injectionBinder.Bind<IBalancingBoardGoalSettingsParser>().To<BalancingBoardGoalSettingsParser>();
+			injectionBinder.Bind<BoardGoalDataModel>().ToSingleton();
+			injectionBinder.Bind<BoardCollectionModel>().ToSingleton();
+			injectionBinder.Bind<BoardCollectionHelper>().ToSingleton();
+			injectionBinder.Bind<BoardGoalCollectionHelper>().ToSingleton();
+			injectionBinder.Bind<SwitchPiecesTrigger>().ToSingleton();
+			injectionBinder.Bind<IOperationStepCalculator>().To<OperationStepCalculator>().ToSingleton();
+			injectionBinder.Bind<IBoardOperationFactory>().To<BoardOperationFactory>().ToSingleton();
+			injectionBinder.Bind<IBeatCalculator>().To<BeatCalculator>().ToSingleton();
+			injectionBinder.Bind<IBeatProcessCalculator>().To<BeatProcessCalculator>().ToSingleton();
+			injectionBinder.Bind<IMatchTestCalculator>().To<MatchTestCalculator>().ToSingleton();
+			injectionBinder.Bind<IComboTestCalculator>().To<ComboTestCalculator>().ToSingleton();
+			injectionBinder.Bind<IBoardSettlingCalculator>().To<BoardSettlingCalculator>().ToSingleton();
+			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
+			injectionBinder.Bind<GoalCalculator>().ToSingleton();
+			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());
+			injectionBinder.Bind<IEffectCalculator>().To<EffectCalculator>().ToSingleton();
+			IEffectCalculator effectCalculator = injectionBinder.GetInstance<IEffectCalculator>();
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.DefaultEffect, typeof(DefaultMatchEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.MergePiecesEffect, typeof(MergePiecesEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveRowEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveColumnEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombPieceAndLinePieceComboEffect, typeof(BombAndLineComboEffectHelper));
+			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Common, typeof(CommonEffectProcess));
+			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.LineRemoval, typeof(RemoveLineEffectProcess));
+			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
+			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
+			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
+
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()
+				.To<InitBeatCommand>()
 				.To<BoardStateInitializedCommand>()
 				.InSequence()
 				.Once();

@@ -16,4 +16,13 @@ public class BoardDataModel
 	public int MovesMax { get; set; }
 	public bool InteractionEnabled { get; set; }
 	public BoosterTypeEnum ActivatedBooster { get; set; }
+	public int MovesMade { get; set; }
+	public BoardPieceVO PushedPiece { get; set; }
+	public BoardPieceVO FocusedPiece { get; set; }
+	public BoardSwitchHintVO SwitchHintVo { get; set; }
+
+	/// <summary>
+	/// Set when the level is complete: a win once its goals are met.
+	/// </summary>
+	public FinishLevelTypeEnum? CompleteResult { get; set; }
 }

@@ -3,4 +3,5 @@
 /// </summary>
 public class BoardHiddenObjectVO
 {
+	public BalancingHiddenObjectVO BalancingHiddenObjectVo { get; set; }
 }

@@ -19,4 +19,34 @@ public class BoardPieceVO
 	{
 		AttachedLocker = locker;
 	}
+
+	private static int _counter;
+
+	/// <summary>
+	/// Unique on the board: piece_1, piece_2, …
+	/// </summary>
+	public string Name { get; } = "piece_" + System.Threading.Interlocked.Increment(ref _counter);
+	public int SwitchedOnStep { get; set; } = -1;
+	public int LastHitStep { get; set; } = -1;
+
+	/// <summary>
+	/// Effects reach a piece from the step after it was made, once a step.
+	/// </summary>
+	public bool IsEffectEnable(int step)
+	{
+		return CreatedAtStep < step && LastHitStep < step;
+	}
+
+	/// <summary>
+	/// A piece the player can switch: one that falls and no locker holds.
+	/// </summary>
+	public bool IsSwitchable()
+	{
+		return BalancingPieceVo.AffectedByGravity && AttachedLocker == null;
+	}
+
+	public override string ToString()
+	{
+		return Name + " (" + BalancingPieceVo.Id + ") at " + Column + ", " + Row;
+	}
 }

@@ -11,4 +11,12 @@ public class BoardTileVO
 	public bool IsJamSource { get; set; }
 	public BalancingTilePropertiesVO BalancingTilePropertiesVo { get; set; }
 	public BoardTileLayerVO TileLayer { get; set; }
+
+	/// <summary>
+	/// No layer lies on the tile to hide it.
+	/// </summary>
+	public bool IsRevealed
+	{
+		get { return TileLayer == null; }
+	}
 }

@@ -18,4 +18,47 @@ public class BoardVO
 	{
 		return PieceList.Find(piece => piece.Column == column && piece.Row == row);
 	}
+
+	public BoardProcessingStateVO ProcessingStateVo { get; } = new BoardProcessingStateVO();
+
+	/// <summary>
+	/// The whole board: it does not scroll.
+	/// </summary>
+	public BoardAreaVO ScrollRectangle
+	{
+		get { return new BoardAreaVO { Right = BalancingVo.Width, Bottom = BalancingVo.Height }; }
+	}
+
+	public bool HasPiece(BoardPieceVO piece)
+	{
+		return PieceList.Contains(piece);
+	}
+
+	public void AddPiece(BoardPieceVO piece)
+	{
+		PieceList.Add(piece);
+	}
+
+	public void RemovePiece(BoardPieceVO piece)
+	{
+		PieceList.Remove(piece);
+	}
+
+	public List<BoardPieceVO> GetVisiblePieces()
+	{
+		return PieceList.FindAll(piece => ScrollRectangle.Contains(piece.Column, piece.Row));
+	}
+
+	/// <summary>
+	/// The pieces by column and row.
+	/// </summary>
+	public BoardPieceVO[,] GetPieceGrid()
+	{
+		var grid = new BoardPieceVO[BalancingVo.Width, BalancingVo.Height];
+		foreach (BoardPieceVO piece in PieceList)
+		{
+			grid[piece.Column, piece.Row] = piece;
+		}
+		return grid;
+	}
 }

@@ -147,7 +147,7 @@ public class SwitchPiecesTrigger
         _switchMovePayload.RelatedPieceId = pieceB.BalancingPieceVo.Id;
         _switchMovePayload.IsCorrespondsToHint = IsSwitchCorrespondsToHint(pieceA, pieceB);
 
-        _moveType = isMatch ? MoveTypeEnum.VALID_MOVE : MoveTypeEnum.INVALID_MOVE;
+        _moveType = isMatch ? MoveTypeEnum.LegalSwitch : MoveTypeEnum.IllegalSwitch;
 
         beatOperations = BeatProcessCalculator.OnMoveStart<SwitchMovePayloadVO>(startStep, BoardDataModel.BoardVo, _moveType, _switchMovePayload);
         boardOperations.AddRange(beatOperations);

@@ -1,0 +1,7 @@
+/// <summary>
+/// A goal of a level, of its type (collectPieces, …).
+/// </summary>
+public class BalancingBoardGoalVO
+{
+	public string GoalType { get; set; }
+}

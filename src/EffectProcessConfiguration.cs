@@ -1,0 +1,6 @@
+/// <summary>
+/// The settings an effect process is made with.
+/// </summary>
+public class EffectProcessConfiguration
+{
+}
