@@ -43,7 +43,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
 			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
-			injectionBinder.Bind<TutorialModel>().ToSingleton();
 			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
 			injectionBinder.Bind<CreatureHelper>().ToSingleton();
 			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();
@@ -95,6 +94,9 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
+
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
 
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()

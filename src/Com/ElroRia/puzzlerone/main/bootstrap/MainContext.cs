@@ -55,9 +55,29 @@ namespace com.elroria.puzzlerone.main.bootstrap
 				.To<LoadPlayerDataCommand>()
 				.To<SocketConfigCommand>()
 				.To<StartServerConnectionCommand>()
+				.To<StartPaymentCommand>()
 				.To<InitFileLoadingSystemCommand>()
 				.InSequence()
 				.Once();
+
+			// Tracking: the track signals, dispatched in every context, send their Splunk events
+			injectionBinder.Bind<ISplunkService>().To<SplunkService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TrackAccountSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAccountSignal>().To<TrackAccountCommand>();
+			injectionBinder.Bind<TrackAssetBundleSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackAssetBundleSignal>().To<TrackAssetBundleCommand>();
+			injectionBinder.Bind<TrackFacebookLoginSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookLoginSignal>().To<TrackFacebookLoginCommand>();
+			injectionBinder.Bind<TrackFacebookRequestSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackFacebookRequestSignal>().To<TrackFacebookRequestCommand>();
+			injectionBinder.Bind<TrackGamePlayEventSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackGamePlayEventSignal>().To<TrackGamePlayCommand>();
+			injectionBinder.Bind<TrackNetworkConnectionErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackNetworkConnectionErrorSignal>().To<TrackNetworkConnectionErrorCommand>();
+			injectionBinder.Bind<TrackStartupLoadingSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackStartupLoadingSignal>().To<TrackStartupLoadingCommand>();
+			injectionBinder.Bind<TrackVersionCheckErrorSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<TrackVersionCheckErrorSignal>().To<TrackVersionCheckErrorCommand>();
 
 			// File loading: the bundle version index and manifest, file requests by priority, the asset bundles, resources
 			injectionBinder.Bind<IFileDataModel>().To<FileDataModel>().ToSingleton().CrossContext();
@@ -68,11 +88,37 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<PredownloadAssetBundlesSignal>().To<PredownloadAssetBundlesCommand>();
 			injectionBinder.Bind<IResourcesService>().To<ResourcesService>().ToSingleton().CrossContext();
 
-			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
+			// Facebook: the login sequence, the login service filling the auth, user and friends models, the
+			// connection signals the map listens to, and the life request to friends
+			injectionBinder.Bind<IFriendsModel>().To<FriendsModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IFacebookLoginService>().To<FacebookLoginService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<ConnectFacebookSuccessSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<DisconnectFacebookSuccessSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FBSendLifeRequestSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
+			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
+
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures, the tutorial
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
+
+			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
+			// its scenario's command
+			injectionBinder.Bind<ISplitrunCacheService>().To<SplitrunCacheService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<RequestSplitrunDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<StartSplitrunTestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunInitializationFinishedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<RequestSplitrunDataSignal>().To<RequestSplitrunDataCommand>();
+			commandBinder.Bind<StartSplitrunTestSignal>().To<StartSplitrunTestCommand>();
+
+			// Tutorial dialogs: the board's tutorial shows a step's dialog in the UI; its button and its hiding are signalled
+			injectionBinder.Bind<TutorialDialogButtonTriggeredSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
+			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
