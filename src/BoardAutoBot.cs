@@ -3,7 +3,6 @@ using strange.extensions.context.impl;
 using React;
 using Com.ElroRia.CasualUI;
 using React.Utils;
-using com.elroria.puzzlerone.board.model;
 using UnityEngine;
 
 /// <summary>
@@ -261,7 +260,7 @@ public class BoardAutoBot : ReactCoroutine
 		GameObject boardGO = GameObject.Find("BoardContext");
 		if (boardGO != null)
 		{
-			BoardBootstrap boardBootstrap = boardGO.GetComponent<BoardBootstrap>();
+			var boardBootstrap = boardGO.GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>();
 			BoardContext boardContext = boardBootstrap.context as BoardContext;
 			
 			_boardDataModel = boardContext.injectionBinder.GetInstance<BoardDataModel>();

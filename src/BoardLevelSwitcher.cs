@@ -110,7 +110,7 @@ internal class BoardLevelSwitcher : ReactCoroutine
 			_levelMapLayoutModel = levelMapContext.injectionBinder.GetInstance<LevelMapLayoutModel>();
 			_gameStateModel = levelMapContext.injectionBinder.GetInstance<GameStateModel>();
 			_clientGameStateModel = levelMapContext.injectionBinder.GetInstance<ClientGameStateModel>();
-			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<AssetBundleModel>();
+			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<IAssetBundleModel>() as AssetBundleModel;
 			_creatureInventory = levelMapContext.injectionBinder.GetInstance<CreatureInventoryModel>();
 			_requestLevelStartSignal = levelMapContext.injectionBinder.GetInstance<RequestLevelStartSignal>();
 			return true;

@@ -118,7 +118,7 @@ internal class BoardLevelSwitcherReplayable : ReactCoroutine
 			_levelMapLayoutModel = levelMapContext.injectionBinder.GetInstance<LevelMapLayoutModel>();
 			_gameStateModel = levelMapContext.injectionBinder.GetInstance<GameStateModel>();
 			_clientGameStateModel = levelMapContext.injectionBinder.GetInstance<ClientGameStateModel>();
-			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<AssetBundleModel>();
+			_assetBundleModel = levelMapContext.injectionBinder.GetInstance<IAssetBundleModel>() as AssetBundleModel;
 			_creatureInventory = levelMapContext.injectionBinder.GetInstance<CreatureInventoryModel>();
 			_startWriteReplayFromLevelMapSignal = levelMapContext.injectionBinder.GetInstance<StartWriteReplayFromLevelMapSignal>();
 			return true;

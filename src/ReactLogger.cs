@@ -11,9 +11,9 @@ public class ReactLogger
 	private static bool _isFirstRunReactLog = true;
 	private static bool _isFirstRunGameLog = true;
 
-	private static readonly string ReactLogFilePath = Path.Combine(Application.persistentDataPath, "reactLog.log");
-	private static readonly string TotalLogFilePath = Path.Combine(Application.persistentDataPath, "gameLog.log");
-	private static readonly string StatusLogFilePath = Path.Combine(Application.persistentDataPath, "botStatus.log");
+	private static string ReactLogFilePath { get { return Path.Combine(Application.persistentDataPath, "reactLog.log"); } }
+	private static string TotalLogFilePath { get { return Path.Combine(Application.persistentDataPath, "gameLog.log"); } }
+	private static string StatusLogFilePath { get { return Path.Combine(Application.persistentDataPath, "botStatus.log"); } }
 	
 	public static void Log(string message, LogMessageType messageType)
 	{

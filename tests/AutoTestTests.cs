@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
+using React;
+using strange.extensions.context.impl;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The auto-test bot: its tree unlocks, opens and plays levels through the navigators, and logs each step to reactLog.log.
+/// </summary>
+public class AutoTestTests : HostRun
+{
+    private string ReactLog
+    {
+        get
+        {
+            string path = Path.Combine(DataDir, "reactLog.log");
+            return File.Exists(path) ? File.ReadAllText(path) : "";
+        }
+    }
+
+    /// <summary>Runs frames in real time until the bot's log holds the line.</summary>
+    private void RunUntilLogged(string line)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!ReactLog.Contains(line))
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < 30, "No bot log line: " + line + "\n" + ReactLog);
+            Frames(1);
+            Thread.Sleep(1);
+        }
+    }
+
+    [Fact]
+    public void APlayWhoseBoardStaysBlockedEndsAsAQuit()
+    {
+        StartHost(ClosedPort());
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
+        ((AssetBundleModel)Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
+        Frames(2);
+        Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
+        {
+            LevelOrdinal = 1,
+            BalancingLevelVo = new BoardLevelVO("Config/Boards/level_1", 1, null, 1, 1)
+        };
+        SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
+        Frames(1);
+        var board = (MVCSContext)GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+        LevelResultVO result = null;
+        board.injectionBinder.GetInstance<BoardCompleteGameSignal>().AddListener(levelResult => result = levelResult);
+        board.injectionBinder.GetInstance<BoardDataModel>().InteractionEnabled = false;
+        var bot = new GameObject("Bot").AddComponent<Reactor>();
+        bot.gameObject.AddComponent<BoardNavigator>();
+        bot.root = new Root { Child = new Action_IBoardNavigator_PlayLevel() };
+
+        Frames(17, 1f);
+        Assert.Null(result);
+        Frames(2, 1f);
+
+        Assert.Equal(FinishLevelTypeEnum.Quit, result.EndType);
+        Assert.Contains("Level play failed due to interaction blocker timeout", ReactLog);
+        Assert.Equal(SceneLoader.Scene.MAP, SceneLoader.Instance.CurrentScene);
+    }
+}
