@@ -36,22 +36,49 @@ public class AutoTestTests : HostRun
         }
     }
 
-    [Fact]
-    public void APlayWhoseBoardStaysBlockedEndsAsAQuit()
+    /// <summary>Loads the board scene for the level, as picked on the map, with one creature owned.</summary>
+    private MVCSContext LoadBoard(int level)
     {
-        StartHost(ClosedPort());
         RunUntil("[STARTUP] Scene loaded: MAP");
         Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
         ((AssetBundleModel)Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
         Frames(2);
         Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
         {
-            LevelOrdinal = 1,
-            BalancingLevelVo = new BoardLevelVO("Config/Boards/level_1", 1, null, 1, 1)
+            LevelOrdinal = level,
+            BalancingLevelVo = new BoardLevelVO("Config/Boards/level_" + level, level, null, 1, level)
         };
         SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
         Frames(1);
-        var board = (MVCSContext)GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+        return (MVCSContext)GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+    }
+
+    /// <summary>
+    /// The bot plays from the board's hints, offsets each move it makes against the limit, and saves and sends the win.
+    /// </summary>
+    [Fact]
+    public void TheBotPlaysASmallLevelToAWin()
+    {
+        StartHost(ClosedPort());
+        var board = LoadBoard(1);
+        var boardData = board.injectionBinder.GetInstance<BoardDataModel>();
+        LevelResultVO result = null;
+        board.injectionBinder.GetInstance<BoardCompleteGameSignal>().AddListener(levelResult => result = levelResult);
+        var bot = new GameObject("Bot").AddComponent<Reactor>();
+        bot.gameObject.AddComponent<BoardNavigator>();
+        bot.root = new Root { Child = new Action_IBoardNavigator_PlayLevel() };
+
+        RunUntilLogged("Level completed: 1 Win");
+        Assert.Equal(FinishLevelTypeEnum.Win, result.EndType);
+        // Each move but the winning one raised the limit of 25.
+        Assert.Equal(25 + boardData.MovesMade - 1, boardData.MovesMax);
+    }
+
+    [Fact]
+    public void APlayWhoseBoardStaysBlockedEndsAsAQuit()
+    {
+        StartHost(ClosedPort());
+        var board = LoadBoard(1);
         LevelResultVO result = null;
         board.injectionBinder.GetInstance<BoardCompleteGameSignal>().AddListener(levelResult => result = levelResult);
         board.injectionBinder.GetInstance<BoardDataModel>().InteractionEnabled = false;
