@@ -14,6 +14,7 @@ using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.common.fileLoading.constants;
 using com.elroria.puzzlerone.common.pathconfig.builder;
 using com.elroria.puzzlerone.main.bootstrap;
+using com.elroria.puzzlerone.map.bootstrap;
 using Core.Net;
 using Core.Payment;
 using CoreCommands = Pz.Protobuf.Raw.Client.Puzzlercore.Corecommands.CoreCommands;
@@ -87,7 +88,11 @@ public static class Program
             new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
         });
-        SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () => { });
+        SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () =>
+        {
+            new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.transform.position = new Vector3(0f, 0f, -10f);
+            new GameObject("MapView", typeof(MapView)).transform.SetParent(new GameObject("LevelMapContext", typeof(LevelMapContextBootstrap)).transform);
+        });
         SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), BoardScene.Build);
     }
 

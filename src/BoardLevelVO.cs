@@ -1,5 +1,5 @@
 /// <summary>
-/// Static description of one level: board file, order, unlocked creature, version and tracking id.
+/// Static description of one level: board file, order, unlocked creature, version, tracking id and whether it is hard.
 /// </summary>
 public class BoardLevelVO
 {
@@ -21,4 +21,6 @@ public class BoardLevelVO
 	public int Version { get; set; }
 
 	public int TrackingBoardId { get; set; }
+
+	public bool HardFlag { get; set; }
 }

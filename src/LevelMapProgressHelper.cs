@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using UnityEngine;
+
 /// <summary>
 /// Where the player stands on the level map, from the completed levels of the game state.
 /// </summary>
@@ -15,7 +18,7 @@ public class LevelMapProgressHelper
 	public LevelMapLevelBalancingVO GetPlayerCurrentLevel()
 	{
 		int ordinal = 1;
-		foreach (var level in GameStateModel.CurrentGameState.CompletedLevels)
+		foreach (var level in GameStateModel.GetCompletedLevels())
 		{
 			if (level.Ordinal >= ordinal)
 			{
@@ -23,5 +26,28 @@ public class LevelMapProgressHelper
 			}
 		}
 		return LevelMapLayoutModel.GetLevelByOrdinal(ordinal) ?? LevelMapLayoutModel.GetLevelByOrdinal(LevelMapLayoutModel.LevelDefinitions.Count);
+	}
+
+	/// <summary>
+	/// A level after the player's current one is locked; the current one is cleared too once all levels are.
+	/// </summary>
+	public LevelMapLevelStatusEnum GetLevelStatus(LevelMapLevelBalancingVO level)
+	{
+		int current = GetPlayerCurrentLevel().LevelOrdinal;
+		bool cleared = GameStateModel.GetCompletedLevels().Exists(state => state.Ordinal == level.LevelOrdinal);
+		if (level.LevelOrdinal == current)
+		{
+			return cleared ? LevelMapLevelStatusEnum.CurrentCleared : LevelMapLevelStatusEnum.Current;
+		}
+		return level.LevelOrdinal < current ? LevelMapLevelStatusEnum.Cleared : LevelMapLevelStatusEnum.Locked;
+	}
+
+	/// <summary>
+	/// The way a floater goes to the level: to the point above its marker, as high as the floater's container size.
+	/// </summary>
+	public List<Vector3> GetLevelTransitionPath(int nextLevelOrdinal, int containerSize)
+	{
+		Point position = LevelMapLayoutModel.BgDefinition.LevelPositions[nextLevelOrdinal - 1];
+		return new List<Vector3> { new Vector3(position.X, position.Y + containerSize, -2f) };
 	}
 }

@@ -127,6 +127,8 @@ internal class MapViewMediator : Mediator
 		if (!this._mapCreated)
 		{
 			View.CreateMap(AssetBundleModel, EpisodesModel, this.LevelMapLayoutModel.BgDefinition, this.LevelMapLayoutModel.LevelsDefinition);
+			CyleNor.Log("Level map built: " + this.LevelMapLayoutModel.BgDefinition.BackgroundPieces.Count + " background slices, "
+				+ this.LevelMapLayoutModel.LevelDefinitions.Count + " levels, " + EpisodesModel.FriendGateVos.Count + " friend gates", LogMessageType.UI);
 			SceneLoader.Instance.CustomLoadingFinished = true; // Hide the logo loading animation.
 			_mapCreated = true;
 		}

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using com.elroria.cyleNor;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -25,6 +27,7 @@ public class PlayersFloatersContainerViewMediator : Mediator
 
     public override void OnRegister()
     {
+        AddPlayerFloaters();
         View.PlayerFloaterClickedSignal.AddListener(PlayerFloaterClickedHandler);
         UpdatePlayerEntitiesMovementSignal.AddListener(OnPlayerMovementUpdate);
         MapTouchedSignalSignal.AddListener(OnMapTouchedHandler);
@@ -64,8 +67,42 @@ public class PlayersFloatersContainerViewMediator : Mediator
         View.RemovePlayerFloaters(playersToRemove);
     }
 
+    /// <summary>
+    /// Gives each player on the map who has no floater one, standing in the stack over the player's level; the
+    /// player's own floater stays when a login gives the player a platform id.
+    /// </summary>
+    private void AddPlayerFloaters()
+    {
+        foreach (LevelMapPlayerVO player in LevelMapPlayerModel.Players)
+        {
+            if (View.PlayerFloaters.ContainsKey(player.PlatformId) || (player.IsMyPlayer && View.PlayerFloaters.Values.Any(floater => floater.IsMe)))
+            {
+                continue;
+            }
+
+            var playerFloater = ((GameObject)Object.Instantiate(Resources.Load("LevelMap/PlayerFloater"))).GetComponent<PlayerFloaterView>();
+            playerFloater.PlatformId = player.PlatformId;
+            playerFloater.Ordinal = player.CurrentLevelOrdinal;
+            playerFloater.IsMe = player.IsMyPlayer;
+            playerFloater.ClickHandlerAction = View.OnPlayerFloaterClick;
+            View.AddPlayerFloater(player.PlatformId, playerFloater);
+
+            if (!View.PlayerStackManagers.ContainsKey(player.CurrentLevelOrdinal))
+            {
+                var stack = ((GameObject)Object.Instantiate(Resources.Load("LevelMap/FloaterStack"))).GetComponent<FloaterStackManager>();
+                stack.transform.SetParent(View.transform);
+                stack.transform.position = LevelMapProgressHelper.GetLevelTransitionPath(player.CurrentLevelOrdinal, playerFloater.GetContainerSize())[0];
+                View.AddPlayerstackManager(player.CurrentLevelOrdinal, stack);
+            }
+            View.PlayerStackManagers[player.CurrentLevelOrdinal].AddFloater(playerFloater);
+            CyleNor.Log("Floater of " + (player.IsMyPlayer ? "the player" : "friend " + player.PlatformId) + " over level " + player.CurrentLevelOrdinal, LogMessageType.UI);
+        }
+    }
+
     private void OnPlayerMovementUpdate()
     {
+        AddPlayerFloaters();
+
         // This loop only starts moves; it does not add or remove entries, so enumerating the
         // dictionary directly is fine.
         foreach (var playerPair in View.PlayerFloaters)

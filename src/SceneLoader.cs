@@ -53,7 +53,7 @@ public class SceneLoader : MonoBehaviour
 		}
 	}
 
-	private void LoadScene(Scene scene)
+	public void LoadScene(Scene scene)
 	{
 		CustomLoadingFinished = false;
 		CurrentScene = scene;

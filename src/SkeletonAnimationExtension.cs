@@ -13,4 +13,20 @@ public static class SkeletonAnimationExtension
 		skeletonAnimation.skeleton.SetToSetupPose(); // needed when played back animation is not complete (e.g. the JumpToEnd in the POOF state) so another instance doesn't use a wrong starting pose.
 		skeletonAnimation.state.SetAnimation(track, animationName, loop);
 	}
+
+	/// <summary>
+	/// Starts a map animation's idle loop.
+	/// </summary>
+	public static void PlayLoopAnimations(this SkeletonAnimation skeletonAnimation)
+	{
+		skeletonAnimation.Play("idle", true);
+	}
+
+	/// <summary>
+	/// Plays a map animation's reaction to a tap once.
+	/// </summary>
+	public static void PlayActivatedAnimaton(this SkeletonAnimation skeletonAnimation)
+	{
+		skeletonAnimation.Play("activated");
+	}
 }

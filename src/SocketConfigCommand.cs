@@ -4,6 +4,7 @@ using com.elroria.puzzlerone.common.startup.commands;
 using Core;
 using Core.Net;
 using CoreCommands = Pz.Protobuf.Raw.Client.Puzzlercore.Corecommands.CoreCommands;
+using GameCommands = Pz.Protobuf.Raw.Client.Puzzlergame.Gamecommands.GameCommands;
 
 /// <summary>
 /// Joins the game to the Core network module. It waits until Modularity has the module ready, then binds the socket
@@ -81,6 +82,7 @@ class SocketConfigCommand : BaseConfigCommand
 		RegisterResponse<AutoRegisterResponseHandlerCommand>(CoreCommands.AUTOREGISTER);
 		RegisterResponse<PingResponseHandlerCommand>(CoreCommands.PING);
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
+		RegisterGameResponse<StartLevelResponseHandlerCommand>(GameCommands.START_LEVEL);
 
 		RaiseSocketEvents(injectionBinder.GetInstance<ISocketService>());
 	}
@@ -93,6 +95,16 @@ class SocketConfigCommand : BaseConfigCommand
 		var signal = new ReceiveServerMessageSignal();
 		commandBinder.Bind(signal).To<T>();
 		injectionBinder.GetInstance<IServerCoreCommandModel>().RegisterSignal(command, signal);
+	}
+
+	/// <summary>
+	/// Routes the responses with the given game command id to the handler command T.
+	/// </summary>
+	private void RegisterGameResponse<T>(GameCommands command)
+	{
+		var signal = new ReceiveServerMessageSignal();
+		commandBinder.Bind(signal).To<T>();
+		injectionBinder.GetInstance<IServerCommandModel>().RegisterSignal(command, signal);
 	}
 
 	private void RaiseSocketEvents(ISocketService socketService)

@@ -25,7 +25,7 @@ public class BoardTests : HostRun
     private void StartGame(params string[] creatures)
     {
         StartHost(ClosedPort());
-        RunUntil("[STARTUP] Scene loaded: MAP");
+        RunUntilMapShown();
         foreach (string id in creatures)
         {
             Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById(id) });

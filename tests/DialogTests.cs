@@ -66,11 +66,11 @@ public class DialogTests : GameRun
     [Fact]
     public void ANameWithoutDescriptorOpensNothing()
     {
-        Open(new OpenDialogVO(UIDialogConstants.GET_LIVES, new GenericUIPropertiesVO(), true));
+        Open(new OpenDialogVO(UIDialogConstants.START_LEVEL_FLOATER, new GenericUIPropertiesVO(), true));
 
-        Assert.False(UI.ExistOpenWindow(UIDialogConstants.GET_LIVES));
+        Assert.False(UI.ExistOpenWindow(UIDialogConstants.START_LEVEL_FLOATER));
         Assert.Equal(0, UI.VisibleWindowsCount);
-        Assert.Contains("No window descriptor for GetLivesDialog", Log);
+        Assert.Contains("No window descriptor for StartLevelFloater", Log);
     }
 
     [Fact]

@@ -14,7 +14,7 @@ public class FileLoadingTests : HostRun
     public FileLoadingTests()
     {
         StartHost(ClosedPort());
-        RunUntil("[STARTUP] Scene loaded: MAP");
+        RunUntilMapShown();
     }
 
     [Fact]

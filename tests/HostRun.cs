@@ -53,6 +53,13 @@ public abstract class HostRun : GameRun
         }
     }
 
+    /// <summary>Runs the start until the map scene shows the map, the player's floater on it and its bundles loaded.</summary>
+    protected void RunUntilMapShown()
+    {
+        RunUntil("[UI] Floater of the player over level 1");
+        Frames(2);
+    }
+
     public override void Dispose()
     {
         Application.Quit();

@@ -1,7 +1,9 @@
 // Stand-in for DOTween (DG.Tweening), the tweening library, which no registry serves: a small working replacement with
 // only the members the built files call. Tweens advance with the frame loop (Time.deltaTime, after their delay) in a
 // hidden [DOTween] object that survives scene loads: the eased progress is applied to the target, loops restart or go
-// back and forth (-1 for ever), OnUpdate runs each frame and OnComplete at the end. DOKill stops a target's tweens.
+// back and forth (-1 for ever), OnUpdate runs each frame and OnComplete at the end. DOKill stops a target's tweens. A
+// path tween moves a transform along its waypoints, an equal share of the time each, and tells each waypoint it
+// reaches (0 when it starts).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -9,6 +11,22 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
+
+    public delegate void TweenCallback<in T>(T value);
+
+    public delegate void DOSetter<in T>(T value);
+
+    public enum PathType
+    {
+        Linear,
+        CatmullRom
+    }
+
+    public enum PathMode
+    {
+        Ignore,
+        Full3D
+    }
 
     public enum Ease
     {
@@ -70,6 +88,7 @@ namespace DG.Tweening
 
     public class Tweener : Tween
     {
+        internal TweenCallback<int> onWaypointChange;
     }
 
     public static class TweenSettingsExtensions
@@ -104,6 +123,12 @@ namespace DG.Tweening
             t.onComplete = action;
             return t;
         }
+
+        public static T OnWaypointChange<T>(this T t, TweenCallback<int> action) where T : Tweener
+        {
+            t.onWaypointChange = action;
+            return t;
+        }
     }
 
     public static class ShortcutExtensions
@@ -136,6 +161,25 @@ namespace DG.Tweening
             });
         }
 
+        public static Tweener DOPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D)
+        {
+            var points = new List<Vector3> { target.position };
+            points.AddRange(path);
+            var tween = new Tweener { target = target, duration = duration };
+            int waypoint = -1;
+            tween.apply = t =>
+            {
+                float along = t * (points.Count - 1);
+                int from = Mathf.Min((int)along, points.Count - 2);
+                if (from >= 0) target.position = points[from] + (points[from + 1] - points[from]) * (along - from);
+                while (waypoint < (int)along && waypoint < path.Length)
+                {
+                    tween.onWaypointChange?.Invoke(++waypoint);
+                }
+            };
+            return DOTween.Add(tween);
+        }
+
         public static int DOKill(this Component target, bool complete = false)
         {
             return DOTween.Kill(target);
@@ -146,6 +190,11 @@ namespace DG.Tweening
     {
         private static readonly List<Tween> running = new List<Tween>();
         private static DOTweenComponent component;
+
+        public static Tweener To(DOSetter<float> setter, float startValue, float endValue, float duration)
+        {
+            return Add(new Tweener { duration = duration, apply = t => setter(startValue + (endValue - startValue) * t) });
+        }
 
         internal static T Add<T>(T tween) where T : Tween
         {

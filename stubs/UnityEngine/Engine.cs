@@ -285,6 +285,7 @@ namespace UnityEngine
                     // A data asset: its serialized fields, as JSON.
                     return (Object)JsonSerializer.Deserialize(File.ReadAllText(file), type, new JsonSerializerOptions { IncludeFields = true });
                 }
+                if (file.EndsWith(".prefab")) return Prefab.FromFile(Path.GetFileName(path), File.ReadAllText(file));
                 var asset = new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
                 return type.IsInstanceOfType(asset) ? asset : null;
             }
@@ -377,9 +378,18 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine
 {
-    /// <summary>A blank placeholder: no art is drawn.</summary>
+    /// <summary>A blank placeholder: no art is drawn. It keeps its texture's area and its size in world units.</summary>
     public class Sprite : Object
     {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public Rect textureRect { get { return rect; } }
+        public Bounds bounds { get; private set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f)
+        {
+            return new Sprite { texture = texture, rect = rect, bounds = new Bounds(new Vector3(rect.width, rect.height, 0f) * (1f / pixelsPerUnit)) };
+        }
     }
 
     /// <summary>A data asset; here it holds the values its class starts with.</summary>
@@ -397,9 +407,50 @@ namespace UnityEngine
         void OnAfterDeserialize();
     }
 
-    /// <summary>A blank placeholder: no art is drawn.</summary>
+    /// <summary>A blank placeholder: no art is drawn. LoadImage reads only a PNG's size.</summary>
     public class Texture2D : Object
     {
+        public Texture2D()
+        {
+        }
+
+        public Texture2D(int width, int height, TextureFormat format, bool mipChain)
+        {
+            this.width = width;
+            this.height = height;
+        }
+
+        public int width { get; private set; }
+        public int height { get; private set; }
+        public FilterMode filterMode { get; set; }
+        public TextureWrapMode wrapMode { get; set; }
+
+        /// <summary>Takes the width and height from the PNG's header chunk (IHDR, big-endian at bytes 16 and 20).</summary>
+        public bool LoadImage(byte[] data)
+        {
+            if (data == null || data.Length < 24) return false;
+            width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
+            height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+            return true;
+        }
+    }
+
+    public enum TextureFormat
+    {
+        BGRA32 = 14
+    }
+
+    public enum FilterMode
+    {
+        Point,
+        Bilinear,
+        Trilinear
+    }
+
+    public enum TextureWrapMode
+    {
+        Repeat,
+        Clamp
     }
 
     /// <summary>A blank placeholder: no sound is played.</summary>

@@ -4,7 +4,8 @@
 // wires it: each serialized field (public, or marked [SerializeField]) that holds a GameObject or a component gets a
 // blank child object before Awake runs, and each serialized array of them a blank child for each empty slot (an array
 // left null is empty, as Unity gives it). An object instantiated from a prefab stands for that prefab too: instantiating
-// it, or one of its components, makes a new object from the prefab. No art: the parts are empty.
+// it, or one of its components, makes a new object from the prefab. No art: the parts are empty, and the sprites they
+// refer to blank. A .prefab file under Resources names the components of its root object, the view first.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,11 +51,24 @@ namespace UnityEngine
         internal static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, Prefab> Origins =
             new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, Prefab>();
         private readonly Type _root;
+        private string[] _parts = new string[0];
 
         private Prefab(Type root, string name)
         {
             _root = root;
             this.name = name;
+        }
+
+        /// <summary>
+        /// A prefab file (.prefab) names the components of the prefab's root object, one a line, the view first; a
+        /// BoxCollider's line may give its size (x y z). An empty file is an empty object.
+        /// </summary>
+        internal static Object FromFile(string name, string text)
+        {
+            string[] lines = text.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            Load(name, typeof(Prefab));
+            Type root = lines.Length > 0 ? components[lines[0]] : null;
+            return new Prefab(root, name) { _parts = lines.Skip(1).ToArray() };
         }
 
         internal static Object Load(string path, Type type)
@@ -75,8 +89,17 @@ namespace UnityEngine
         {
             var go = new GameObject(name + "(Clone)", typeof(RectTransform));
             go.SetActive(false);
-            Wire(go.AddComponent(_root), new HashSet<Type> { _root });
+            if (_root != null) Wire(go.AddComponent(_root), new HashSet<Type> { _root });
             Origins.AddOrUpdate(go, this);
+            foreach (string part in _parts)
+            {
+                string[] words = part.Split(' ');
+                Component added = go.AddComponent(components[words[0]]);
+                if (added is BoxCollider box && words.Length == 4)
+                {
+                    box.size = new Vector3(float.Parse(words[1]), float.Parse(words[2]), float.Parse(words[3]));
+                }
+            }
             go.SetActive(true);
             return go;
         }
@@ -100,6 +123,8 @@ namespace UnityEngine
                         continue;
                     }
                     if (field.GetValue(component) != null || path.Contains(part) || part.IsAbstract) continue;
+                    if (part == typeof(Sprite)) field.SetValue(component, BlankSprite());
+                    if (part == typeof(Sprite[])) field.SetValue(component, new Sprite[0]);
                     if (part != typeof(GameObject) && !typeof(Component).IsAssignableFrom(part)) continue;
                     field.SetValue(component, Part(component, field.Name, part, path));
                 }
@@ -114,8 +139,15 @@ namespace UnityEngine
             if (part == typeof(GameObject)) return child;
             if (typeof(Transform).IsAssignableFrom(part)) return child.transform;
             var added = child.AddComponent(part);
+            if (added is UI.Image image) image.sprite = BlankSprite();
             Wire(added, new HashSet<Type>(path) { part });
             return added;
+        }
+
+        /// <summary>A blank placeholder for the art a prefab refers to.</summary>
+        private static Sprite BlankSprite()
+        {
+            return Sprite.Create(new Texture2D(), new Rect(0f, 0f, 0f, 0f), new Vector2(0.5f, 0.5f));
         }
     }
 }

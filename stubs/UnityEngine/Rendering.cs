@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (not rebuilt): cameras, renderers, materials and shaders, colliders, the physics
-// raycast and particle systems. Nothing is drawn, there is no physics world (a raycast hits nothing) and no particle is
-// simulated. RequireComponent makes AddComponent add the required components first, as Unity does. The layers are
-// Unity's built-in ones and the game's CreatureSelection layer.
+// raycast and particle systems. Nothing is drawn, there is no physics world (a raycast with a layer mask hits nothing;
+// one without hits the box colliders it passes through) and no particle is simulated. RequireComponent makes
+// AddComponent add the required components first, as Unity does. The layers are Unity's built-in ones and the game's
+// CreatureSelection layer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,8 +76,10 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
     }
 
+    /// <summary>A box around its object's position.</summary>
     public class BoxCollider : Collider
     {
+        public Vector3 size { get; set; } = Vector3.one;
     }
 
     public struct Ray
@@ -104,6 +107,23 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             return false;
         }
+
+        /// <summary>The nearest enabled box collider that the ray, along z, passes through within the distance.</summary>
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = new RaycastHit();
+            foreach (BoxCollider box in PlayerLoop.Roots().Where(root => root.activeInHierarchy).SelectMany(root => root.GetComponentsInChildren<BoxCollider>())
+                .Where(box => box.enabled).OrderBy(box => box.transform.position.z))
+            {
+                Vector3 at = box.transform.position;
+                float distance = at.z - ray.origin.z;
+                if (distance < 0f || distance > maxDistance) continue;
+                if (Mathf.Abs(ray.origin.x - at.x) > box.size.x / 2f || Mathf.Abs(ray.origin.y - at.y) > box.size.y / 2f) continue;
+                hitInfo.collider = box;
+                return true;
+            }
+            return false;
+        }
     }
 
     public static class LayerMask
@@ -119,9 +139,14 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A camera looking along z from its object's position; main is the enabled one tagged MainCamera.</summary>
+    /// <summary>
+    /// An orthographic camera looking along z from its object's position; main is the enabled one tagged MainCamera.
+    /// </summary>
     public class Camera : Behaviour
     {
+        /// <summary>Half the height of the view, in world units.</summary>
+        public float orthographicSize { get; set; } = 5f;
+
         public static Camera main
         {
             get
@@ -131,9 +156,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The ray along z through the screen point, from the camera's plane.</summary>
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray(transform.position + new Vector3(position.x / Screen.width - 0.5f, position.y / Screen.height - 0.5f), new Vector3(0, 0, 1));
+            float unitsPerPixel = orthographicSize * 2f / Screen.height;
+            return new Ray(transform.position + new Vector3((position.x - Screen.width / 2f) * unitsPerPixel, (position.y - Screen.height / 2f) * unitsPerPixel, 0f),
+                new Vector3(0, 0, 1));
         }
     }
 }

@@ -26,6 +26,9 @@ namespace com.elroria.puzzlerone.common.startup.commands
 				.Actions.Add(new ActionDesc(ConnectionLostDialog.ReconnectButtonId, ActionButtonPrefab));
 			ui.AddDialog(UIDialogEnum.AndroidReadWritePermissionDialog.ToString(), "UI/Dialogs/AndroidReadWritePermissionDialog");
 			ui.AddDialog(UIDialogConstants.HARD_CURRENCY_SHOP, "UI/Dialogs/HardCurrencyShopSubview");
+			ui.AddDialog(UIDialogConstants.START_LEVEL, "UI/Dialogs/StartLevelDialog");
+			ui.AddDialog(UIDialogConstants.GET_LIVES, "UI/Dialogs/GetLivesDialog");
+			ui.AddDialog(UIDialogConstants.FRIEND_UPDATE, "UI/Dialogs/FriendUpdateDialog");
 			WindowDesc friends = ui.AddDialog(UIDialogConstants.FACEBOOK_FRIENDS, "UI/Dialogs/FacebookFriendsDialogSubview");
 			friends.Actions.Add(new ActionDesc("SelectAll", ActionTogglePrefab));
 			friends.Actions.Add(new ActionDesc("Send", ActionButtonPrefab));

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Com.Elroria.Echaplatformserver.Protobuf.Common;
+using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
+using Com.ElroRia.CasualUI;
+using com.elroria.puzzlerone.map.bootstrap;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Friends.Fetchpublicplayerinfo;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
+using strange.extensions.context.impl;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The map scene, loaded by the start: the map built from its data, the players' floaters, a level picked on it, and the
+/// level start.
+/// </summary>
+public class LevelMapTests : HostRun
+{
+    private static readonly string StartLevel = UIDialogConstants.START_LEVEL;
+
+    /// <summary>The program started and the map scene shown with the player's floater on it.</summary>
+    private void StartOnMap(int port)
+    {
+        StartHost(port);
+        RunUntilMapShown();
+    }
+
+    private static T GetMap<T>()
+    {
+        var bootstrap = GameObject.Find("LevelMapContext").GetComponent<LevelMapContextBootstrap>();
+        return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
+    }
+
+    private static Transform Map(string path)
+    {
+        return GameObject.Find("LevelMapContext").transform.Find("MapView/" + path);
+    }
+
+    private static PlayersFloatersContainerView Floaters
+    {
+        get { return Map("LevelMapPlayersContainer").GetComponent<PlayersFloatersContainerView>(); }
+    }
+
+    /// <summary>A tap on the screen where the camera shows the world point (the player's floater covers the middle of the
+    /// marker of the player's level).</summary>
+    private static void Tap(Vector3 world)
+    {
+        Camera camera = Camera.main;
+        float pixelsPerUnit = Screen.height / (camera.orthographicSize * 2f);
+        Vector3 offset = world - camera.transform.position;
+        EasyTouch.SimpleTap(new Vector2(Screen.width / 2f + offset.x * pixelsPerUnit, Screen.height / 2f + offset.y * pixelsPerUnit));
+        Frames(2);
+    }
+
+    private static bool IsOpen(string dialog)
+    {
+        return CasualUIManager.Instance.ExistOpenWindow(dialog);
+    }
+
+    [Fact]
+    public void TheMapIsBuiltFromItsDataWithThePlayerOverTheCurrentLevelAndPassesTouchesOn()
+    {
+        StartOnMap(ClosedPort());
+        int touched = 0;
+        GetMap<MapTouchedSignalSignal>().AddListener(() => touched++);
+
+        Assert.Contains("[UI] Level map built: 2 background slices, 3 levels, 1 friend gates", Log);
+        Assert.Equal(new Vector3(0, 1024, 0), Map("LevelMapBackgrounds/LevelMapBackground_1").position);
+        Assert.Equal(new Vector3(150, 0, -1), Map("LevelMapLevelNodes/LevelMapLevel_2").position);
+        Assert.Equal(new Vector3(0, 600, 0), Map("LevelMapFriendGates/LevelMapFriendGate_1").position);
+        Assert.True(SceneLoader.Instance.CustomLoadingFinished);
+        PlayerFloaterView me = Floaters.PlayerFloaters.Values.Single();
+        Assert.True(me.IsMe);
+        Assert.Equal(new Vector3(0, -300, -2), me.transform.position);
+
+        EasyTouch.Swipe(new Vector2(500, 500), new Vector2(0, 40));
+
+        Assert.Equal(1, touched);
+    }
+
+    [Fact]
+    public void ALevelMarkerTappedOpensTheStartLevelDialogOnceItsBundlesAreLoaded()
+    {
+        StartOnMap(ClosedPort());
+
+        Tap(new Vector3(0, -340));
+        RunUntil("Window " + StartLevel + " opened");
+
+        Assert.Equal(1, Get<GameStateModel>().CurrentLevelOrdinal);
+        Tap(new Vector3(150, 0));
+        Assert.Equal(1, Get<GameStateModel>().CurrentLevelOrdinal);
+    }
+
+    [Fact]
+    public void ALockedLevelOpensNothingAndWithNoLivesTheGetLivesDialogOpens()
+    {
+        StartOnMap(ClosedPort());
+        var levels = GetMap<LevelMapLayoutModel>();
+
+        GetMap<ShowStartLevelDialogSignal>().Dispatch(levels.GetLevelByOrdinal(2));
+        Frames(3);
+        Assert.False(IsOpen(StartLevel) || IsOpen(UIDialogConstants.GET_LIVES));
+        Assert.Equal(0, Get<GameStateModel>().CurrentLevelOrdinal);
+
+        Get<GameStateModel>().Lives = 0;
+        GetMap<ShowStartLevelDialogSignal>().Dispatch(levels.GetLevelByOrdinal(1));
+        Frames(3);
+        Assert.True(IsOpen(UIDialogConstants.GET_LIVES));
+        Assert.False(IsOpen(StartLevel));
+        Assert.Equal(0, Get<GameStateModel>().CurrentLevelOrdinal);
+    }
+
+    [Fact]
+    public void ALevelStartIsAnsweredByTheServerAndTheBoardSceneLoadsWithTheLevel()
+    {
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("SessionId saved");
+        RunUntilMapShown();
+        Get<ClientGameStateModel>().EndLevelSalesUsed = 2;
+
+        GetMap<RequestLevelStartSignal>().Dispatch(new LevelStartRequestPayloadVO(GetMap<LevelMapLayoutModel>().GetLevelByOrdinal(2), StartLevelTypeEnum.Retry));
+        RunUntil("StartLevelResponseHandlerCommand: OK");
+
+        Assert.Equal(SceneLoader.Scene.BOARD, SceneLoader.Instance.CurrentScene);
+        Assert.Null(GameObject.Find("LevelMapContext"));
+        Assert.Contains("[BOARD] Board of level 2 made from Config/Boards/level_2", Log);
+        Assert.Equal((2, StartLevelTypeEnum.Retry), (Get<ClientGameStateModel>().SelectedLevel.LevelOrdinal, Get<ClientGameStateModel>().LevelStartType));
+        Assert.Equal(0, Get<ClientGameStateModel>().EndLevelSalesUsed);
+    }
+
+    [Fact]
+    public void AFriendBeatenOnAReplayAndAFriendPassedOnAFirstWinAreShown()
+    {
+        StartHost(ClosedPort());
+        var gameState = Get<GameStateModel>();
+        Get<IFriendsModel>().Friends = new List<PublicPlayerInfo>
+        {
+            new PublicPlayerInfo
+            {
+                Credentials = new ExternalPlatformCredential { PlatformUserId = "10002" },
+                LevelData = new List<LevelState> { new LevelState { Ordinal = 1, Score = 1000 } }
+            }
+        };
+        gameState.CurrentLevelOrdinal = 1;
+        gameState.CurrentGameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 800 } } };
+        gameState.CurrentGameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 1200 } } };
+
+        Get<FriendUpdateCheckPassedSignal>().Dispatch();
+        Assert.False(IsOpen(UIDialogConstants.FRIEND_UPDATE));
+        Get<FriendUpdateCheckBeatenSignal>().Dispatch();
+        var beaten = (FriendUpdateDialogVO)CasualUIManager.Instance.Properties.GetProperties(UIDialogConstants.FRIEND_UPDATE);
+        Assert.Equal((FriendEventType.Beaten, 1, 1200, 1000), (beaten.EventType, beaten.LevelNumber, beaten.PlayerScore, beaten.FriendScore));
+
+        CasualUIManager.Instance.DestroyWindow(UIDialogConstants.FRIEND_UPDATE);
+        gameState.CurrentLevelOrdinal = 2;
+        gameState.CurrentGameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 1200 }, new LevelState { Ordinal = 2, Score = 500 } } };
+        Get<FriendUpdateCheckBeatenSignal>().Dispatch();
+        Assert.False(IsOpen(UIDialogConstants.FRIEND_UPDATE));
+        Get<FriendUpdateCheckPassedSignal>().Dispatch();
+        var passed = (FriendUpdateDialogVO)CasualUIManager.Instance.Properties.GetProperties(UIDialogConstants.FRIEND_UPDATE);
+        Assert.Equal((FriendEventType.Passed, 2), (passed.EventType, passed.LevelNumber));
+    }
+
+    [Fact]
+    public void TheFriendsFloatersComeWithTheFacebookLoginAndGoWithTheLogout()
+    {
+        Environment.SetEnvironmentVariable("FACEBOOK_TEST_USER", "10001");
+        StartOnMap(ClosedPort());
+
+        Get<FacebookLoginSignal>().Dispatch();
+
+        Assert.Contains("[UI] Floater of friend 10002 over level 1", Log);
+        Assert.Equal(new[] { "", "10002", "10003" }, Floaters.PlayerFloaters.Keys.OrderBy(id => id));
+        Assert.Equal(3, Floaters.PlayerStackManagers[1].transform.childCount);
+
+        Get<DisconnectFacebookSuccessSignal>().Dispatch();
+        Frames(1);
+
+        Assert.True(Floaters.PlayerFloaters.Single().Value.IsMe);
+    }
+
+    public override void Dispose()
+    {
+        Environment.SetEnvironmentVariable("FACEBOOK_TEST_USER", null);
+        base.Dispose();
+    }
+}
