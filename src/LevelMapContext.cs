@@ -25,6 +25,7 @@ namespace com.elroria.puzzlerone.map.bootstrap
 			injectionBinder.Bind<LevelMapProgressHelper>().ToSingleton();
 			injectionBinder.Bind<LevelMapPlayerModel>().ToSingleton();
 			injectionBinder.Bind<GameStateHelper>().ToSingleton();
+			injectionBinder.Bind<LevelMapCheatHelper>().ToSingleton();
 			injectionBinder.Bind<AssetBundleHelper>().ToValue(((MonoBehaviour)contextView).gameObject.AddComponent<AssetBundleHelper>());
 
 			// The map's views, the touches on it and the players' floaters

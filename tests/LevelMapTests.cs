@@ -131,6 +131,24 @@ public class LevelMapTests : HostRun
     }
 
     [Fact]
+    public void TheBotsCheatUnlocksALevelByPushingTheGameStateToTheServer()
+    {
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("SessionId saved");
+        RunUntilMapShown();
+        var updates = new List<GameStateModelUpdateEnum>();
+        Get<GameStateModelUpdatedSignal>().AddListener(updates.Add);
+
+        GetMap<LevelMapCheatHelper>().UnlockLevel(3);
+        RunUntil("PushGameStateResponseHandlerCommand handles the response");
+
+        Assert.Equal(new[] { GameStateModelUpdateEnum.GameState }, updates);
+        Assert.Equal(new[] { 1, 2 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
+        Assert.Equal(3, GetMap<LevelMapProgressHelper>().GetPlayerCurrentLevel().LevelOrdinal);
+    }
+
+    [Fact]
     public void AFriendBeatenOnAReplayAndAFriendPassedOnAFirstWinAreShown()
     {
         StartHost(ClosedPort());
@@ -174,6 +192,14 @@ public class LevelMapTests : HostRun
         Assert.Contains("[UI] Floater of friend 10002 over level 1", Log);
         Assert.Equal(new[] { "", "10002", "10003" }, Floaters.PlayerFloaters.Keys.OrderBy(id => id));
         Assert.Equal(3, Floaters.PlayerStackManagers[1].transform.childCount);
+        var lifeRequests = new List<string>();
+        Get<FBSendLifeRequestSignal>().AddListener(ids => lifeRequests.AddRange(ids));
+        Floaters.PlayerFloaters["10002"].OnMapInteraction();
+        Frames(70);
+        Assert.Equal(new Vector3(0, 90, 0), Floaters.PlayerFloaters["10002"].transform.localPosition);
+        Assert.Empty(lifeRequests);
+        Floaters.PlayerFloaters["10002"].OnMapInteraction();
+        Assert.Equal(new[] { "10002" }, lifeRequests);
 
         Get<DisconnectFacebookSuccessSignal>().Dispatch();
         Frames(1);

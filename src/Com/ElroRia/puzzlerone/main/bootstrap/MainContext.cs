@@ -105,9 +105,10 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// Level map: the map scene's context binds the map; shared with the other scenes are the map's refresh, the game
-			// mode and the check, after a level, of the friends beaten or passed
+			// mode, the game state's updates and the check, after a level, of the friends beaten or passed
 			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IGameModeModel>().To<GameModeModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<GameStateModelUpdatedSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<FriendUpdateCheckBeatenSignal>().To<FriendUpdateCheckBeatenCommand>();
