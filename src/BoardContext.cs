@@ -43,7 +43,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
 			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
-			injectionBinder.Bind<TutorialModel>().ToSingleton();
 			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
 			injectionBinder.Bind<CreatureHelper>().ToSingleton();
 			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();
@@ -64,6 +63,9 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<ConfirmSelectedCreatureSignal>().To<ConfirmSelectedCreatureCommand>();
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
+
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
 
 			commandBinder.Bind<StartSignal>()
 				.To<BuildBoardCommand>()

@@ -6,7 +6,8 @@
 // notifications module's command) with the status it took from the request; VERIFY_PAYMENT_RECEIPT with a VPP response
 // that accepts only a receipt the Google Play store stand-in issued (the purchase is then open, and the open
 // transactions follow), OPEN_TRANSACTION_LIST with the open transactions, FINISH_TRANSACTION_LIST closes one (no
-// answer). Requests that no client handler reads get no answer. It keeps the players, one game state and the open
+// answer); PLAYER_TEST_CASE_INFO with the asked split-run scenario and the player's group in it (B for an odd player
+// id, else A). Requests that no client handler reads get no answer. It keeps the players, one game state and the open
 // transactions in memory.
 // Run: dotnet run --project stubs/GameServer [-- --port N]   (by default the game's port, PuzzlerGameConstants)
 using System;
@@ -22,6 +23,7 @@ using Com.Elroria.Echaplatformserver.Protobuf.Autoregister;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Ping;
+using Com.Elroria.Echaplatformserver.Protobuf.Playertestcaseinfo;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
 using Com.Quabeto.Core.Protocol.Player.Mobile.Pushnotification;
 using Core.PushNotifications;
@@ -175,6 +177,15 @@ public class GameServer : IDisposable
                     var finished = (FTARequest)new FTARequest().ToObject(payload);
                     OpenTransactions.RemoveAll(open => JsonDocument.Parse(open).RootElement.GetProperty("orderId").GetString() == finished.TransactionId);
                     return null;
+                case (int)CoreCommands.PLAYER_TEST_CASE_INFO:
+                    var testCase = ProtoUtil.GetProtoObject<PlayerTestCaseInfoRequest>(payload);
+                    PlayerCredential asking = testCase.Header.PlayerCredentials;
+                    return new PlayerTestCaseInfoResponse
+                    {
+                        Header = Header(),
+                        ScenarioName = testCase.ScenarioName,
+                        Group = asking != null && asking.PlayerId % 2 == 1 ? "B" : "A"
+                    };
                 default:
                     return null;
             }

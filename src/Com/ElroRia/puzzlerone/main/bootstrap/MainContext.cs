@@ -98,10 +98,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			commandBinder.Bind<FacebookLoginSignal>().To<FacebookLoginSeq>().To<FacebookReadPermissionsSubSeq>().InSequence();
 			commandBinder.Bind<FBSendLifeRequestSignal>().To<FBSendLifeRequestCommand>();
 
-			// Board scene: the level picked on the map, which the board scene's context plays; the creatures
+			// Board scene: the level picked on the map, which the board scene's context plays; the creatures, the tutorial
 			injectionBinder.Bind<ClientGameStateModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BalancingCreatureModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CreatureInventoryModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
 			// Level map: the map scene's context binds the map; shared with the other scenes are the map's refresh, the game
@@ -113,6 +114,21 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<FriendUpdateCheckBeatenSignal>().To<FriendUpdateCheckBeatenCommand>();
 			commandBinder.Bind<FriendUpdateCheckPassedSignal>().To<FriendUpdateCheckPassedCommand>();
+
+			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
+			// its scenario's command
+			injectionBinder.Bind<ISplitrunCacheService>().To<SplitrunCacheService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<RequestSplitrunDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<StartSplitrunTestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunInitializationFinishedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<RequestSplitrunDataSignal>().To<RequestSplitrunDataCommand>();
+			commandBinder.Bind<StartSplitrunTestSignal>().To<StartSplitrunTestCommand>();
+
+			// Tutorial dialogs: the board's tutorial shows a step's dialog in the UI; its button and its hiding are signalled
+			injectionBinder.Bind<TutorialDialogButtonTriggeredSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
+			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
