@@ -3,7 +3,7 @@ using Pz.Protobuf.Raw.Client.Puzzlercore.Friends.Fetchpublicplayerinfo;
 
 /// <summary>
 /// The players on the level map: the player, at the current level of the game state, and the friends, each at the
-/// level after the highest one they completed.
+/// level after the highest one they completed (the last level of the map at most).
 /// </summary>
 public class LevelMapPlayerModel
 {
@@ -31,9 +31,11 @@ public class LevelMapPlayerModel
 			};
 			foreach (PublicPlayerInfo friend in FriendsModel.Friends)
 			{
-				int ordinal = 1;
-				friend.LevelData.ForEach(level => ordinal = level.Ordinal >= ordinal ? level.Ordinal + 1 : ordinal);
-				players.Add(new LevelMapPlayerVO { PlatformId = friend.Credentials.PlatformUserId, CurrentLevelOrdinal = ordinal });
+				players.Add(new LevelMapPlayerVO
+				{
+					PlatformId = friend.Credentials.PlatformUserId,
+					CurrentLevelOrdinal = LevelMapProgressHelper.GetCurrentLevel(friend.LevelData).LevelOrdinal
+				});
 			}
 			return players;
 		}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using UnityEngine;
 
 /// <summary>
@@ -12,13 +13,18 @@ public class LevelMapProgressHelper
 	[Inject]
 	public LevelMapLayoutModel LevelMapLayoutModel { get; set; }
 
+	public LevelMapLevelBalancingVO GetPlayerCurrentLevel()
+	{
+		return GetCurrentLevel(GameStateModel.GetCompletedLevels());
+	}
+
 	/// <summary>
 	/// The level after the highest completed one, or the last level of the map once all are completed.
 	/// </summary>
-	public LevelMapLevelBalancingVO GetPlayerCurrentLevel()
+	public LevelMapLevelBalancingVO GetCurrentLevel(List<LevelState> completedLevels)
 	{
 		int ordinal = 1;
-		foreach (var level in GameStateModel.GetCompletedLevels())
+		foreach (var level in completedLevels)
 		{
 			if (level.Ordinal >= ordinal)
 			{
