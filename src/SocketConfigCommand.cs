@@ -86,6 +86,7 @@ class SocketConfigCommand : BaseConfigCommand
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
 		RegisterResponse<PlayerTestCaseInfoResponseHandlerCommand>(CoreCommands.PLAYER_TEST_CASE_INFO);
 		RegisterGameResponse<FinishLevelResponseHandlerCommand>(GameCommands.FINISH_LEVEL);
+		RegisterGameResponse<StartLevelResponseHandlerCommand>(GameCommands.START_LEVEL);
 
 		RaiseSocketEvents(injectionBinder.GetInstance<ISocketService>());
 	}
