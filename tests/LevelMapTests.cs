@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.ElroRia.CasualUI;
@@ -10,6 +12,7 @@ using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using strange.extensions.context.impl;
 using UnityEngine;
 using Xunit;
+using GameCommands = Pz.Protobuf.Raw.Client.Puzzlergame.Gamecommands.GameCommands;
 
 /// <summary>
 /// The map scene, loaded by the start: the map built from its data, the players' floaters, a level picked on it, and the
@@ -128,6 +131,29 @@ public class LevelMapTests : HostRun
         Assert.Contains("[BOARD] Board of level 2 made from Config/Boards/level_2", Log);
         Assert.Equal((2, StartLevelTypeEnum.Retry), (Get<ClientGameStateModel>().SelectedLevel.LevelOrdinal, Get<ClientGameStateModel>().LevelStartType));
         Assert.Equal(0, Get<ClientGameStateModel>().EndLevelSalesUsed);
+    }
+
+    [Fact]
+    public void AStartReplyThatThePlayerCheatedTakesTheServersGameStateAndSavesIt()
+    {
+        StartHost(ClosedPort());
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        GameEventVo tracked = null;
+        Get<TrackGamePlayEventSignal>().AddListener(vo => tracked = vo);
+        Get<ClientGameStateModel>().EndLevelSalesUsed = 2;
+        var reply = new PushGameStateResponse
+        {
+            Header = new ResponseHeader { Status = ResponseHeader.GeneralStatus.CUSTOM_ERROR },
+            customError = PushGameStateResponse.CustomError.PLAYER_CHEATED,
+            GameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 10 } } }
+        };
+
+        Get<IServerCommandModel>().GetSignal(GameCommands.START_LEVEL).Dispatch(PushGameStateResponse.SerializeToBytes(reply), (int)GameCommands.START_LEVEL);
+
+        Assert.Equal(EGameEvent.PlayerCheated, tracked.GameEvent);
+        Assert.Equal(10u, Get<GameStateModel>().GetCompletedLevels().Single().Score);
+        Assert.True(File.Exists(Path.Combine(DataDir, "GameState.bin")));
+        Assert.Equal(2, Get<ClientGameStateModel>().EndLevelSalesUsed);
     }
 
     [Fact]
