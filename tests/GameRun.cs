@@ -12,6 +12,7 @@ using Xunit;
 public abstract class GameRun : IDisposable
 {
     private readonly StringWriter log = new StringWriter();
+    private readonly TextWriter logWriter;
     private readonly TextWriter console = Console.Out;
     protected readonly string DataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 
@@ -19,12 +20,17 @@ public abstract class GameRun : IDisposable
     {
         PlayerLoop.Reset();
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", DataDir);
-        Console.SetOut(log);
+        logWriter = TextWriter.Synchronized(log);
+        Console.SetOut(logWriter);
     }
 
     protected string Log
     {
-        get { return log.ToString(); }
+        get
+        {
+            // The game's threads (network, bundles) write to the console while the test reads it.
+            lock (logWriter) return log.ToString();
+        }
     }
 
     /// <summary>Starts the program as the host does, for the given number of frames.</summary>
