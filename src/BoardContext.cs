@@ -78,6 +78,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IMatchTestCalculator>().To<MatchTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IComboTestCalculator>().To<ComboTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IBoardSettlingCalculator>().To<BoardSettlingCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceGravityCalculator>().To<PieceGravityCalculator>().ToSingleton();
 			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
 			injectionBinder.Bind<GoalCalculator>().ToSingleton();
 			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());
@@ -91,6 +92,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombPieceAndLinePieceComboEffect, typeof(BombAndLineComboEffectHelper));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Common, typeof(CommonEffectProcess));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.LineRemoval, typeof(RemoveLineEffectProcess));
+			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Bounce, typeof(BounceEffectProcess));
 			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();

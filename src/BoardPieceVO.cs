@@ -28,6 +28,7 @@ public class BoardPieceVO
 	public string Name { get; } = "piece_" + System.Threading.Interlocked.Increment(ref _counter);
 	public int SwitchedOnStep { get; set; } = -1;
 	public int LastHitStep { get; set; } = -1;
+	public PieceProcessingStateVO ProcessingStateVo { get; } = new PieceProcessingStateVO();
 
 	/// <summary>
 	/// Effects reach a piece from the step after it was made, once a step.

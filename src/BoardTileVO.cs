@@ -11,6 +11,7 @@ public class BoardTileVO
 	public bool IsJamSource { get; set; }
 	public BalancingTilePropertiesVO BalancingTilePropertiesVo { get; set; }
 	public BoardTileLayerVO TileLayer { get; set; }
+	public TileProcessingStateVO ProcessingState { get; } = new TileProcessingStateVO();
 
 	/// <summary>
 	/// No layer lies on the tile to hide it.

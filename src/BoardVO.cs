@@ -21,6 +21,16 @@ public class BoardVO
 
 	public BoardProcessingStateVO ProcessingStateVo { get; } = new BoardProcessingStateVO();
 
+	private BoardGravityFieldVO _gravityField;
+
+	/// <summary>
+	/// Made from the tiles when first asked for.
+	/// </summary>
+	public BoardGravityFieldVO GravityField
+	{
+		get { return _gravityField ?? (_gravityField = new BoardGravityFieldVO(this)); }
+	}
+
 	/// <summary>
 	/// The whole board: it does not scroll.
 	/// </summary>

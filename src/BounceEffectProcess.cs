@@ -1,4 +1,3 @@
-using com.jaldenia.kukathemafree.mvc;
 using System.Collections.Generic;
 
 public class BounceEffectProcess : AbstractEffectProcess

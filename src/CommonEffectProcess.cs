@@ -81,6 +81,7 @@ public class CommonEffectProcess : AbstractEffectProcess
 			return true;
 		}
 		boardVo.RemovePiece(piece);
+		boardVo.GetTileAt(piece.Column, piece.Row).ProcessingState.AddDestroyedPiece(step, piece.BalancingPieceVo.Group);
 		operationList.Add(BoardOperationFactory.ProducePieceRemovedOperation(step, piece.Name, payload.PieceRemoveContext, payload, payload.StepPercentDelay));
 		operationList.AddRange(GoalCalculator.OnPieceRemoved(step, piece, payload.PieceRemoveContext));
 		EffectCalculator.OnPieceRemoved(piece, boardVo, payload);

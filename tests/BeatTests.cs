@@ -100,6 +100,7 @@ public class BeatTests : HostRun
         Assert.Equal(1, GetBoard<BoardDataModel>().MovesMade);
         Assert.All(matched.Concat(threes), piece => Assert.False(BoardVo.HasPiece(piece)));
         Assert.True(BoardVo.ProcessingStateVo.CascadeCount >= 2);
+        Assert.Contains(operations, operation => operation.Type == BoardOperationTypeEnum.PieceBounce);
         AssertBoardSettled();
         Assert.Contains("[BOARD] Turn complete: ", Log);
         Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
