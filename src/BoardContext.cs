@@ -96,6 +96,8 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
+			commandBinder.Bind<MovesAddedSignal>().To<MovesAddedCommand>();
+			commandBinder.Bind<ApplyLastHurraySignal>().To<ShowLastHurrayFloaterCommand>().To<ApplyLastHurrayCommand>().InSequence();
 
 			// Tutorial: a step's dialog, of the kind the step asks for
 			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
 using strange.extensions.context.impl;
 using UnityEngine;
@@ -157,7 +158,7 @@ public class BeatTests : HostRun
     }
 
     [Fact]
-    public void TheMoveThatMeetsTheGoalEndsTheLevel()
+    public void TheMoveThatMeetsTheGoalEndsTheLevelAndTheLastHurrayUsesTheMovesLeft()
     {
         StartBoard(KnownBoard);
         Assert.Null(GetBoard<BoardDataModel>().CompleteResult);
@@ -169,5 +170,23 @@ public class BeatTests : HostRun
         Assert.Equal(FinishLevelTypeEnum.Win, GetBoard<BoardDataModel>().CompleteResult);
         Assert.Contains("[BOARD] Level 1 complete: goals met after 1 of 25 moves", Log);
         Assert.True(GetBoard<BoardGoalDataModel>().GetLevelGoals().Single().Completed);
+        Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
+
+        // The win floater's close, with moves left
+        BoardVo.ProcessingStateVo.LastHurrayApplied = true;
+        operations.Clear();
+        GetBoard<ApplyLastHurraySignal>().Dispatch();
+        Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
+        for (int frame = 0; operations.Count == 0 || GetBoard<IOperationStepCalculator>().GetActiveStep() <= operations.Max(operation => operation.Step); frame++)
+        {
+            Assert.True(frame < 2000, "The last hurray is not played out");
+            Frames(1, 0.05f);
+        }
+
+        Assert.False(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
+        Assert.Contains("[BOARD] Last hurray: 24 moves left turned into line pieces", Log);
+        Assert.Equal(25, GetBoard<BoardDataModel>().MovesMade);
+        Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved || operation.Type == BoardOperationTypeEnum.ColumnRemoved) >= 7);
+        AssertBoardSettled();
     }
 }

@@ -42,6 +42,12 @@ namespace com.elroria.puzzlerone.common.startup.commands
 				Layer = UIDialogConstants.FLOATERS_LAYER,
 				PrefabPath = "UI/Floaters/WinLevelFloaterContent"
 			});
+			ui.AddDescriptor(new WindowDesc
+			{
+				Name = UIDialogConstants.LAST_HURRAY_FLOATER,
+				Layer = UIDialogConstants.FLOATERS_LAYER,
+				PrefabPath = "UI/Floaters/LastHurrayFloaterContent"
+			});
 		}
 	}
 }
