@@ -55,6 +55,7 @@ public class BeatTests : HostRun
         SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
         Frames(2);
         board = (MVCSContext) GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
         foreach (BoardPieceVO piece in BoardVo.PieceList)
         {
             piece.BalancingPieceVo = Get<BoardBalancingModel>().GetBalancingPieceById(rows[piece.Row][piece.Column] - '0');
