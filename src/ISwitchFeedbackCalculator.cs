@@ -14,11 +14,11 @@ public interface ISwitchFeedbackCalculator
     /// <summary>
     /// A step-end choice depends on both the score and the cascade count.
     /// </summary>
-    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForStepEnd(int scoreAmount, int cascadeCount);
-    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForCycleEnd(int scoreAmount);
-    SwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForGoalsComplete();
+    BalancingSwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForStepEnd(int scoreAmount, int cascadeCount);
+    BalancingSwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForCycleEnd(int scoreAmount);
+    BalancingSwitchFeedbackCategoryVO GetSwitchFeedbackCategoryForGoalsComplete();
 
-    List<SwitchFeedbackCategoryVO> BeatStepEndCategoryList { get; }
-    List<SwitchFeedbackCategoryVO> BeatCycleEndCategoryList { get; }
-    List<SwitchFeedbackCategoryVO> GoalsCompleteCategoryList { get; }
+    List<BalancingSwitchFeedbackCategoryVO> BeatStepEndCategoryList { get; }
+    List<BalancingSwitchFeedbackCategoryVO> BeatCycleEndCategoryList { get; }
+    List<BalancingSwitchFeedbackCategoryVO> GoalsCompleteCategoryList { get; }
 }
