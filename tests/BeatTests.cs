@@ -190,4 +190,19 @@ public class BeatTests : HostRun
         Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved || operation.Type == BoardOperationTypeEnum.ColumnRemoved) >= 7);
         AssertBoardSettled();
     }
+
+    [Fact]
+    public void MovesAddedLetTheBoardPlayOnAndCheerTheCreature()
+    {
+        StartBoard(KnownBoard);
+        GetBoard<BoardDataModel>().InteractionEnabled = false;
+        var animations = new List<CreatureAnimationEnum>();
+        GetBoard<AnimateCreatureSignal>().AddListener((animation, creature) => animations.Add(animation));
+
+        GetBoard<MovesAddedSignal>().Dispatch();
+
+        Assert.Equal(30, GetBoard<BoardDataModel>().MovesMax);
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+        Assert.Equal(new[] { CreatureAnimationEnum.GoodMove }, animations);
+    }
 }
