@@ -89,6 +89,8 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveRowEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveColumnEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.ColorRemovalPieceEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.TargetingPieceEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombPieceAndLinePieceComboEffect, typeof(BombAndLineComboEffectHelper));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Common, typeof(CommonEffectProcess));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.LineRemoval, typeof(RemoveLineEffectProcess));
