@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Assets.Scripts.Operations;
 
 /// <summary>
 /// Makes the board's operations: each of its type, at its step and delay, with the payload its player reads
@@ -125,22 +126,22 @@ public class BoardOperationFactory : IBoardOperationFactory
 
 	public BoardOperationVO ProduceColorRemovalStartedOperation(int step, string colorRemovalName, Point originPosition, PieceColorEnum color, Point targetPosition, float duration, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.ColorRemovalStarted, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.ColorRemovalStarted, stepPercentDelay, new ColorRemovalStartedOperationPayload { ColorRemovalName = colorRemovalName, OriginPosition = originPosition, TargetColor = color, TargetPosition = targetPosition, Duration = duration });
 	}
 
 	public BoardOperationVO ProduceColorRemovalUpdatedBoardOperation(int step, string colorRemovalName, Point originPosition, List<Point> targetPositionList)
 	{
-		return Produce(step, BoardOperationTypeEnum.ColorRemovalUpdated, 0, null);
+		return Produce(step, BoardOperationTypeEnum.ColorRemovalUpdated, 0, new ColorRemovalUpdatedOperationPayload { ColorRemovalName = colorRemovalName, OriginPosition = originPosition, TargetPositionList = targetPositionList });
 	}
 
 	public BoardOperationVO ProduceColorRemovalCompleteBoardOperation(int step, string colorRemovalName)
 	{
-		return Produce(step, BoardOperationTypeEnum.ColorRemovalComplete, 0, null);
+		return Produce(step, BoardOperationTypeEnum.ColorRemovalComplete, 0, new ColorRemovalCompleteOperationPayload { ColorRemovalName = colorRemovalName });
 	}
 
 	public BoardOperationVO ProduceColorChangeStartedBoardOperation(int step, string colorChangeName, Point originPosition, PieceColorEnum color, Point targetPosition, float duration, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.ColorChangeStarted, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.ColorChangeStarted, stepPercentDelay, new ColorChangeStartedOperationPayload { ColorChangeName = colorChangeName, OriginPosition = originPosition, TargetColor = color, TargetPosition = targetPosition, Duration = duration });
 	}
 
 	public BoardOperationVO ProduceBombLineAnimationEffectOperation(int step, int column, int row, string animationName, PieceColorEnum skin, bool removeRowFirst, float stepPercentDelay)
@@ -225,17 +226,17 @@ public class BoardOperationFactory : IBoardOperationFactory
 
 	public BoardOperationVO ProduceHiddenObjectAddedOperation(int step, BoardHiddenObjectVO hiddenObject, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.HiddenObjectAdded, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.HiddenObjectAdded, stepPercentDelay, new HiddenObjectAddedOperationPayloadVO(hiddenObject));
 	}
 
 	public BoardOperationVO ProduceHiddenObjectRemovedOperation(int step, BoardHiddenObjectVO hiddenObject, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.HiddenObjectRemoved, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.HiddenObjectRemoved, stepPercentDelay, new HiddenObjectRemovedOperationPayloadVO(hiddenObject));
 	}
 
 	public BoardOperationVO ProduceHiddenObjectCollectGoalOperation(int step, BoardHiddenObjectVO hiddenObject, BalancingCollectGoalObjectiveVO objective, float durationSteps)
 	{
-		return Produce(step, BoardOperationTypeEnum.HiddenObjectCollectGoal, 0, null);
+		return Produce(step, BoardOperationTypeEnum.HiddenObjectCollectGoal, 0, new HiddenObjectCollectGoalOperationPayload(hiddenObject, objective, durationSteps));
 	}
 
 	public BoardOperationVO ProduceSwitchFeedbackAddedOperation(int step, BalancingSwitchFeedbackMessageVO switchFeedbackMessageVo)
@@ -255,12 +256,12 @@ public class BoardOperationFactory : IBoardOperationFactory
 
 	public BoardOperationVO ProduceActivateColorChangePieceBoardOperation(int step, BoardPieceVO originPiece, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.ActivateColorChangePiece, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.ActivateColorChangePiece, stepPercentDelay, new ActivatePieceOperationPayloadVO(originPiece));
 	}
 
 	public BoardOperationVO ProduceActivateColorRemovePieceBoardOperation(int step, BoardPieceVO originPiece, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.ActivateColorRemovePiece, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.ActivateColorRemovePiece, stepPercentDelay, new ActivatePieceOperationPayloadVO(originPiece));
 	}
 
 	public BoardOperationVO ProduceAddTilesShadeOperation(int step, List<BoardPositionVO> positionList, float stepPercentDelay)
@@ -295,7 +296,7 @@ public class BoardOperationFactory : IBoardOperationFactory
 
 	public BoardOperationVO ProduceMoleRemovedBoardOperation(int step, BoardPieceVO pieceVo, BoardTileVO boardTileVo, float stepPercentDelay)
 	{
-		return Produce(step, BoardOperationTypeEnum.MoleRemovedOperation, stepPercentDelay, null);
+		return Produce(step, BoardOperationTypeEnum.MoleRemovedOperation, stepPercentDelay, new MoleRemovedOperationPayloadVO(pieceVo, boardTileVo));
 	}
 
 	public BoardOperationVO ProducePlayGenericBoardAnimationOperation(int step, GenericBoardAnimationVO genericBoardAnimationVo, float stepPercentDelay)
