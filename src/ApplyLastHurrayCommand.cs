@@ -41,20 +41,26 @@ public class ApplyLastHurrayCommand : Command
 		BoardVO board = BoardDataModel.BoardVo;
 		OperationStepCalculator.GenerateStep();
 		int step = OperationStepCalculator.GetCurrentStep();
-		var operationList = new List<BoardOperationVO>(BeatProcessCalculator.OnMoveStart<object>(step, board, MoveTypeEnum.LastHurray));
+		var operationList = new List<BoardOperationVO>(BeatProcessCalculator.OnMoveStart<object>(step, board,
+			MoveTypeEnum.LastHurray));
 		operationList.Add(BoardOperationFactory.ProduceLastHurrayPowerPieceConversionStartedOperation(step));
-		List<BoardPieceVO> candidates = board.PieceList.FindAll(piece => piece.BalancingPieceVo.PieceType == PieceTypeEnum.RegularPiece && piece.IsSwitchable());
+		List<BoardPieceVO> candidates = board.PieceList.FindAll(piece =>
+			piece.BalancingPieceVo.PieceType == PieceTypeEnum.RegularPiece && piece.IsSwitchable());
 		var linePieces = new List<BoardPieceVO>();
 		for (int move = BoardDataModel.MovesMade; move < BoardDataModel.MovesMax && candidates.Count > 0; move++)
 		{
 			BoardPieceVO piece = candidates[Random.Range(0, candidates.Count)];
 			candidates.Remove(piece);
-			PowerPieceTypeEnum lineType = linePieces.Count % 2 == 0 ? PowerPieceTypeEnum.HorizontalLine : PowerPieceTypeEnum.VerticalLine;
-			BoardPieceVO linePiece = BoardPieceFactory.ProducePiece(step, BoardBalancingModel.BalancingBoardDefinitions.Pieces.Find(
-				balancingPiece => balancingPiece.PowerPieceType == lineType && balancingPiece.Color == piece.BalancingPieceVo.Color), piece.Column, piece.Row, false);
+			PowerPieceTypeEnum lineType = linePieces.Count % 2 == 0 ? PowerPieceTypeEnum.HorizontalLine
+				: PowerPieceTypeEnum.VerticalLine;
+			BoardPieceVO linePiece = BoardPieceFactory.ProducePiece(step,
+				BoardBalancingModel.BalancingBoardDefinitions.Pieces.Find(
+				balancingPiece => balancingPiece.PowerPieceType == lineType
+					&& balancingPiece.Color == piece.BalancingPieceVo.Color), piece.Column, piece.Row, false);
 			board.RemovePiece(piece);
 			board.AddPiece(linePiece);
-			operationList.Add(BoardOperationFactory.ProduceGenericPieceAddedOperation(step, linePiece, piece, piece.Column, piece.Row, GenericPieceAddedContextEnum.ReplacedByLastHurray));
+			operationList.Add(BoardOperationFactory.ProduceGenericPieceAddedOperation(step, linePiece, piece,
+				piece.Column, piece.Row, GenericPieceAddedContextEnum.ReplacedByLastHurray));
 			linePieces.Add(linePiece);
 		}
 		BoardDataModel.MovesMade = BoardDataModel.MovesMax;
@@ -66,7 +72,8 @@ public class ApplyLastHurrayCommand : Command
 		var commonEffectProcess = (CommonEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.Common);
 		foreach (BoardPieceVO linePiece in linePieces)
 		{
-			commonEffectProcess.RemovePiece(step, board, linePiece, new PieceEffectPayloadVO(PieceRemoveContextEnum.LastHurray, linePiece, 0), operationList);
+			commonEffectProcess.RemovePiece(step, board, linePiece,
+				new PieceEffectPayloadVO(PieceRemoveContextEnum.LastHurray, linePiece, 0), operationList);
 		}
 		PlayBoardOperationsSignal.Dispatch(operationList);
 		BeatCalculator.CalculateAsync(PlayBoardOperationsSignal.Dispatch);

@@ -9,11 +9,13 @@ using Belnorio.Shared.Util.Parse;
 /// </summary>
 public class BalancingBoardGoalSettingsParser : IBalancingBoardGoalSettingsParser
 {
-	public BalancingBoardGoalSettingsVO Parse(XElement globalSettingsSource, BoardAreaVO boardTotalArea, Dictionary<int, BoardAreaVO> subBoardAreas)
+	public BalancingBoardGoalSettingsVO Parse(XElement globalSettingsSource, BoardAreaVO boardTotalArea,
+		Dictionary<int, BoardAreaVO> subBoardAreas)
 	{
 		return new BalancingBoardGoalSettingsVO
 		{
-			Goals = globalSettingsSource.Elements("goals").Elements("goal").Select(goal => (BalancingBoardGoalVO) new BalancingCollectGoalVO
+			Goals = globalSettingsSource.Elements("goals").Elements("goal").Select(goal =>
+				(BalancingBoardGoalVO) new BalancingCollectGoalVO
 			{
 				GoalType = XMLParseUtil.GetAttribute<string>(goal, "type", null),
 				Parts = goal.Elements("collect").Select(part => new BalancingCollectGoalObjectiveVO

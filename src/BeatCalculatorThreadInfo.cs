@@ -6,7 +6,8 @@ using System.Collections.Generic;
 /// </summary>
 public class BeatCalculatorThreadInfo
 {
-	public BeatCalculatorThreadInfo(Action<List<BoardOperationVO>> calculationsCallback, Action finishCalculationsCallback)
+	public BeatCalculatorThreadInfo(Action<List<BoardOperationVO>> calculationsCallback,
+		Action finishCalculationsCallback)
 	{
 		CalculationsCallback = calculationsCallback;
 		FinishCalculationsCallback = finishCalculationsCallback;

@@ -42,25 +42,30 @@ public class BeatProcessCalculator : IBeatProcessCalculator
 	}
 
 	public List<BoardOperationVO> OnBeatCycleStart(int step, BoardVO boardVo) { return None(); }
-	public List<BoardOperationVO> OnBeatCycleEnd(int step, BoardVO boardVo, List<BoardOperationVO> operationList) { return None(); }
+	public List<BoardOperationVO> OnBeatCycleEnd(int step, BoardVO boardVo,
+		List<BoardOperationVO> operationList) { return None(); }
 	public List<BoardOperationVO> OnBeatStepStart(int step, BoardVO boardVo) { return None(); }
 	public List<BoardOperationVO> OnBeatStepEnd(int step, BoardVO boardVo) { return None(); }
 	public List<BoardOperationVO> OnBeatStepEffectsAdvanced(int step, BoardVO boardVo) { return None(); }
-	public List<BoardOperationVO> OnSwitchStarted(int step, BoardPieceVO switchedPiece, BoardPieceVO relatedPiece, BoardVO boardVo) { return None(); }
+	public List<BoardOperationVO> OnSwitchStarted(int step, BoardPieceVO switchedPiece, BoardPieceVO relatedPiece,
+		BoardVO boardVo) { return None(); }
 	public List<BoardOperationVO> OnGameStart(int step, BoardVO boardVo) { return None(); }
 	public List<BoardOperationVO> OnGameComplete(int step, BoardVO boardVo) { return None(); }
 
-	public List<BoardOperationVO> OnMoveStart<T>(int step, BoardVO boardVo, MoveTypeEnum moveType, T movePayload = default(T))
+	public List<BoardOperationVO> OnMoveStart<T>(int step, BoardVO boardVo, MoveTypeEnum moveType,
+		T movePayload = default(T))
 	{
 		List<BoardOperationVO> operationList = None();
 		if (moveType == MoveTypeEnum.LegalSwitch)
 		{
-			operationList.Add(BoardOperationFactory.ProduceSetMovesMadeOperation(step, BoardDataModel.MovesMade + 1, false, 0, 0, 0));
+			operationList.Add(BoardOperationFactory.ProduceSetMovesMadeOperation(step, BoardDataModel.MovesMade + 1,
+				false, 0, 0, 0));
 		}
 		return operationList;
 	}
 
-	public List<BoardOperationVO> OnMoveComplete<T>(int step, BoardVO boardVo, MoveTypeEnum moveType, T movePayload = default(T))
+	public List<BoardOperationVO> OnMoveComplete<T>(int step, BoardVO boardVo, MoveTypeEnum moveType,
+		T movePayload = default(T))
 	{
 		List<BoardOperationVO> operationList = None();
 		if (BoardDataModel.CompleteResult == null && GoalCalculator.CheckGoalAchievement(false))
@@ -70,7 +75,8 @@ public class BeatProcessCalculator : IBeatProcessCalculator
 				operationList.Add(BoardOperationFactory.ProduceSetGoalCompletedBoardOperation(step, goal, true));
 			}
 			BoardDataModel.CompleteResult = FinishLevelTypeEnum.Win;
-			CyleNor.Log("Level " + BoardDataModel.SelectedLevel.LevelOrdinal + " complete: goals met after " + BoardDataModel.MovesMade + " of "
+			CyleNor.Log("Level " + BoardDataModel.SelectedLevel.LevelOrdinal + " complete: goals met after "
+				+ BoardDataModel.MovesMade + " of "
 				+ BoardDataModel.MovesMax + " moves", LogMessageType.BOARD);
 		}
 		return operationList;

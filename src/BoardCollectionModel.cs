@@ -26,7 +26,8 @@ public class BoardCollectionModel
 
 	private void Count(CollectActionEnum action, BoardPieceVO piece)
 	{
-		foreach (string key in new[] { action + "", action + "id" + piece.BalancingPieceVo.Id, action + "color" + piece.BalancingPieceVo.Color,
+		foreach (string key in new[] { action + "", action + "id" + piece.BalancingPieceVo.Id, action + "color"
+			+ piece.BalancingPieceVo.Color,
 			action + "group" + piece.BalancingPieceVo.Group, "flag" + piece.Flag })
 		{
 			int count;
@@ -54,9 +55,11 @@ public class BoardCollectionModel
 	public int GetMatchedPiecesByColor(PieceColorEnum color) { return Get("Matchcolor" + color); }
 	public int GetActivatedPiecesByColor(PieceColorEnum color) { return Get("Activatecolor" + color); }
 	public int GetDestroyedPiecesByColor(PieceColorEnum color) { return Get("Destroycolor" + color); }
-	public int GetCombosByColor(PieceColorEnum color, PieceColorEnum color2) { return Get("Combocolor" + color + "," + color2); }
+	public int GetCombosByColor(PieceColorEnum color, PieceColorEnum color2) { return Get("Combocolor" + color + ","
+		+ color2); }
 	public int GetActivatedPiecesByGroup(PieceGroupEnum group) { return Get("Activategroup" + group); }
-	public int GetCombosByGroup(PieceGroupEnum group, PieceGroupEnum group2) { return Get("Combogroup" + group + "," + group2); }
+	public int GetCombosByGroup(PieceGroupEnum group, PieceGroupEnum group2) { return Get("Combogroup" + group + ","
+		+ group2); }
 	public int GetFoundHiddenObjectsById(int id) { return Get("Findid" + id); }
 	public int GetFoundHiddenObjectsByType(BoardHiddenObjectTypeEnum type) { return Get("Findtype" + type); }
 	public int GetRevealedTileLayerById(int id) { return Get("Revealid" + id); }

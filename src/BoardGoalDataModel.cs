@@ -15,7 +15,8 @@ public class BoardGoalDataModel
 
 	public AbstractBoardGoalVO ActiveOrPendingGoal
 	{
-		get { return _levelGoals.Find(goal => !goal.Completed) ?? (_levelGoals.Count > 0 ? _levelGoals[_levelGoals.Count - 1] : null); }
+		get { return _levelGoals.Find(goal => !goal.Completed) ?? (_levelGoals.Count > 0
+			? _levelGoals[_levelGoals.Count - 1] : null); }
 	}
 
 	public bool AllGoalsCompleted

@@ -34,7 +34,8 @@ public class BoardOperationPlayer : MonoBehaviour
 	{
 		OperationStepCalculator.Update(Time.deltaTime);
 		int activeStep = OperationStepCalculator.GetActiveStep();
-		List<BoardOperationVO> due = _operations.Where(operation => operation.Step <= activeStep).OrderBy(operation => operation.ActivationTime).ToList();
+		List<BoardOperationVO> due = _operations.Where(operation => operation.Step <= activeStep)
+			.OrderBy(operation => operation.ActivationTime).ToList();
 		_operations.RemoveAll(due.Contains);
 		due.ForEach(Play);
 	}
@@ -50,7 +51,8 @@ public class BoardOperationPlayer : MonoBehaviour
 			case BoardOperationTypeEnum.PieceSwitch:
 				if (!payload.Flag)
 				{
-					CyleNor.Log("Piece " + payload.PieceName + " switched to " + payload.Column + ", " + payload.Row + " and back", LogMessageType.BOARD);
+					CyleNor.Log("Piece " + payload.PieceName + " switched to " + payload.Column + ", " + payload.Row
+						+ " and back", LogMessageType.BOARD);
 				}
 				break;
 			case BoardOperationTypeEnum.TurnStart:
@@ -65,7 +67,8 @@ public class BoardOperationPlayer : MonoBehaviour
 				break;
 			case BoardOperationTypeEnum.TurnComplete:
 				CyleNor.Log("Turn complete: " + _removedPieces + " pieces removed, " + _spawnedPieces + " spawned, "
-					+ BoardDataModel.BoardVo.ProcessingStateVo.CascadeCount + " cascades, move " + BoardDataModel.MovesMade + " of " + BoardDataModel.MovesMax, LogMessageType.BOARD);
+					+ BoardDataModel.BoardVo.ProcessingStateVo.CascadeCount + " cascades, move "
+					+ BoardDataModel.MovesMade + " of " + BoardDataModel.MovesMax, LogMessageType.BOARD);
 				break;
 		}
 	}

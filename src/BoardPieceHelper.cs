@@ -21,6 +21,7 @@ public static class BoardPieceHelper
 	/// </summary>
 	public static bool IsMatchable(BoardPieceVO piece)
 	{
-		return piece.BalancingPieceVo.Color != PieceColorEnum.None && !IsBlockerPiece(piece) && !piece.BalancingPieceVo.IsObjectivePiece();
+		return piece.BalancingPieceVo.Color != PieceColorEnum.None && !IsBlockerPiece(piece)
+			&& !piece.BalancingPieceVo.IsObjectivePiece();
 	}
 }

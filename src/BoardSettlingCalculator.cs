@@ -36,7 +36,8 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 			for (int column = 0; column < boardVo.BalancingVo.Width; column++)
 			{
 				BoardTileVO tile = boardVo.GetTileAt(column, row);
-				if (tile == null || !BoardHelper.CanTileContainPiece(tile) || boardVo.GetPieceAtTile(column, row) != null)
+				if (tile == null || !BoardHelper.CanTileContainPiece(tile) || boardVo.GetPieceAtTile(column,
+					row) != null)
 				{
 					continue;
 				}
@@ -51,7 +52,8 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 					BoardPieceVO above = boardVo.GetPieceAtTile(column, row - 1);
 					if (above != null && above.BalancingPieceVo.AffectedByGravity && above.CreatedAtStep < step)
 					{
-						PieceGravityCalculator.AdvancePieceMovement(step, 0, above, new List<BoardGravityNodeVO> { new BoardGravityNodeVO(column, row) },
+						PieceGravityCalculator.AdvancePieceMovement(step, 0, above,
+							new List<BoardGravityNodeVO> { new BoardGravityNodeVO(column, row) },
 							result.OperationList, new List<BoardGravityNodeVO>());
 						movedPieces.Add(above);
 						result.PiecesMoved = true;
@@ -70,9 +72,11 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 	/// <summary>
 	/// The lowest of the pieces that fell last step and stand now bounces the pieces on top of it.
 	/// </summary>
-	private void BounceLandedPieces(BoardVO boardVo, int step, List<BoardPieceVO> movedPieces, BoardSettlingResultVO result)
+	private void BounceLandedPieces(BoardVO boardVo, int step, List<BoardPieceVO> movedPieces,
+		BoardSettlingResultVO result)
 	{
-		List<BoardPieceVO> landed = _fallingPieces.FindAll(piece => boardVo.HasPiece(piece) && !movedPieces.Contains(piece));
+		List<BoardPieceVO> landed = _fallingPieces.FindAll(piece => boardVo.HasPiece(piece)
+			&& !movedPieces.Contains(piece));
 		foreach (BoardPieceVO piece in landed)
 		{
 			if (!landed.Exists(other => other.Column == piece.Column && other.Row == piece.Row + 1))
@@ -80,7 +84,8 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 				var bounceProcess = (BounceEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.Bounce);
 				bounceProcess.BounceUpcomingPieces(new BounceUpcomingPiecesParamsVO
 				{
-					Step = step, Column = piece.Column, Row = piece.Row, BoardVo = boardVo, OperationList = result.OperationList
+					Step = step, Column = piece.Column, Row = piece.Row, BoardVo = boardVo,
+						OperationList = result.OperationList
 				});
 			}
 		}
@@ -95,9 +100,11 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 			return;
 		}
 		BoardPieceFillCalculator.UsePieceId(pieceId, column, row);
-		BoardPieceVO piece = BoardPieceFactory.ProducePiece(step, BoardBalancingModel.GetBalancingPieceById(pieceId), column, row, false);
+		BoardPieceVO piece = BoardPieceFactory.ProducePiece(step, BoardBalancingModel.GetBalancingPieceById(pieceId),
+			column, row, false);
 		boardVo.AddPiece(piece);
-		result.OperationList.Add(BoardOperationFactory.ProducePieceSpawnOperation(step, piece, column, row - 1, column, row, 0));
+		result.OperationList.Add(BoardOperationFactory.ProducePieceSpawnOperation(step, piece, column, row - 1,
+			column, row, 0));
 		result.PiecesMoved = true;
 	}
 }

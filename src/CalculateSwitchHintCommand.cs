@@ -29,11 +29,15 @@ public class CalculateSwitchHintCommand : Command
 	{
 		BoardVO board = BoardDataModel.BoardVo;
 		ComboHintTestResult comboHint = ComboTestCalculator.TestComboHint(board);
-		MatchHintTestResult matchHint = comboHint == null ? MatchTestCalculator.TestHintMatches(board, OperationStepCalculator.GetCurrentStep()) : null;
-		BoardDataModel.SwitchHintVo = comboHint != null ? MatchHintFactory.ProduceSwitchHintFromComboHintTestResult(comboHint)
-			: matchHint != null ? MatchHintFactory.ProduceSwitchHintFromMatchHintTestResult(matchHint, GameStateModel.GetCompletedLevels().Count) : null;
+		MatchHintTestResult matchHint = comboHint == null ? MatchTestCalculator.TestHintMatches(board,
+			OperationStepCalculator.GetCurrentStep()) : null;
+		BoardDataModel.SwitchHintVo = comboHint != null
+			? MatchHintFactory.ProduceSwitchHintFromComboHintTestResult(comboHint)
+			: matchHint != null ? MatchHintFactory.ProduceSwitchHintFromMatchHintTestResult(matchHint,
+				GameStateModel.GetCompletedLevels().Count) : null;
 		BoardSwitchHintVO hint = BoardDataModel.SwitchHintVo;
-		CyleNor.Log(hint == null ? "No switch hint" : "Switch hint " + hint.Name + ": " + hint.NeighbourPointToShapeMatch + " to " + hint.TargetSwitchPosition
+		CyleNor.Log(hint == null ? "No switch hint" : "Switch hint " + hint.Name + ": "
+			+ hint.NeighbourPointToShapeMatch + " to " + hint.TargetSwitchPosition
 			+ (hint.SpecialHint ? ", special" : ""), LogMessageType.BOARD);
 	}
 }

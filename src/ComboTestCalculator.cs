@@ -19,15 +19,18 @@ public class ComboTestCalculator : IComboTestCalculator
 	{
 		PieceGroupEnum pieceGroup = piece.BalancingPieceVo.Group;
 		return piece.BalancingPieceVo.PieceType == PieceTypeEnum.PowerPiece && (pieceGroup == group
-			|| (group == PieceGroupEnum.LinePiece && (pieceGroup == PieceGroupEnum.HorizontalLinePiece || pieceGroup == PieceGroupEnum.VerticalLinePiece)));
+			|| (group == PieceGroupEnum.LinePiece && (pieceGroup == PieceGroupEnum.HorizontalLinePiece
+				|| pieceGroup == PieceGroupEnum.VerticalLinePiece)));
 	}
 
 	public ComboTestResult TestCombos(BoardPieceVO switchedPiece, BoardPieceVO relatedPiece)
 	{
 		foreach (BalancingDefinitionsComboVO combo in _combos)
 		{
-			bool switchedFirst = IsOfGroup(switchedPiece, combo.PieceGroup1) && IsOfGroup(relatedPiece, combo.PieceGroup2);
-			if (switchedFirst || (IsOfGroup(relatedPiece, combo.PieceGroup1) && IsOfGroup(switchedPiece, combo.PieceGroup2)))
+			bool switchedFirst = IsOfGroup(switchedPiece, combo.PieceGroup1) && IsOfGroup(relatedPiece,
+				combo.PieceGroup2);
+			if (switchedFirst || (IsOfGroup(relatedPiece, combo.PieceGroup1) && IsOfGroup(switchedPiece,
+				combo.PieceGroup2)))
 			{
 				return new ComboTestResult
 				{
@@ -49,7 +52,8 @@ public class ComboTestCalculator : IComboTestCalculator
 	{
 		foreach (BoardPieceVO piece in board.PieceList)
 		{
-			foreach (BoardPieceVO neighbour in new[] { board.GetPieceAtTile(piece.Column + 1, piece.Row), board.GetPieceAtTile(piece.Column, piece.Row + 1) })
+			foreach (BoardPieceVO neighbour in new[] { board.GetPieceAtTile(piece.Column + 1, piece.Row),
+				board.GetPieceAtTile(piece.Column, piece.Row + 1) })
 			{
 				if (neighbour != null && piece.IsSwitchable() && neighbour.IsSwitchable())
 				{

@@ -11,7 +11,8 @@ public class DefaultMatchEffectHelper : MatchEffectHelperBase
 		var commonEffectProcess = (CommonEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.Common);
 		foreach (BoardPieceVO piece in MatchResult.PieceList)
 		{
-			commonEffectProcess.RemovePiece(step, BoardVo, piece, new PieceEffectPayloadVO(PieceRemoveContextEnum.Match, piece, 0), operationList);
+			commonEffectProcess.RemovePiece(step, BoardVo, piece,
+				new PieceEffectPayloadVO(PieceRemoveContextEnum.Match, piece, 0), operationList);
 		}
 		return operationList;
 	}

@@ -9,7 +9,8 @@ using strange.extensions.injector.api;
 /// </summary>
 public class EffectCalculator : IEffectCalculator
 {
-	private static readonly Dictionary<PowerPieceTypeEnum, string> PowerPieceEffectIds = new Dictionary<PowerPieceTypeEnum, string>
+	private static readonly Dictionary<PowerPieceTypeEnum,
+		string> PowerPieceEffectIds = new Dictionary<PowerPieceTypeEnum, string>
 	{
 		{ PowerPieceTypeEnum.HorizontalLine, "removeRow" },
 		{ PowerPieceTypeEnum.VerticalLine, "removeColumn" },
@@ -20,7 +21,8 @@ public class EffectCalculator : IEffectCalculator
 	};
 
 	private readonly Dictionary<string, Type> _effectHelpers = new Dictionary<string, Type>();
-	private readonly Dictionary<EffectProcessTypeEnum, Type> _effectProcesses = new Dictionary<EffectProcessTypeEnum, Type>();
+	private readonly Dictionary<EffectProcessTypeEnum, Type> _effectProcesses = new Dictionary<EffectProcessTypeEnum,
+		Type>();
 	private List<EffectHelperBase> _activeHelpers = new List<EffectHelperBase>();
 	private readonly List<EffectHelperBase> _startedHelpers = new List<EffectHelperBase>();
 
@@ -42,7 +44,8 @@ public class EffectCalculator : IEffectCalculator
 		_effectProcesses[effectProcessType] = effectProcessClass;
 	}
 
-	public AbstractEffectProcess ProduceEffectProcess(EffectProcessTypeEnum effectProcessType, EffectProcessConfiguration effectProcessConfiguration = null)
+	public AbstractEffectProcess ProduceEffectProcess(EffectProcessTypeEnum effectProcessType,
+		EffectProcessConfiguration effectProcessConfiguration = null)
 	{
 		var process = (AbstractEffectProcess) InjectionBinder.injector.Inject(Activator.CreateInstance(_effectProcesses[effectProcessType]));
 		process.Configuration = effectProcessConfiguration;
@@ -56,7 +59,8 @@ public class EffectCalculator : IEffectCalculator
 		return settings != null && _effectHelpers.ContainsKey(settings.EffectName);
 	}
 
-	private T Start<T>(string effectId, BoardVO board, EffectHelperBase parentEffectHelper, Action<T> setup) where T : EffectHelperBase
+	private T Start<T>(string effectId, BoardVO board, EffectHelperBase parentEffectHelper, Action<T> setup) where T
+		: EffectHelperBase
 	{
 		EffectSettingsBase settings = BoardBalancingModel.GetEffectSettingsById(effectId);
 		var helper = (T) InjectionBinder.injector.Inject(Activator.CreateInstance(_effectHelpers[settings.EffectName]));
@@ -75,9 +79,11 @@ public class EffectCalculator : IEffectCalculator
 		return HandlingEnabled(effectId);
 	}
 
-	public MatchEffectHelperBase StartHandlingMatchEffect(string effectId, BoardVO board, MatchTestResultBase matchResult, EffectHelperBase parentEffectHelper = null)
+	public MatchEffectHelperBase StartHandlingMatchEffect(string effectId, BoardVO board,
+		MatchTestResultBase matchResult, EffectHelperBase parentEffectHelper = null)
 	{
-		return Start<MatchEffectHelperBase>(effectId, board, parentEffectHelper, helper => helper.MatchResult = matchResult);
+		return Start<MatchEffectHelperBase>(effectId, board, parentEffectHelper, helper =>
+			helper.MatchResult = matchResult);
 	}
 
 	public bool PieceEffectHandlingEnabled(string effectId)
@@ -85,7 +91,8 @@ public class EffectCalculator : IEffectCalculator
 		return HandlingEnabled(effectId);
 	}
 
-	public PieceEffectHelperBase StartHandlePieceEffect(string effectId, BoardVO board, BoardPieceVO boardPiece, PieceEffectPayloadVO pieceEffectPayload, EffectHelperBase parentEffectHelper = null)
+	public PieceEffectHelperBase StartHandlePieceEffect(string effectId, BoardVO board, BoardPieceVO boardPiece,
+		PieceEffectPayloadVO pieceEffectPayload, EffectHelperBase parentEffectHelper = null)
 	{
 		return Start<PieceEffectHelperBase>(effectId, board, parentEffectHelper, helper =>
 		{
@@ -99,7 +106,9 @@ public class EffectCalculator : IEffectCalculator
 		return HandlingEnabled(effectId);
 	}
 
-	public PieceEffectHelperBase StartHandleComboEffect(string effectId, BoardVO boardVO, BoardPieceVO piece1, BoardPieceVO piece2, bool switchedPieceIsPiece1, BalancingDefinitionsComboVO balancingComboVO, EffectHelperBase parentEffectHelper = null)
+	public PieceEffectHelperBase StartHandleComboEffect(string effectId, BoardVO boardVO, BoardPieceVO piece1,
+		BoardPieceVO piece2, bool switchedPieceIsPiece1, BalancingDefinitionsComboVO balancingComboVO,
+		EffectHelperBase parentEffectHelper = null)
 	{
 		return Start<PieceEffectHelperBase>(effectId, boardVO, parentEffectHelper, helper =>
 		{
@@ -115,9 +124,11 @@ public class EffectCalculator : IEffectCalculator
 		return HandlingEnabled(effectId);
 	}
 
-	public GenericEffectHelperBase StartHandleGenericEffect(string effectId, BoardVO boardVO, object payload, EffectHelperBase parentEffectHelper = null)
+	public GenericEffectHelperBase StartHandleGenericEffect(string effectId, BoardVO boardVO, object payload,
+		EffectHelperBase parentEffectHelper = null)
 	{
-		return Start<GenericEffectHelperBase>(effectId, boardVO, parentEffectHelper, helper => helper.Payload = payload);
+		return Start<GenericEffectHelperBase>(effectId, boardVO, parentEffectHelper, helper =>
+			helper.Payload = payload);
 	}
 
 	public bool HasActiveHandlers()
@@ -161,11 +172,13 @@ public class EffectCalculator : IEffectCalculator
 	public bool PieceActivationEnabled(BoardPieceVO boardPiece)
 	{
 		string effectId;
-		return PowerPieceEffectIds.TryGetValue(boardPiece.BalancingPieceVo.PowerPieceType, out effectId) && PieceEffectHandlingEnabled(effectId);
+		return PowerPieceEffectIds.TryGetValue(boardPiece.BalancingPieceVo.PowerPieceType, out effectId)
+			&& PieceEffectHandlingEnabled(effectId);
 	}
 
 	public void OnPieceActivated(BoardPieceVO boardPiece, BoardVO board, PieceEffectPayloadVO pieceEffectPayload)
 	{
-		StartHandlePieceEffect(PowerPieceEffectIds[boardPiece.BalancingPieceVo.PowerPieceType], board, boardPiece, pieceEffectPayload);
+		StartHandlePieceEffect(PowerPieceEffectIds[boardPiece.BalancingPieceVo.PowerPieceType], board, boardPiece,
+			pieceEffectPayload);
 	}
 }

@@ -25,7 +25,8 @@ public class GoalCalculator : IGoalCalculator
 	/// Counts the piece; when it serves an objective of the active goal, it is collected and the objective's
 	/// count updated.
 	/// </summary>
-	public List<BoardOperationVO> OnPieceRemoved(int step, BoardPieceVO piece, PieceRemoveContextEnum pieceRemoveContext)
+	public List<BoardOperationVO> OnPieceRemoved(int step, BoardPieceVO piece,
+		PieceRemoveContextEnum pieceRemoveContext)
 	{
 		var operationList = new List<BoardOperationVO>();
 		BalancingCollectGoalObjectiveVO objective = BoardGoalDataModel.ActiveOrPendingGoal is CollectBoardGoalVO
@@ -34,7 +35,8 @@ public class GoalCalculator : IGoalCalculator
 		if (objective != null)
 		{
 			operationList.Add(BoardOperationFactory.ProduceCollectPieceBoardOperation(step, piece, objective, 0));
-			operationList.Add(BoardOperationFactory.ProduceCollectPieceCountUpdateOperation(step, objective, BoardGoalCollectionHelper.IsObjectiveDone(objective),
+			operationList.Add(BoardOperationFactory.ProduceCollectPieceCountUpdateOperation(step, objective,
+				BoardGoalCollectionHelper.IsObjectiveDone(objective),
 				BoardCollectionHelper.GetCurrentValueForCollectObjective(objective), 0));
 		}
 		return operationList;

@@ -23,7 +23,8 @@ public class MatchTestCalculator : IMatchTestCalculator
 				for (int column = 0; column < grid.GetLength(0); column++)
 				{
 					List<BoardPieceVO> pieces = GetShapePieces(grid, matcher.Shape, column, row, used);
-					if (pieces != null && (scrollRectangle == null || pieces.TrueForAll(piece => scrollRectangle.Contains(piece.Column, piece.Row))))
+					if (pieces != null && (scrollRectangle == null || pieces.TrueForAll(piece =>
+						scrollRectangle.Contains(piece.Column, piece.Row))))
 					{
 						used.UnionWith(pieces);
 						results.Add(new MatchTestResultBase
@@ -41,7 +42,8 @@ public class MatchTestCalculator : IMatchTestCalculator
 		return results;
 	}
 
-	private static List<BoardPieceVO> GetShapePieces(BoardPieceVO[,] grid, BalancingDefinitionsShapeVO shape, int column, int row, HashSet<BoardPieceVO> used)
+	private static List<BoardPieceVO> GetShapePieces(BoardPieceVO[,] grid, BalancingDefinitionsShapeVO shape,
+		int column, int row, HashSet<BoardPieceVO> used)
 	{
 		var pieces = new List<BoardPieceVO>();
 		foreach (Point point in shape.Points)
@@ -79,7 +81,8 @@ public class MatchTestCalculator : IMatchTestCalculator
 		int bestRank = int.MaxValue;
 		foreach (BoardPieceVO piece in board.PieceList.ToArray())
 		{
-			foreach (BoardPieceVO neighbour in new[] { board.GetPieceAtTile(piece.Column + 1, piece.Row), board.GetPieceAtTile(piece.Column, piece.Row + 1) })
+			foreach (BoardPieceVO neighbour in new[] { board.GetPieceAtTile(piece.Column + 1, piece.Row),
+				board.GetPieceAtTile(piece.Column, piece.Row + 1) })
 			{
 				if (neighbour == null || !piece.IsSwitchable() || !neighbour.IsSwitchable())
 				{
@@ -120,7 +123,8 @@ public class MatchTestCalculator : IMatchTestCalculator
 		piece2.Row = row;
 	}
 
-	public MatchHintTestResult TestHintMatchesWithPowerPieces(BoardVO board, int step, BoardAreaVO scrollRectangle = null)
+	public MatchHintTestResult TestHintMatchesWithPowerPieces(BoardVO board, int step,
+		BoardAreaVO scrollRectangle = null)
 	{
 		return TestHintMatches(board, step, scrollRectangle);
 	}

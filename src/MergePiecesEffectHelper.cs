@@ -29,10 +29,12 @@ public class MergePiecesEffectHelper : MatchEffectHelperBase
 		var commonEffectProcess = (CommonEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.Common);
 		foreach (BoardPieceVO piece in pieces)
 		{
-			commonEffectProcess.RemovePiece(step, BoardVo, piece, new PieceEffectPayloadVO(PieceRemoveContextEnum.Merge, target, 0), operationList);
+			commonEffectProcess.RemovePiece(step, BoardVo, piece,
+				new PieceEffectPayloadVO(PieceRemoveContextEnum.Merge, target, 0), operationList);
 			if (piece != target)
 			{
-				operationList.Add(BoardOperationFactory.ProducePieceVanishedInMergeOperation(step, piece.Name, piece.Column, piece.Row, target.Column, target.Row));
+				operationList.Add(BoardOperationFactory.ProducePieceVanishedInMergeOperation(step, piece.Name,
+					piece.Column, piece.Row, target.Column, target.Row));
 			}
 		}
 
@@ -41,7 +43,8 @@ public class MergePiecesEffectHelper : MatchEffectHelperBase
 		{
 			BoardPieceVO merged = BoardPieceFactory.ProducePiece(step, powerPiece, target.Column, target.Row, false);
 			BoardVo.AddPiece(merged);
-			operationList.Add(BoardOperationFactory.ProducePieceMergedOperation(step, merged, target.Column, target.Row));
+			operationList.Add(BoardOperationFactory.ProducePieceMergedOperation(step, merged, target.Column,
+				target.Row));
 		}
 		return operationList;
 	}
@@ -53,7 +56,8 @@ public class MergePiecesEffectHelper : MatchEffectHelperBase
 		{
 			if (powerPieceType != PowerPieceTypeEnum.None && powerPieceType.ToString().StartsWith(kind))
 			{
-				return BoardBalancingModel.BalancingBoardDefinitions.Pieces.Find(piece => piece.PowerPieceType == powerPieceType
+				return BoardBalancingModel.BalancingBoardDefinitions.Pieces.Find(piece =>
+					piece.PowerPieceType == powerPieceType
 					&& (piece.Color == color || piece.Color == PieceColorEnum.None));
 			}
 		}

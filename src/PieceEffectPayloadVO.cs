@@ -3,7 +3,8 @@
 /// </summary>
 public class PieceEffectPayloadVO
 {
-	public PieceEffectPayloadVO(PieceRemoveContextEnum pieceRemoveContext, BoardPieceVO originPiece, float stepPercentDelay)
+	public PieceEffectPayloadVO(PieceRemoveContextEnum pieceRemoveContext, BoardPieceVO originPiece,
+		float stepPercentDelay)
 	{
 		PieceRemoveContext = pieceRemoveContext;
 		OriginPiece = originPiece;

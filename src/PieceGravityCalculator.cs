@@ -17,12 +17,14 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 	/// <summary>
 	/// Pieces settle through AdvancePieceMovement, a tile a step, in the settling calculator.
 	/// </summary>
-	public void OnPieceSettlingStarted(int step, float stepPercentDelay, BoardPieceVO boardPieceVo, List<BoardGravityNodeVO> availablePositionList = null)
+	public void OnPieceSettlingStarted(int step, float stepPercentDelay, BoardPieceVO boardPieceVo,
+		List<BoardGravityNodeVO> availablePositionList = null)
 	{
 		throw new NotSupportedException("Pieces settle through AdvancePieceMovement");
 	}
 
-	public void OnCrossLineSettlingStarted(int step, float stepPercentDelay, BoardPieceVO boardPieceVo, Point targetPosition, BoardGravityLineVO boardGravityLine)
+	public void OnCrossLineSettlingStarted(int step, float stepPercentDelay, BoardPieceVO boardPieceVo,
+		Point targetPosition, BoardGravityLineVO boardGravityLine)
 	{
 		throw new NotSupportedException("Pieces settle along their column's gravity line");
 	}
@@ -30,8 +32,10 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 	/// <summary>
 	/// A spawned piece starts at its tile, free to fall from the step its movement lock ends.
 	/// </summary>
-	public void OnPieceSpawned(int step, float stepPercentDelay, int movementLockEndStep, BoardPieceVO boardPieceVo, int column, int row, int stackQueueIndex,
-		BoardDirectionEnum gravityDirection, BoardGravityLineVO boardGravityLine, List<BoardGravityNodeVO> availablePositionList)
+	public void OnPieceSpawned(int step, float stepPercentDelay, int movementLockEndStep, BoardPieceVO boardPieceVo,
+		int column, int row, int stackQueueIndex,
+		BoardDirectionEnum gravityDirection, BoardGravityLineVO boardGravityLine,
+			List<BoardGravityNodeVO> availablePositionList)
 	{
 		boardPieceVo.Column = column;
 		boardPieceVo.Row = row;
@@ -42,7 +46,8 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 	/// <summary>
 	/// The piece moves into the first hole of the list, which is then processed.
 	/// </summary>
-	public void AdvancePieceMovement(int step, float stepPercentDelay, BoardPieceVO boardPieceVo, List<BoardGravityNodeVO> holePositionList,
+	public void AdvancePieceMovement(int step, float stepPercentDelay, BoardPieceVO boardPieceVo,
+		List<BoardGravityNodeVO> holePositionList,
 		List<BoardOperationVO> operationList, List<BoardGravityNodeVO> processedHolePositionList)
 	{
 		BoardGravityNodeVO hole = holePositionList[0];
@@ -81,9 +86,11 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 		float accelerationDistance = GetPassedDistance(accelerationTime, startVelocity, acceleration, maxVelocity);
 		if (acceleration > 0 && distancePassed <= accelerationDistance)
 		{
-			return (-startVelocity + (float) Math.Sqrt(startVelocity * startVelocity + 2 * acceleration * distancePassed)) / acceleration;
+			return (-startVelocity + (float) Math.Sqrt(startVelocity * startVelocity
+				+ 2 * acceleration * distancePassed)) / acceleration;
 		}
-		return accelerationTime + (distancePassed - accelerationDistance) / (acceleration > 0 ? maxVelocity : startVelocity);
+		return accelerationTime + (distancePassed - accelerationDistance) / (acceleration > 0 ? maxVelocity
+			: startVelocity);
 	}
 
 	public float GetCurrentVelocity(float timePassed, float startVelocity, float acceleration, float maxVelocity)
@@ -94,10 +101,12 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 	/// <summary>
 	/// The piece bounces upwards on its gravity line.
 	/// </summary>
-	public void OnPieceBounced(int step, float stepPercentDelay, BoardVO boardVo, BoardPieceVO pieceVo, BoardGravityLineVO gravityLine, int tileStartIndex,
+	public void OnPieceBounced(int step, float stepPercentDelay, BoardVO boardVo, BoardPieceVO pieceVo,
+		BoardGravityLineVO gravityLine, int tileStartIndex,
 		List<BoardOperationVO> operationList)
 	{
-		operationList.Add(BoardOperationFactory.ProducePieceBounceOperation(step, pieceVo.Name, BoardDirectionEnum.Up, stepPercentDelay));
+		operationList.Add(BoardOperationFactory.ProducePieceBounceOperation(step, pieceVo.Name,
+			BoardDirectionEnum.Up, stepPercentDelay));
 	}
 
 	public float GetBounceDuration(float distanceTiles)
@@ -107,6 +116,7 @@ public class PieceGravityCalculator : IPieceGravityCalculator
 
 	public float GetBounceDistance(float timePassed)
 	{
-		return timePassed >= BounceDuration ? 0 : -BounceHeight * (float) Math.Sin(Math.PI * timePassed / BounceDuration);
+		return timePassed >= BounceDuration ? 0
+			: -BounceHeight * (float) Math.Sin(Math.PI * timePassed / BounceDuration);
 	}
 }

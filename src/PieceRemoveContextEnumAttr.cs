@@ -7,7 +7,8 @@ using System;
 [AttributeUsage(AttributeTargets.Field)]
 public class PieceRemoveContextEnumAttr : Attribute
 {
-	public PieceRemoveContextEnumAttr(string key, bool isPowerPieceEffect, bool isMatch, bool isComboEffect, bool isCreatureEffect, bool isBoosterEffect, bool isEffect, bool isScored)
+	public PieceRemoveContextEnumAttr(string key, bool isPowerPieceEffect, bool isMatch, bool isComboEffect,
+		bool isCreatureEffect, bool isBoosterEffect, bool isEffect, bool isScored)
 	{
 		Key = key;
 		IsComboEffect = isComboEffect;

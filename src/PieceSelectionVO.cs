@@ -5,7 +5,8 @@ using System.Collections.Generic;
 /// </summary>
 public class PieceSelectionVO
 {
-	public PieceSelectionVO(BoardPieceVO piece, PieceRemoveContextEnum pieceRemoveContext, int step, float stepPercentDelay, List<BoardPieceVO> activationPieceList)
+	public PieceSelectionVO(BoardPieceVO piece, PieceRemoveContextEnum pieceRemoveContext, int step,
+		float stepPercentDelay, List<BoardPieceVO> activationPieceList)
 	{
 		Piece = piece;
 		PieceRemoveContext = pieceRemoveContext;

@@ -26,19 +26,22 @@ public class PowerPieceEffectHelper : PieceEffectHelperBase
 		PieceRemoveContextEnum context = PieceRemoveContextEnum.None;
 		if (EffectSettings.EffectName == EffectNameConstants.BombEffect)
 		{
-			targets = BoardVo.PieceList.FindAll(piece => System.Math.Abs(piece.Column - PieceVO.Column) <= 1 && System.Math.Abs(piece.Row - PieceVO.Row) <= 1);
+			targets = BoardVo.PieceList.FindAll(piece => System.Math.Abs(piece.Column - PieceVO.Column) <= 1
+				&& System.Math.Abs(piece.Row - PieceVO.Row) <= 1);
 			context = PieceRemoveContextEnum.BombEffect;
 		}
 		else if (EffectSettings.EffectName == EffectNameConstants.ColorRemovalPieceEffect)
 		{
 			IGrouping<PieceColorEnum, BoardPieceVO> colour = BoardVo.PieceList.Where(BoardPieceHelper.IsMatchable)
-				.GroupBy(piece => piece.BalancingPieceVo.Color).OrderByDescending(group => group.Count()).FirstOrDefault();
+				.GroupBy(piece => piece.BalancingPieceVo.Color).OrderByDescending(group =>
+					group.Count()).FirstOrDefault();
 			targets = colour == null ? new List<BoardPieceVO>() : colour.ToList();
 			context = PieceRemoveContextEnum.ColorRemovalEffect;
 		}
 		else if (EffectSettings.EffectName == EffectNameConstants.TargetingPieceEffect)
 		{
-			targets = BoardBalancingModel.BalancingTargetingSettings.Select(test => BoardVo.PieceList.Find(piece => piece != PieceVO && IsTarget(test.TargetTestType, piece)))
+			targets = BoardBalancingModel.BalancingTargetingSettings.Select(test => BoardVo.PieceList.Find(piece =>
+				piece != PieceVO && IsTarget(test.TargetTestType, piece)))
 				.Where(piece => piece != null).Take(1).ToList();
 			context = PieceRemoveContextEnum.TargetEffect;
 		}
@@ -46,13 +49,15 @@ public class PowerPieceEffectHelper : PieceEffectHelperBase
 		{
 			foreach (BoardPieceVO piece in targets)
 			{
-				commonEffectProcess.RemovePiece(step, BoardVo, piece, new PieceEffectPayloadVO(context, PieceVO, 0), operationList);
+				commonEffectProcess.RemovePiece(step, BoardVo, piece, new PieceEffectPayloadVO(context, PieceVO, 0),
+					operationList);
 			}
 			return operationList;
 		}
 
 		bool row = EffectSettings.EffectName == EffectNameConstants.RemoveRowEffect;
-		var configuration = RemoveLineEffectProcessConfigurationFactory.ProduceForLinePiece(PieceVO, row ? PieceRemoveContextEnum.RemoveRowEffect : PieceRemoveContextEnum.RemoveColumnEffect, EffectSettings);
+		var configuration = RemoveLineEffectProcessConfigurationFactory.ProduceForLinePiece(PieceVO, row
+			? PieceRemoveContextEnum.RemoveRowEffect : PieceRemoveContextEnum.RemoveColumnEffect, EffectSettings);
 		var removeLineProcess = (RemoveLineEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.LineRemoval, configuration);
 		if (row)
 		{
@@ -74,7 +79,8 @@ public class PowerPieceEffectHelper : PieceEffectHelperBase
 		switch (targetTestType)
 		{
 			case "collectGoalPiece":
-				return BoardGoalDataModel.ActiveOrPendingGoal is CollectBoardGoalVO && BoardGoalCollectionHelper.GetPieceObjective(piece, PieceRemoveContextEnum.TargetEffect) != null;
+				return BoardGoalDataModel.ActiveOrPendingGoal is CollectBoardGoalVO
+					&& BoardGoalCollectionHelper.GetPieceObjective(piece, PieceRemoveContextEnum.TargetEffect) != null;
 			case "blockerPiece":
 				return BoardPieceHelper.IsBlockerPiece(piece);
 			case "anyPiece":

@@ -23,7 +23,8 @@ public class RemoveLineEffectProcess : AbstractEffectProcess
 		List<BoardPieceVO> pieces = boardVo.PieceList.FindAll(piece => piece.Row == _configuration.Row);
 		if (pieces.Count > 0)
 		{
-			operationList.Add(BoardOperationFactory.ProduceRowRemovedOperation(step, _configuration.Row, boardVo.BalancingVo.Width));
+			operationList.Add(BoardOperationFactory.ProduceRowRemovedOperation(step, _configuration.Row,
+				boardVo.BalancingVo.Width));
 		}
 		RemovePieces(step, operationList, boardVo, pieces, includeOrigin);
 	}
@@ -33,19 +34,23 @@ public class RemoveLineEffectProcess : AbstractEffectProcess
 		List<BoardPieceVO> pieces = boardVo.PieceList.FindAll(piece => piece.Column == _configuration.Column);
 		if (pieces.Count > 0)
 		{
-			operationList.Add(BoardOperationFactory.ProduceColumnRemovedOperation(step, _configuration.Column, boardVo.BalancingVo.Height));
+			operationList.Add(BoardOperationFactory.ProduceColumnRemovedOperation(step, _configuration.Column,
+				boardVo.BalancingVo.Height));
 		}
 		RemovePieces(step, operationList, boardVo, pieces, includeOrigin);
 	}
 
-	private void RemovePieces(int step, List<BoardOperationVO> operationList, BoardVO boardVo, List<BoardPieceVO> pieces, bool includeOrigin)
+	private void RemovePieces(int step, List<BoardOperationVO> operationList, BoardVO boardVo,
+		List<BoardPieceVO> pieces, bool includeOrigin)
 	{
 		var commonEffectProcess = (CommonEffectProcess) EffectCalculator.ProduceEffectProcess(EffectProcessTypeEnum.Common);
 		foreach (BoardPieceVO piece in pieces)
 		{
 			if (includeOrigin || piece != _configuration.Piece1)
 			{
-				commonEffectProcess.RemovePiece(step, boardVo, piece, new PieceEffectPayloadVO(_configuration.PieceRemoveContext, _configuration.Piece1, _configuration.StepPercentDelay), operationList);
+				commonEffectProcess.RemovePiece(step, boardVo, piece,
+					new PieceEffectPayloadVO(_configuration.PieceRemoveContext, _configuration.Piece1,
+					_configuration.StepPercentDelay), operationList);
 			}
 		}
 	}

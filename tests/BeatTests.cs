@@ -45,7 +45,8 @@ public class BeatTests : HostRun
         StartHost(ClosedPort());
         RunUntil("[STARTUP] Scene loaded: MAP");
         Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
-        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
+        ((AssetBundleModel) Get<IAssetBundleModel>())
+            .PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
         Frames(2);
         Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
         {
@@ -71,7 +72,8 @@ public class BeatTests : HostRun
     /// <summary>Switches the pieces and plays the move out.</summary>
     private void Switch(BoardPieceVO switchedPiece, BoardPieceVO relatedPiece)
     {
-        GetBoard<SwitchPiecesTrigger>().Execute(new SwitchPieceVO { SwitchedPiece = switchedPiece, RelatedPiece = relatedPiece });
+        GetBoard<SwitchPiecesTrigger>()
+            .Execute(new SwitchPieceVO { SwitchedPiece = switchedPiece, RelatedPiece = relatedPiece });
         Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
         IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
         int lastStep = operations.Max(operation => operation.Step);
@@ -137,8 +139,9 @@ public class BeatTests : HostRun
         Switch(bomb, line);
 
         Assert.False(BoardVo.HasPiece(bomb) || BoardVo.HasPiece(line));
-        Assert.Equal(new[] { 3, 4, 5 }, operations.Where(operation => operation.Type == BoardOperationTypeEnum.ColumnRemoved).Take(3)
-            .Select(operation => ((ColumnRemovedOperationPayload) operation.OperationPayload).RemovedColumnIndex).OrderBy(column => column));
+        Assert.Equal(new[] { 3, 4, 5 }, operations.Where(operation => operation.Type == BoardOperationTypeEnum.ColumnRemoved)
+            .Take(3).Select(operation => ((ColumnRemovedOperationPayload) operation.OperationPayload).RemovedColumnIndex)
+            .OrderBy(column => column));
         Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved) >= 3);
         Assert.Equal(1, GetBoard<BoardDataModel>().MovesMade);
         AssertBoardSettled();
@@ -166,7 +169,8 @@ public class BeatTests : HostRun
 
         Switch(At(2, 3), At(2, 2));
 
-        PieceOperationPayload merged = (PieceOperationPayload) operations.First(operation => operation.Type == BoardOperationTypeEnum.PieceMerged).OperationPayload;
+        PieceOperationPayload merged = (PieceOperationPayload) operations.First(operation =>
+            operation.Type == BoardOperationTypeEnum.PieceMerged).OperationPayload;
         Assert.Equal(new[] { 40, 2, 3 }, new[] { merged.Piece.BalancingPieceVo.Id, merged.Column, merged.Row });
         Assert.Equal(FinishLevelTypeEnum.Win, GetBoard<BoardDataModel>().CompleteResult);
         Assert.Contains("[BOARD] Level 1 complete: goals met after 1 of 25 moves", Log);
@@ -178,7 +182,8 @@ public class BeatTests : HostRun
         operations.Clear();
         GetBoard<ApplyLastHurraySignal>().Dispatch();
         Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
-        for (int frame = 0; operations.Count == 0 || GetBoard<IOperationStepCalculator>().GetActiveStep() <= operations.Max(operation => operation.Step); frame++)
+        IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
+        for (int frame = 0; operations.Count == 0 || steps.GetActiveStep() <= operations.Max(operation => operation.Step); frame++)
         {
             Assert.True(frame < 2000, "The last hurray is not played out");
             Frames(1, 0.05f);
@@ -187,7 +192,8 @@ public class BeatTests : HostRun
         Assert.False(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
         Assert.Contains("[BOARD] Last hurray: 24 moves left turned into line pieces", Log);
         Assert.Equal(25, GetBoard<BoardDataModel>().MovesMade);
-        Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved || operation.Type == BoardOperationTypeEnum.ColumnRemoved) >= 7);
+        Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved
+            || operation.Type == BoardOperationTypeEnum.ColumnRemoved) >= 7);
         AssertBoardSettled();
     }
 
