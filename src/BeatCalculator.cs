@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Runs the beat of a move, a step at a time, until the board rests: running effects advance; else the pieces
-/// fall and the board refills; once nothing falls, the matches standing start their effects (a cascade each
+/// fall and the board refills (a spawn session a move); once nothing falls, the matches standing start their effects (a cascade each
 /// time). Each step has the board processes' start and end; the cycle ends when a step changes nothing.
 /// </summary>
 public class BeatCalculator : IBeatCalculator
@@ -28,6 +28,18 @@ public class BeatCalculator : IBeatCalculator
 	[Inject]
 	public IBoardSettlingCalculator BoardSettlingCalculator { get; set; }
 
+	[Inject]
+	public IBoardRefillCalculator BoardRefillCalculator { get; set; }
+
+	[Inject]
+	public IPieceRefillCalculator PieceRefillCalculator { get; set; }
+
+	[Inject]
+	public IFlagRefillCalculator FlagRefillCalculator { get; set; }
+
+	[Inject]
+	public IPieceAttachedLockerRefillCalculator PieceAttachedLockerRefillCalculator { get; set; }
+
 	public bool CalculationActive { get; private set; }
 
 	public void Calculate(List<BoardOperationVO> operationList)
@@ -42,6 +54,8 @@ public class BeatCalculator : IBeatCalculator
 		BoardVO board = BoardDataModel.BoardVo;
 		int step = OperationStepCalculator.GetCurrentStep();
 		board.ProcessingStateVo.CascadeCount = 0;
+		BoardRefillCalculator.StartSpawnSession(BoardDataModel.MovesMade, board, PieceRefillCalculator, FlagRefillCalculator,
+			PieceAttachedLockerRefillCalculator);
 		var cycleOperations = new List<BoardOperationVO>(BeatProcessCalculator.OnBeatCycleStart(step, board));
 		while (!_terminated)
 		{
@@ -72,7 +86,9 @@ public class BeatCalculator : IBeatCalculator
 		}
 		BoardSettlingResultVO settling = BoardSettlingCalculator.Calculate(board, step);
 		operationList.AddRange(settling.OperationList);
-		if (settling.PiecesMoved || settling.PiecesWaiting)
+		BoardRefillResultVO refill = BoardRefillCalculator.Calculate(step, board);
+		operationList.AddRange(refill.OperationList);
+		if (settling.PiecesMoved || settling.PiecesWaiting || refill.PiecesSpawned)
 		{
 			return true;
 		}

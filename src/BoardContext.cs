@@ -79,6 +79,10 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IComboTestCalculator>().To<ComboTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IBoardSettlingCalculator>().To<BoardSettlingCalculator>().ToSingleton();
 			injectionBinder.Bind<IPieceGravityCalculator>().To<PieceGravityCalculator>().ToSingleton();
+			injectionBinder.Bind<IBoardRefillCalculator>().To<BoardRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceRefillCalculator>().To<PieceRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IFlagRefillCalculator>().To<FlagRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceAttachedLockerRefillCalculator>().To<PieceAttachedLockerRefillCalculator>().ToSingleton();
 			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
 			injectionBinder.Bind<GoalCalculator>().ToSingleton();
 			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());

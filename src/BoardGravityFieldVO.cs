@@ -24,6 +24,11 @@ public class BoardGravityFieldVO
 		}
 	}
 
+	public BoardGravityLineVO GetGravityLineByColumn(int column)
+	{
+		return _lines[column];
+	}
+
 	public BoardGravityLineVO GetGravityLineByAffectedTilePosition(int column, int row)
 	{
 		return _lines.Find(line => line.GetTilePositionIndex(column, row) >= 0);

@@ -1,6 +1,15 @@
+using System.Collections.Generic;
+
 /// <summary>
-/// Named by an operation factory or calculator member that no job reaches yet; no member is read.
+/// One step of refill: the operations of the pieces spawned, and whether any were.
 /// </summary>
 public class BoardRefillResultVO
 {
+	public BoardRefillResultVO()
+	{
+		OperationList = new List<BoardOperationVO>();
+	}
+
+	public List<BoardOperationVO> OperationList { get; private set; }
+	public bool PiecesSpawned { get; set; }
 }
