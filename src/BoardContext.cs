@@ -78,6 +78,11 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IMatchTestCalculator>().To<MatchTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IComboTestCalculator>().To<ComboTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IBoardSettlingCalculator>().To<BoardSettlingCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceGravityCalculator>().To<PieceGravityCalculator>().ToSingleton();
+			injectionBinder.Bind<IBoardRefillCalculator>().To<BoardRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceRefillCalculator>().To<PieceRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IFlagRefillCalculator>().To<FlagRefillCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceAttachedLockerRefillCalculator>().To<PieceAttachedLockerRefillCalculator>().ToSingleton();
 			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
 			injectionBinder.Bind<GoalCalculator>().ToSingleton();
 			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());
@@ -88,12 +93,18 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveRowEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.RemoveColumnEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.ColorRemovalPieceEffect, typeof(PowerPieceEffectHelper));
+			effectCalculator.RegisterEffectHelper(EffectNameConstants.TargetingPieceEffect, typeof(PowerPieceEffectHelper));
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombPieceAndLinePieceComboEffect, typeof(BombAndLineComboEffectHelper));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Common, typeof(CommonEffectProcess));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.LineRemoval, typeof(RemoveLineEffectProcess));
+			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Bounce, typeof(BounceEffectProcess));
 			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
+			commandBinder.Bind<MovesAddedSignal>().To<MovesAddedCommand>();
+			commandBinder.Bind<BoardStateReadySignal>().To<BoardGameStartCommand>();
+			commandBinder.Bind<ApplyLastHurraySignal>().To<ShowLastHurrayFloaterCommand>().To<ApplyLastHurrayCommand>().InSequence();
 
 			// Tutorial: a step's dialog, of the kind the step asks for
 			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Com.ElroRia.CasualUI;
 using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
 using strange.extensions.context.impl;
 using UnityEngine;
@@ -44,7 +45,8 @@ public class BeatTests : HostRun
         StartHost(ClosedPort());
         RunUntil("[STARTUP] Scene loaded: MAP");
         Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
-        ((AssetBundleModel) Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
+        ((AssetBundleModel) Get<IAssetBundleModel>())
+            .PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
         Frames(2);
         Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
         {
@@ -54,6 +56,7 @@ public class BeatTests : HostRun
         SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
         Frames(2);
         board = (MVCSContext) GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
         foreach (BoardPieceVO piece in BoardVo.PieceList)
         {
             piece.BalancingPieceVo = Get<BoardBalancingModel>().GetBalancingPieceById(rows[piece.Row][piece.Column] - '0');
@@ -69,7 +72,8 @@ public class BeatTests : HostRun
     /// <summary>Switches the pieces and plays the move out.</summary>
     private void Switch(BoardPieceVO switchedPiece, BoardPieceVO relatedPiece)
     {
-        GetBoard<SwitchPiecesTrigger>().Execute(new SwitchPieceVO { SwitchedPiece = switchedPiece, RelatedPiece = relatedPiece });
+        GetBoard<SwitchPiecesTrigger>()
+            .Execute(new SwitchPieceVO { SwitchedPiece = switchedPiece, RelatedPiece = relatedPiece });
         Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
         IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
         int lastStep = operations.Max(operation => operation.Step);
@@ -100,6 +104,7 @@ public class BeatTests : HostRun
         Assert.Equal(1, GetBoard<BoardDataModel>().MovesMade);
         Assert.All(matched.Concat(threes), piece => Assert.False(BoardVo.HasPiece(piece)));
         Assert.True(BoardVo.ProcessingStateVo.CascadeCount >= 2);
+        Assert.Contains(operations, operation => operation.Type == BoardOperationTypeEnum.PieceBounce);
         AssertBoardSettled();
         Assert.Contains("[BOARD] Turn complete: ", Log);
         Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
@@ -134,8 +139,9 @@ public class BeatTests : HostRun
         Switch(bomb, line);
 
         Assert.False(BoardVo.HasPiece(bomb) || BoardVo.HasPiece(line));
-        Assert.Equal(new[] { 3, 4, 5 }, operations.Where(operation => operation.Type == BoardOperationTypeEnum.ColumnRemoved).Take(3)
-            .Select(operation => ((ColumnRemovedOperationPayload) operation.OperationPayload).RemovedColumnIndex).OrderBy(column => column));
+        Assert.Equal(new[] { 3, 4, 5 }, operations.Where(operation => operation.Type == BoardOperationTypeEnum.ColumnRemoved)
+            .Take(3).Select(operation => ((ColumnRemovedOperationPayload) operation.OperationPayload).RemovedColumnIndex)
+            .OrderBy(column => column));
         Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved) >= 3);
         Assert.Equal(1, GetBoard<BoardDataModel>().MovesMade);
         AssertBoardSettled();
@@ -156,17 +162,53 @@ public class BeatTests : HostRun
     }
 
     [Fact]
-    public void TheMoveThatMeetsTheGoalEndsTheLevel()
+    public void TheMoveThatMeetsTheGoalEndsTheLevelAndTheLastHurrayUsesTheMovesLeft()
     {
         StartBoard(KnownBoard);
         Assert.Null(GetBoard<BoardDataModel>().CompleteResult);
 
         Switch(At(2, 3), At(2, 2));
 
-        PieceOperationPayload merged = (PieceOperationPayload) operations.First(operation => operation.Type == BoardOperationTypeEnum.PieceMerged).OperationPayload;
+        PieceOperationPayload merged = (PieceOperationPayload) operations.First(operation =>
+            operation.Type == BoardOperationTypeEnum.PieceMerged).OperationPayload;
         Assert.Equal(new[] { 40, 2, 3 }, new[] { merged.Piece.BalancingPieceVo.Id, merged.Column, merged.Row });
         Assert.Equal(FinishLevelTypeEnum.Win, GetBoard<BoardDataModel>().CompleteResult);
         Assert.Contains("[BOARD] Level 1 complete: goals met after 1 of 25 moves", Log);
         Assert.True(GetBoard<BoardGoalDataModel>().GetLevelGoals().Single().Completed);
+        Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
+
+        // The win floater's close, with moves left
+        BoardVo.ProcessingStateVo.LastHurrayApplied = true;
+        operations.Clear();
+        GetBoard<ApplyLastHurraySignal>().Dispatch();
+        Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
+        IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
+        for (int frame = 0; operations.Count == 0 || steps.GetActiveStep() <= operations.Max(operation => operation.Step); frame++)
+        {
+            Assert.True(frame < 2000, "The last hurray is not played out");
+            Frames(1, 0.05f);
+        }
+
+        Assert.False(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
+        Assert.Contains("[BOARD] Last hurray: 24 moves left turned into line pieces", Log);
+        Assert.Equal(25, GetBoard<BoardDataModel>().MovesMade);
+        Assert.True(operations.Count(operation => operation.Type == BoardOperationTypeEnum.RowRemoved
+            || operation.Type == BoardOperationTypeEnum.ColumnRemoved) >= 7);
+        AssertBoardSettled();
+    }
+
+    [Fact]
+    public void MovesAddedLetTheBoardPlayOnAndCheerTheCreature()
+    {
+        StartBoard(KnownBoard);
+        GetBoard<BoardDataModel>().InteractionEnabled = false;
+        var animations = new List<CreatureAnimationEnum>();
+        GetBoard<AnimateCreatureSignal>().AddListener((animation, creature) => animations.Add(animation));
+
+        GetBoard<MovesAddedSignal>().Dispatch();
+
+        Assert.Equal(30, GetBoard<BoardDataModel>().MovesMax);
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+        Assert.Equal(new[] { CreatureAnimationEnum.GoodMove }, animations);
     }
 }
