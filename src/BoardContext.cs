@@ -64,6 +64,9 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
+
 			// The level's end: its result, saved into the game state, the finish request, back to the map
 			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton();
 			injectionBinder.Bind<SaveLevelResultSignal>().ToSingleton();

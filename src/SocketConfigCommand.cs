@@ -50,7 +50,7 @@ class SocketConfigCommand : BaseConfigCommand
 			typeof(ServerResponseSignal), typeof(LocksUpdatedSignal), typeof(OfflineBatchRequestSignal),
 			typeof(GameModeChangeSignal), typeof(PingRequestSignal),
 			typeof(PushGameStateRequestSignal), typeof(StartLevelRequestSignal), typeof(FinishLevelRequestSignal),
-			typeof(AutoRegisterRequestSignal)
+			typeof(AutoRegisterRequestSignal), typeof(PlayerTestCaseInfoRequestSignal)
 		})
 		{
 			injectionBinder.Bind(signal).ToSingleton().CrossContext();
@@ -78,10 +78,13 @@ class SocketConfigCommand : BaseConfigCommand
 			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 		requestMessageModel.Register<FinishLevelRequestSignal, FinishLevelRequestMessageCommand>(
 			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
+		requestMessageModel.Register<PlayerTestCaseInfoRequestSignal, PlayerTestCaseInfoRequestMessageCommand>(
+			new RequestMessageConditionsVO { Timeout = RequestTimeoutSeconds });
 
 		RegisterResponse<AutoRegisterResponseHandlerCommand>(CoreCommands.AUTOREGISTER);
 		RegisterResponse<PingResponseHandlerCommand>(CoreCommands.PING);
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
+		RegisterResponse<PlayerTestCaseInfoResponseHandlerCommand>(CoreCommands.PLAYER_TEST_CASE_INFO);
 		RegisterGameResponse<FinishLevelResponseHandlerCommand>(GameCommands.FINISH_LEVEL);
 
 		RaiseSocketEvents(injectionBinder.GetInstance<ISocketService>());

@@ -105,6 +105,21 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
+			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
+			// its scenario's command
+			injectionBinder.Bind<ISplitrunCacheService>().To<SplitrunCacheService>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<RequestSplitrunDataSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<StartSplitrunTestSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<SplitrunInitializationFinishedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<RequestSplitrunDataSignal>().To<RequestSplitrunDataCommand>();
+			commandBinder.Bind<StartSplitrunTestSignal>().To<StartSplitrunTestCommand>();
+
+			// Tutorial dialogs: the board's tutorial shows a step's dialog in the UI; its button and its hiding are signalled
+			injectionBinder.Bind<TutorialDialogButtonTriggeredSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
+			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
+
 			// Finish a level: the map refreshed when the finish reply replaces the game state; the friends a won level
 			// beat or passed
 			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
