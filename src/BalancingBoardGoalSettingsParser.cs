@@ -5,7 +5,7 @@ using Belnorio.Shared.Util.Parse;
 
 /// <summary>
 /// Reads a level's goals: each goal element (its type) with its collect objectives (the action, the amount and
-/// the target's piece id, colour, flag or group).
+/// the target's piece id, colour, flag or group, and its icon).
 /// </summary>
 public class BalancingBoardGoalSettingsParser : IBalancingBoardGoalSettingsParser
 {
@@ -20,6 +20,7 @@ public class BalancingBoardGoalSettingsParser : IBalancingBoardGoalSettingsParse
 				{
 					CollectAction = XMLParseUtil.GetAttribute(part, "action", CollectActionEnum.Match),
 					CollectAmount = XMLParseUtil.GetAttribute(part, "amount", 0),
+					CollectTargetIcon = XMLParseUtil.GetAttribute<string>(part, "icon", null),
 					CollectTarget = new BalancingCollectTargetVO
 					{
 						TargetPieceId = XMLParseUtil.GetAttribute(part, "piece", -1),

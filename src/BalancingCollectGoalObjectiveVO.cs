@@ -1,9 +1,11 @@
 /// <summary>
-/// A part of a collection goal: so many of the target collected by the action (matched, destroyed, …).
+/// A part of a collection goal: so many of the target collected by the action (matched, destroyed, …), and the path of
+/// the target's icon.
 /// </summary>
 public class BalancingCollectGoalObjectiveVO
 {
 	public CollectActionEnum CollectAction { get; set; }
 	public int CollectAmount { get; set; }
 	public BalancingCollectTargetVO CollectTarget { get; set; }
+	public string CollectTargetIcon { get; set; }
 }

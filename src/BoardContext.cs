@@ -19,7 +19,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 		protected override void mapBindings()
 		{
 			injectionBinder.Bind<StartSignal>().ToSingleton();
-			injectionBinder.Bind<BoardDataModel>().ToSingleton();
+			injectionBinder.Bind<BoardDataModel>().ToSingleton().CrossContext();
 
 			// The level's board data
 			injectionBinder.Bind<IBalancingBoardParser>().To<BalancingBoardParser>();
@@ -42,7 +42,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.GetInstance<IBoardPieceFillValidationCalculator>().RegisterValidator(typeof(NoMatchPieceFillValidator));
 
 			// The board's creature: focused, confirmed, chosen in the creature selection, fully charged
-			injectionBinder.Bind<BoardCreatureModel>().ToSingleton();
+			injectionBinder.Bind<BoardCreatureModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<RecommendedCreaturesHelper>().ToSingleton();
 			injectionBinder.Bind<CreatureHelper>().ToSingleton();
 			injectionBinder.Bind<BoardCreatureHelper>().ToSingleton();
@@ -69,7 +69,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 
 			// The beat: piece switch, matches, effects, falling and refill, goals, hints and the operation player
 			injectionBinder.Bind<IBalancingBoardGoalSettingsParser>().To<BalancingBoardGoalSettingsParser>();
-			injectionBinder.Bind<BoardGoalDataModel>().ToSingleton();
+			injectionBinder.Bind<BoardGoalDataModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BoardCollectionModel>().ToSingleton();
 			injectionBinder.Bind<BoardCollectionHelper>().ToSingleton();
 			injectionBinder.Bind<BoardGoalCollectionHelper>().ToSingleton();
@@ -98,10 +98,12 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
 
-			// The level's end: its result, saved into the game state, the finish request, back to the map
-			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton();
+			// The level's end: its result, saved into the game state, the finish request, back to the map. The win floater's
+			// content is mediated in the main context (the UI's), which sees the board's models and these shared bindings.
+			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton().CrossContext();
 			injectionBinder.Bind<SaveLevelResultSignal>().ToSingleton();
-			injectionBinder.Bind<BoardCompleteGameSignal>().ToSingleton();
+			injectionBinder.Bind<BoardCompleteGameSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<ApplyLastHurraySignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<SaveLevelResultSignal>().To<SaveLevelResultCommand>();
 			commandBinder.Bind<BoardCompleteGameSignal>().To<BoardCompleteGameCommand>();
 

@@ -1,13 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.elroria.cyleNor;
+using Com.ElroRia.CasualUI;
 using UnityEngine;
 
 /// <summary>
 /// The board's operation player, on the board context's object: it takes the operations dispatched with
 /// PlayBoardOperationsSignal, lets the board's time run the steps, and plays each operation once its step is
 /// shown, in the order of their activation times. Its part is the model's: the board's interaction state and
-/// the turns (logged with what the turn removed and spawned). The pieces have no views of their own.
+/// the turns (logged with what the turn removed and spawned); the turn that wins the level opens the win floater,
+/// once. The pieces have no views of their own.
 /// </summary>
 public class BoardOperationPlayer : MonoBehaviour
 {
@@ -23,6 +25,9 @@ public class BoardOperationPlayer : MonoBehaviour
 
 	[Inject]
 	public BoardDataModel BoardDataModel { get; set; }
+
+	[Inject]
+	public OpenDialogSignal OpenDialogSignal { get; set; }
 
 	[PostConstruct]
 	public void PostConstruct()
@@ -66,6 +71,10 @@ public class BoardOperationPlayer : MonoBehaviour
 			case BoardOperationTypeEnum.TurnComplete:
 				CyleNor.Log("Turn complete: " + _removedPieces + " pieces removed, " + _spawnedPieces + " spawned, "
 					+ BoardDataModel.BoardVo.ProcessingStateVo.CascadeCount + " cascades, move " + BoardDataModel.MovesMade + " of " + BoardDataModel.MovesMax, LogMessageType.BOARD);
+				if (BoardDataModel.CompleteResult == FinishLevelTypeEnum.Win && !BoardDataModel.BoardVo.ProcessingStateVo.WinFloaterShown)
+				{
+					OpenDialogSignal.Dispatch(new OpenDialogVO(UIDialogConstants.WIN_LEVEL_FLOATER));
+				}
 				break;
 		}
 	}

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
+using Com.ElroRia.CasualUI;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
@@ -16,7 +17,15 @@ using GameCommands = Pz.Protobuf.Raw.Client.Puzzlergame.Gamecommands.GameCommand
 /// </summary>
 public class FinishLevelTests : HostRun
 {
+    /// <summary>Level 1 as BeatTests lays it out: switching (2,2) and (2,3) makes the row of five 1s that meets its goal.</summary>
+    private static readonly string[] KnownBoard = { "1234512", "3451234", "5113451", "1121123", "4512343", "1235244", "3451433" };
+
     private MVCSContext board;
+
+    private T GetBoard<T>()
+    {
+        return board.injectionBinder.GetInstance<T>();
+    }
 
     /// <summary>Starts the game with one creature owned, and the board scene for the level, as picked on the map.</summary>
     private void PlayLevel(int level)
@@ -31,31 +40,77 @@ public class FinishLevelTests : HostRun
             LevelOrdinal = level,
             BalancingLevelVo = new BoardLevelVO("Config/Boards/level_" + level, level, null, 1, level)
         };
-        SceneManager.LoadScene(SceneLoader.Scene.BOARD.ToString());
-        Frames(1);
+        SceneLoader.Instance.LoadScene(SceneLoader.Scene.BOARD);
+        Frames(2);
         board = (MVCSContext)GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
+    }
+
+    /// <summary>Plays level 1 to its goal, with the given moves left after the move that meets it.</summary>
+    private void MeetTheGoal(int movesLeft)
+    {
+        PlayLevel(1);
+        BoardVO boardVo = GetBoard<BoardDataModel>().BoardVo;
+        foreach (BoardPieceVO piece in boardVo.PieceList)
+        {
+            piece.BalancingPieceVo = Get<BoardBalancingModel>().GetBalancingPieceById(KnownBoard[piece.Row][piece.Column] - '0');
+        }
+        GetBoard<BoardDataModel>().MovesMax = 1 + movesLeft;
+        GetBoard<SwitchPiecesTrigger>().Execute(new SwitchPieceVO { SwitchedPiece = boardVo.GetPieceAtTile(2, 3), RelatedPiece = boardVo.GetPieceAtTile(2, 2) });
+        for (int frame = 0; !UI.ExistOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER); frame++)
+        {
+            Assert.True(frame < 2000, "No win floater");
+            Frames(1, 0.05f);
+        }
+        Frames(1);
+    }
+
+    private static CasualUIManager UI
+    {
+        get { return CasualUIManager.Instance; }
+    }
+
+    private static void CloseWinFloater()
+    {
+        UI.GetOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER).GetComponent<IWindow>().CloseButton.Invoke();
     }
 
     private void Complete(FinishLevelTypeEnum endType)
     {
-        LevelResultVO result = board.injectionBinder.GetInstance<LevelResultVOFactory>().GetResultVO(endType);
-        board.injectionBinder.GetInstance<BoardCompleteGameSignal>().Dispatch(result);
+        LevelResultVO result = GetBoard<LevelResultVOFactory>().GetResultVO(endType);
+        GetBoard<BoardCompleteGameSignal>().Dispatch(result);
     }
 
     [Fact]
-    public void AWonLevelIsSavedSentToTheServerAndTheMapComesBack()
+    public void TheWinFloaterOfALevelWonOnItsLastMoveFinishesItAndTheMapComesBack()
     {
         Server = new GameServer();
         StartHost(Server.Port);
-        PlayLevel(2);
+        MeetTheGoal(0);
+        WinLevelFloaterContent content = UI.GetOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER).GetComponentInChildren<WinLevelFloaterContent>();
+        Assert.Equal("All berries collected!", content.transform.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
 
-        Complete(FinishLevelTypeEnum.Win);
+        CloseWinFloater();
 
         Assert.Equal(SceneLoader.Scene.MAP, SceneLoader.Instance.CurrentScene);
-        Assert.Equal(new[] { 2 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
+        Assert.Equal(new[] { 1 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
         RunUntil("FinishLevelResponseHandlerCommand: OK");
-        Assert.Contains("Game server: level finished WON: level 2, score 0", Log);
-        Assert.Equal(0, Get<GameStateModel>().GetPreviousScoreForLevel(2));
+        Assert.Contains("Game server: level finished WON: level 1, score 0", Log);
+    }
+
+    [Fact]
+    public void TheWinFloaterClosedWithMovesLeftAppliesTheLastHurrayInstead()
+    {
+        StartHost(ClosedPort());
+        MeetTheGoal(3);
+        bool lastHurray = false;
+        GetBoard<ApplyLastHurraySignal>().AddListener(() => lastHurray = true);
+
+        CloseWinFloater();
+
+        Assert.True(lastHurray);
+        Assert.True(GetBoard<BoardDataModel>().BoardVo.ProcessingStateVo.LastHurrayApplied);
+        Assert.Equal(SceneLoader.Scene.BOARD, SceneLoader.Instance.CurrentScene);
+        Assert.DoesNotContain("finished: Win", Log);
     }
 
     [Fact]

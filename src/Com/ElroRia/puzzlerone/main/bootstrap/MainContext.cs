@@ -121,10 +121,11 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
 
 			// Finish a level: the map refreshed when the finish reply replaces the game state; the friends a won level
-			// beat or passed
+			// beat or passed; the win floater, whose content reads the board's shared models
 			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
+			mediationBinder.Bind<WinLevelFloaterContent>().To<WinLevelFloaterContentMediator>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
