@@ -1,7 +1,7 @@
 using strange.extensions.signal.impl;
 
 /// <summary>
-/// The goals are met with moves left: the last hurray is to play them out.
+/// Starts the last hurray: the level's goals are met with moves left.
 /// </summary>
 public class ApplyLastHurraySignal : Signal
 {

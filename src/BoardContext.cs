@@ -64,9 +64,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
-			// Tutorial: a step's dialog, of the kind the step asks for
-			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
-
 			// The beat: piece switch, matches, effects, falling and refill, goals, hints and the operation player
 			injectionBinder.Bind<IBalancingBoardGoalSettingsParser>().To<BalancingBoardGoalSettingsParser>();
 			injectionBinder.Bind<BoardGoalDataModel>().ToSingleton().CrossContext();
@@ -81,6 +78,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IMatchTestCalculator>().To<MatchTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IComboTestCalculator>().To<ComboTestCalculator>().ToSingleton();
 			injectionBinder.Bind<IBoardSettlingCalculator>().To<BoardSettlingCalculator>().ToSingleton();
+			injectionBinder.Bind<IPieceGravityCalculator>().To<PieceGravityCalculator>().ToSingleton();
 			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
 			injectionBinder.Bind<GoalCalculator>().ToSingleton();
 			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());
@@ -94,16 +92,23 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			effectCalculator.RegisterEffectHelper(EffectNameConstants.BombPieceAndLinePieceComboEffect, typeof(BombAndLineComboEffectHelper));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Common, typeof(CommonEffectProcess));
 			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.LineRemoval, typeof(RemoveLineEffectProcess));
+			effectCalculator.RegisterEffectProcess(EffectProcessTypeEnum.Bounce, typeof(BounceEffectProcess));
 			injectionBinder.Bind<PlayBoardOperationsSignal>().ToSingleton();
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
+			commandBinder.Bind<MovesAddedSignal>().To<MovesAddedCommand>();
+			commandBinder.Bind<BoardStateReadySignal>().To<BoardGameStartCommand>();
+			injectionBinder.Bind<ApplyLastHurraySignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<ApplyLastHurraySignal>().To<ShowLastHurrayFloaterCommand>().To<ApplyLastHurrayCommand>().InSequence();
+
+			// Tutorial: a step's dialog, of the kind the step asks for
+			commandBinder.Bind<TutorialShowDialogSignal>().To<TutorialShowDialogCommand>();
 
 			// The level's end: its result, saved into the game state, the finish request, back to the map. The win floater's
 			// content is mediated in the main context (the UI's), which sees the board's models and these shared bindings.
 			injectionBinder.Bind<LevelResultVOFactory>().ToSingleton().CrossContext();
 			injectionBinder.Bind<SaveLevelResultSignal>().ToSingleton();
 			injectionBinder.Bind<BoardCompleteGameSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<ApplyLastHurraySignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<SaveLevelResultSignal>().To<SaveLevelResultCommand>();
 			commandBinder.Bind<BoardCompleteGameSignal>().To<BoardCompleteGameCommand>();
 

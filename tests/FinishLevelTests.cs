@@ -98,19 +98,23 @@ public class FinishLevelTests : HostRun
     }
 
     [Fact]
-    public void TheWinFloaterClosedWithMovesLeftAppliesTheLastHurrayInstead()
+    public void TheWinFloaterClosedWithMovesLeftAppliesTheLastHurrayWhichThenFinishesTheLevel()
     {
         StartHost(ClosedPort());
         MeetTheGoal(3);
-        bool lastHurray = false;
-        GetBoard<ApplyLastHurraySignal>().AddListener(() => lastHurray = true);
 
         CloseWinFloater();
 
-        Assert.True(lastHurray);
         Assert.True(GetBoard<BoardDataModel>().BoardVo.ProcessingStateVo.LastHurrayApplied);
-        Assert.Equal(SceneLoader.Scene.BOARD, SceneLoader.Instance.CurrentScene);
-        Assert.DoesNotContain("finished: Win", Log);
+        Assert.DoesNotContain("Level 1 finished", Log);
+        for (int frame = 0; SceneLoader.Instance.CurrentScene == SceneLoader.Scene.BOARD; frame++)
+        {
+            Assert.True(frame < 2000, "The level is not finished");
+            Frames(1, 0.05f);
+        }
+        Assert.Contains("[BOARD] Last hurray: 3 moves left turned into line pieces", Log);
+        Assert.Contains("[BOARD] Level 1 finished: Win", Log);
+        Assert.False(UI.ExistOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER));
     }
 
     [Fact]
