@@ -3,13 +3,24 @@ using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 
 /// <summary>
-/// The player's game state as the game holds it, with each finished level's score before its last play.
+/// The player's game state as the game holds it, and the one it replaced, whose scores tell what a level finish
+/// changed. A level's score is 0 while it is not completed.
 /// </summary>
 public class GameStateModel
 {
-    private readonly Dictionary<int, int> previousScores = new Dictionary<int, int>();
+    private GameState _currentGameState;
 
-    public GameState CurrentGameState { get; set; }
+    public GameState CurrentGameState
+    {
+        get { return _currentGameState; }
+        set
+        {
+            PreviousGameState = _currentGameState;
+            _currentGameState = value;
+        }
+    }
+
+    public GameState PreviousGameState { get; private set; }
 
     public ulong HardCurrency { get; set; }
 
@@ -22,27 +33,21 @@ public class GameStateModel
         return CurrentGameState != null && CurrentGameState.CompletedLevels != null ? CurrentGameState.CompletedLevels : new List<LevelState>();
     }
 
-    /// <summary>The level's score in the game state; 0 for a level not completed.</summary>
+    public int Lives { get; set; } = PuzzlerGameConstants.MAX_LIVES;
+
     public int GetScoreForLevel(int levelOrdinal)
     {
-        LevelState level = GetCompletedLevels().Find(state => state.Ordinal == levelOrdinal);
-        return level != null ? (int)level.Score : 0;
+        return GetScore(CurrentGameState, levelOrdinal);
     }
 
-    /// <summary>The level's score before its last play was saved; 0 for a first completion.</summary>
     public int GetPreviousScoreForLevel(int levelOrdinal)
     {
-        int score;
-        return previousScores.TryGetValue(levelOrdinal, out score) ? score : 0;
+        return GetScore(PreviousGameState, levelOrdinal);
     }
 
-    /// <summary>Puts the level's new state among the completed levels, keeping the score it had before.</summary>
-    public void SaveLevelState(LevelState levelState, int previousScore)
+    private static int GetScore(GameState gameState, int levelOrdinal)
     {
-        if (CurrentGameState == null) CurrentGameState = new GameState();
-        if (CurrentGameState.CompletedLevels == null) CurrentGameState.CompletedLevels = new List<LevelState>();
-        CurrentGameState.CompletedLevels.RemoveAll(state => state.Ordinal == levelState.Ordinal);
-        CurrentGameState.CompletedLevels.Add(levelState);
-        previousScores[levelState.Ordinal] = previousScore;
+        LevelState level = gameState != null && gameState.CompletedLevels != null ? gameState.CompletedLevels.Find(state => state.Ordinal == levelOrdinal) : null;
+        return level != null ? (int)level.Score : 0;
     }
 }

@@ -1,10 +1,13 @@
+using System.Collections.Generic;
 using com.elroria.cyleNor;
+using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using strange.extensions.command.impl;
 
 /// <summary>
-/// Keeps a won level in the game state, with the better of its score and stars so far and now, and saves the game
-/// state locally. A lost or quit level leaves the game state as it was. Saving the same result again changes nothing.
+/// Keeps a won level in a new game state, with the better of its score and stars so far and now (the one replaced
+/// tells the previous scores), and saves it locally. A lost or quit level leaves the game state as it was; a result
+/// already saved is not saved again.
 /// </summary>
 public class SaveLevelResultCommand : Command
 {
@@ -19,19 +22,23 @@ public class SaveLevelResultCommand : Command
 
 	public override void Execute()
 	{
-		if (LevelResultVo.EndType != FinishLevelTypeEnum.Win)
+		if (LevelResultVo.EndType != FinishLevelTypeEnum.Win || LevelResultVo.Saved)
 		{
 			return;
 		}
+		LevelResultVo.Saved = true;
 		int ordinal = LevelResultVo.LevelOrdinal;
-		LevelState saved = GameStateModel.GetCompletedLevels().Find(state => state.Ordinal == ordinal);
+		List<LevelState> completedLevels = new List<LevelState>(GameStateModel.GetCompletedLevels());
+		LevelState saved = completedLevels.Find(state => state.Ordinal == ordinal);
 		var levelState = new LevelState
 		{
 			Ordinal = ordinal,
 			Score = (uint)System.Math.Max(LevelResultVo.Score, GameStateModel.GetScoreForLevel(ordinal)),
 			Stars = System.Math.Max(LevelResultVo.Stars, saved != null ? saved.Stars : 0)
 		};
-		GameStateModel.SaveLevelState(levelState, LevelResultVo.PreviousScore);
+		completedLevels.Remove(saved);
+		completedLevels.Add(levelState);
+		GameStateModel.CurrentGameState = new GameState { CompletedLevels = completedLevels };
 		LocalProtoSaveSignal.Dispatch(new LocalProtoRequestVO(GameStateModel.CurrentGameState));
 		CyleNor.Log("Level " + ordinal + " won: score " + LevelResultVo.Score + ", stars " + LevelResultVo.Stars + "; level score " + levelState.Score, LogMessageType.BOARD);
 	}

@@ -85,6 +85,7 @@ class SocketConfigCommand : BaseConfigCommand
 		RegisterResponse<PingResponseHandlerCommand>(CoreCommands.PING);
 		RegisterResponse<PushGameStateResponseHandlerCommand>(CoreCommands.PUSH_GAME_STATE);
 		RegisterResponse<PlayerTestCaseInfoResponseHandlerCommand>(CoreCommands.PLAYER_TEST_CASE_INFO);
+		RegisterGameResponse<StartLevelResponseHandlerCommand>(GameCommands.START_LEVEL);
 		RegisterGameResponse<FinishLevelResponseHandlerCommand>(GameCommands.FINISH_LEVEL);
 
 		RaiseSocketEvents(injectionBinder.GetInstance<ISocketService>());

@@ -12,6 +12,8 @@ using Xunit;
 public abstract class GameRun : IDisposable
 {
     private readonly StringWriter log = new StringWriter();
+    // The stand-in server writes from its own threads: writes and reads of the log take its lock.
+    private readonly TextWriter syncedLog;
     private readonly TextWriter console = Console.Out;
     protected readonly string DataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 
@@ -19,12 +21,13 @@ public abstract class GameRun : IDisposable
     {
         PlayerLoop.Reset();
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", DataDir);
-        Console.SetOut(log);
+        syncedLog = TextWriter.Synchronized(log);
+        Console.SetOut(syncedLog);
     }
 
     protected string Log
     {
-        get { return log.ToString(); }
+        get { lock (syncedLog) return log.ToString(); }
     }
 
     /// <summary>Starts the program as the host does, for the given number of frames.</summary>

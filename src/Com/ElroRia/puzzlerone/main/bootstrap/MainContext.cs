@@ -105,6 +105,16 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
+			// Level map: the map scene's context binds the map; shared with the other scenes are the map's refresh, the game
+			// mode, the game state's updates and the check, after a level, of the friends beaten or passed
+			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<IGameModeModel>().To<GameModeModel>().ToSingleton().CrossContext();
+			injectionBinder.Bind<GameStateModelUpdatedSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
+			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<FriendUpdateCheckBeatenSignal>().To<FriendUpdateCheckBeatenCommand>();
+			commandBinder.Bind<FriendUpdateCheckPassedSignal>().To<FriendUpdateCheckPassedCommand>();
+
 			// Split runs: the player's test in each active split run, asked of the server and cached; each test starts with
 			// its scenario's command
 			injectionBinder.Bind<ISplitrunCacheService>().To<SplitrunCacheService>().ToSingleton().CrossContext();
@@ -120,11 +130,7 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
 			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
 
-			// Finish a level: the map refreshed when the finish reply replaces the game state; the friends a won level
-			// beat or passed; the win floater, whose content reads the board's shared models
-			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
-			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
+			// Finish a level: the win floater, whose content reads the board's models, shared by the board's context
 			mediationBinder.Bind<WinLevelFloaterContent>().To<WinLevelFloaterContentMediator>();
 
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
