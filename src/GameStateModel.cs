@@ -3,12 +3,11 @@ using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 
 /// <summary>
-/// The player's game state as the game holds it, and the one it replaced, with each finished level's score before its
-/// last play.
+/// The player's game state as the game holds it, and the one it replaced, whose scores tell what a level finish
+/// changed. A level's score is 0 while it is not completed.
 /// </summary>
 public class GameStateModel
 {
-    private readonly Dictionary<int, int> previousScores = new Dictionary<int, int>();
     private GameState _currentGameState;
 
     public GameState CurrentGameState
@@ -36,35 +35,19 @@ public class GameStateModel
 
     public int Lives { get; set; } = PuzzlerGameConstants.MAX_LIVES;
 
-    /// <summary>The level's score in the game state; 0 for a level not completed.</summary>
     public int GetScoreForLevel(int levelOrdinal)
     {
         return GetScore(CurrentGameState, levelOrdinal);
     }
 
-    /// <summary>
-    /// The level's score before its last play was saved (0 for a first completion), else its score in the game state
-    /// that the current one replaced.
-    /// </summary>
     public int GetPreviousScoreForLevel(int levelOrdinal)
     {
-        int score;
-        return previousScores.TryGetValue(levelOrdinal, out score) ? score : GetScore(PreviousGameState, levelOrdinal);
+        return GetScore(PreviousGameState, levelOrdinal);
     }
 
     private static int GetScore(GameState gameState, int levelOrdinal)
     {
         LevelState level = gameState != null && gameState.CompletedLevels != null ? gameState.CompletedLevels.Find(state => state.Ordinal == levelOrdinal) : null;
         return level != null ? (int)level.Score : 0;
-    }
-
-    /// <summary>Puts the level's new state among the completed levels, keeping the score it had before.</summary>
-    public void SaveLevelState(LevelState levelState, int previousScore)
-    {
-        if (CurrentGameState == null) CurrentGameState = new GameState();
-        if (CurrentGameState.CompletedLevels == null) CurrentGameState.CompletedLevels = new List<LevelState>();
-        CurrentGameState.CompletedLevels.RemoveAll(state => state.Ordinal == levelState.Ordinal);
-        CurrentGameState.CompletedLevels.Add(levelState);
-        previousScores[levelState.Ordinal] = previousScore;
     }
 }

@@ -1,6 +1,6 @@
 /// <summary>
 /// The result of a played level: how it ended, the level, the score and stars made, the level's score before this
-/// play, and the creature played with.
+/// play, the creature played with, and whether it is saved into the game state.
 /// </summary>
 public class LevelResultVO
 {
@@ -10,4 +10,5 @@ public class LevelResultVO
 	public int Stars { get; set; }
 	public int PreviousScore { get; set; }
 	public string CreatureId { get; set; }
+	public bool Saved { get; set; }
 }

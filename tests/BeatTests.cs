@@ -182,8 +182,7 @@ public class BeatTests : HostRun
         operations.Clear();
         GetBoard<ApplyLastHurraySignal>().Dispatch();
         Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.LAST_HURRAY_FLOATER));
-        IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
-        for (int frame = 0; operations.Count == 0 || steps.GetActiveStep() <= operations.Max(operation => operation.Step); frame++)
+        for (int frame = 0; !Log.Contains("[BOARD] Level 1 finished: Win"); frame++)
         {
             Assert.True(frame < 2000, "The last hurray is not played out");
             Frames(1, 0.05f);

@@ -130,6 +130,9 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialHideDialogTriggeredSignal>().ToSingleton().CrossContext();
 			mediationBinder.Bind<TutorialDialog>().To<TutorialDialogMediator>();
 
+			// Finish a level: the win floater, whose content reads the board's models, shared by the board's context
+			mediationBinder.Bind<WinLevelFloaterContent>().To<WinLevelFloaterContentMediator>();
+
 			// UI: dialogs open and close through the CasualUI manager; their views' mediators
 			injectionBinder.Bind<OpenDialogSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<CloseDialogSignal>().ToSingleton().CrossContext();
