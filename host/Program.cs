@@ -4,7 +4,8 @@
 // (the game server the game connects to; by default this machine on the game's port), --bundles DIR (the folder that
 // stands for the bundle server; by default the game's own folder of asset bundles), --push VALUE and
 // --push-allowed LIST (what the device's notifications plugin answers; see stubs/NotificationsPlugin), --splunk FILE
-// (the file where the Splunk events land; by default splunk-events.log in the data folder).
+// (the file where the Splunk events land; by default splunk-events.log in the data folder), --autotest [FIRST-LAST] (the
+// main scene holds the auto-test bot, which plays the levels FIRST to LAST; by default from the first level to the last).
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -26,9 +27,18 @@ public static class Program
     public const string MainScene = "Main";
     private const float FrameTime = 1f / 60f;
 
+    /// <summary>The levels the auto-test bot plays (0: the first, the last level of the map), where --autotest asks for it.</summary>
+    public static (int First, int Last)? AutoTestLevels;
+
     public static int Main(string[] args)
     {
         int frames = -1;
+        int autotest = Array.IndexOf(args, "--autotest");
+        if (autotest >= 0)
+        {
+            string[] range = autotest + 1 < args.Length && !args[autotest + 1].StartsWith("--") ? args[autotest + 1].Split('-') : new[] { "0" };
+            AutoTestLevels = (int.Parse(range[0]), int.Parse(range[range.Length - 1]));
+        }
         for (int i = 0; i < args.Length - 1; i++)
         {
             switch (args[i])
@@ -87,6 +97,7 @@ public static class Program
             new GameObject("UI", typeof(CasualUIManager));
             new GameObject("SceneLoader", typeof(SceneLoader));
             new GameObject("MainContext", typeof(MainContextBootstrap));
+            if (AutoTestLevels != null) PlaceAutoTestBot(AutoTestLevels.Value.First, AutoTestLevels.Value.Last);
         });
         SceneManager.Register(SceneLoader.Scene.MAP.ToString(), () =>
         {
@@ -94,6 +105,14 @@ public static class Program
             new GameObject("MapView", typeof(MapView)).transform.SetParent(new GameObject("LevelMapContext", typeof(LevelMapContextBootstrap)).transform);
         });
         SceneManager.Register(SceneLoader.Scene.BOARD.ToString(), BoardScene.Build);
+    }
+
+    /// <summary>The auto-test bot's object, as the game's test build holds it in the main scene.</summary>
+    public static void PlaceAutoTestBot(int firstLevelOrdinal, int lastLevelOrdinal)
+    {
+        var bot = new GameObject("AutoTestBot").AddComponent<AutoTestBot>();
+        bot.FirstLevelOrdinal = firstLevelOrdinal;
+        bot.LastLevelOrdinal = lastLevelOrdinal;
     }
 
     /// <summary>A scene object with the component T whose serialized fields hold the scene's values when it awakes.</summary>

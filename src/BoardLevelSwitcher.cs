@@ -53,7 +53,7 @@ internal class BoardLevelSwitcher : ReactCoroutine
 		float time = Time.time;
 		if (!_assetBundleTriggered)
 		{
-			_clientGameStateModel.Lives = PuzzlerGameConstants.MAX_LIVES;
+			_gameStateModel.Lives = PuzzlerGameConstants.MAX_LIVES;
 			_assetBundleTriggered = true;
 			// Stays Continue until a callback or the timeout replaces it.
 			_nextNodeResult = NodeResult.Continue;

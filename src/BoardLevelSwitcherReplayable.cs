@@ -53,7 +53,7 @@ internal class BoardLevelSwitcherReplayable : ReactCoroutine
 		float time = Time.time;
 		if (!_assetBundleTriggered)
 		{
-			_clientGameStateModel.Lives = PuzzlerGameConstants.MAX_LIVES;
+			_gameStateModel.Lives = PuzzlerGameConstants.MAX_LIVES;
 			_assetBundleTriggered = true;
 			_nextNodeResult = NodeResult.Continue;
 

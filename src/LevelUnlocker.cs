@@ -93,7 +93,7 @@ public class LevelUnlocker : ReactCoroutine
 	private bool IsLevelUnlocked()
 	{
 		// Example: a current level ordinal of 12 counts levels 1 to 12 as unlocked.
-		return _levelMapProgressHelper.GetPlayerCurrentLevel(true).LevelOrdinal >= LevelOrdinal;
+		return _levelMapProgressHelper.GetPlayerCurrentLevel().LevelOrdinal >= LevelOrdinal;
 	}
 
 	protected override void OnFinish()

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using com.elroria.puzzlerone.common.fileLoading.model.assetbundles;
 using React;
@@ -30,6 +31,7 @@ public class AutoTestTests : HostRun
         var clock = Stopwatch.StartNew();
         while (!ReactLog.Contains(line))
         {
+            if (clock.Elapsed.TotalSeconds > 30) File.WriteAllText("/tmp/botfail.log", Log);
             Assert.True(clock.Elapsed.TotalSeconds < 30, "No bot log line: " + line + "\n" + ReactLog);
             Frames(1);
             Thread.Sleep(1);
@@ -54,24 +56,41 @@ public class AutoTestTests : HostRun
     }
 
     /// <summary>
-    /// The bot plays from the board's hints, offsets each move it makes against the limit, and saves and sends the win.
+    /// From the map, the bot opens level 1 (unlocked already), plays it from the board's hints to a win (each move but the
+    /// winning one offset against the limit of 25), saves and sends it, and goes on to level 2.
     /// </summary>
     [Fact]
-    public void TheBotPlaysASmallLevelToAWin()
+    public void TheBotOpensAndPlaysTheLevelsOfItsRange()
     {
-        StartHost(ClosedPort());
-        var board = LoadBoard(1);
-        var boardData = board.injectionBinder.GetInstance<BoardDataModel>();
-        LevelResultVO result = null;
-        board.injectionBinder.GetInstance<BoardCompleteGameSignal>().AddListener(levelResult => result = levelResult);
-        var bot = new GameObject("Bot").AddComponent<Reactor>();
-        bot.gameObject.AddComponent<BoardNavigator>();
-        bot.root = new Root { Child = new Action_IBoardNavigator_PlayLevel() };
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
+        Program.PlaceAutoTestBot(1, 2);
 
         RunUntilLogged("Level completed: 1 Win");
-        Assert.Equal(FinishLevelTypeEnum.Win, result.EndType);
-        // Each move but the winning one raised the limit of 25.
-        Assert.Equal(25 + boardData.MovesMade - 1, boardData.MovesMax);
+        Assert.Contains("Level 1 is already unlocked.", ReactLog);
+        Match moves = Regex.Match(Log, @"Level 1 complete: goals met after (\d+) of (\d+) moves");
+        Assert.Equal(25 + int.Parse(moves.Groups[1].Value) - 1, int.Parse(moves.Groups[2].Value));
+        RunUntilLogged("Opening level: 2");
+        RunUntil("Game server: level finished WON: level 1");
+        Assert.Equal(new[] { 1 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
+    }
+
+    /// <summary>A level not reached yet is unlocked through the server: the game state it pushes, once taken.</summary>
+    [Fact]
+    public void ALockedLevelIsUnlockedThroughTheServer()
+    {
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        RunUntil("[NETWORK] Connected to the game server");
+        var bot = new GameObject("Bot").AddComponent<Reactor>();
+        bot.gameObject.AddComponent<MapNavigator>();
+        bot.root = new Root { Child = new Action_IMapNavigator_UnlockLevel { levelOrdinal = new ReactVariableProxy<ReactInt>(new ReactInt { Value = 3 }) } };
+
+        RunUntilLogged("Level 3 unlocked.");
+        Assert.Equal(new[] { 1, 2 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
     }
 
     [Fact]

@@ -271,6 +271,7 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object
         {
+            if (typeof(T) == typeof(GameObject)) return Load(path, typeof(Object)) is Prefab prefab ? (T)(Object)prefab.Asset() : null;
             return Load(path, typeof(T)) as T;
         }
 

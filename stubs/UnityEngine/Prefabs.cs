@@ -85,6 +85,15 @@ namespace UnityEngine
             return components.TryGetValue(name, out var root) && type.IsAssignableFrom(typeof(Prefab)) ? new Prefab(root, name) : null;
         }
 
+        /// <summary>The prefab loaded as a GameObject: an inactive blank object that Instantiate makes the prefab from.</summary>
+        internal GameObject Asset()
+        {
+            var go = new GameObject(name);
+            go.SetActive(false);
+            Origins.AddOrUpdate(go, this);
+            return go;
+        }
+
         internal GameObject Instantiate()
         {
             var go = new GameObject(name + "(Clone)", typeof(RectTransform));
