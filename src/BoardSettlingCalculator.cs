@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Lets the pieces fall, a tile a step: a piece that falls moves down (rows count downwards) into an empty tile
-/// under it, unless the tile is locked against upcoming pieces. Pieces that land bounce those on top of them.
+/// Lets the pieces fall along their column's gravity line (over holes), a tile a step: a piece that falls moves
+/// into the empty tile under it, unless the tile is locked against upcoming pieces. Pieces that land bounce those
+/// on top of them.
 /// </summary>
 public class BoardSettlingCalculator : IBoardSettlingCalculator
 {
@@ -18,26 +19,25 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 	{
 		var result = new BoardSettlingResultVO();
 		var movedPieces = new List<BoardPieceVO>();
-		for (int row = boardVo.BalancingVo.Height - 1; row >= 0; row--)
+		for (int column = 0; column < boardVo.BalancingVo.Width; column++)
 		{
-			for (int column = 0; column < boardVo.BalancingVo.Width; column++)
+			List<BoardGravityNodeVO> nodes = boardVo.GravityField.GetGravityLineByColumn(column).AffectedTilePositionList;
+			for (int index = nodes.Count - 1; index > 0; index--)
 			{
-				BoardTileVO tile = boardVo.GetTileAt(column, row);
-				if (tile == null || !BoardHelper.CanTileContainPiece(tile) || boardVo.GetPieceAtTile(column, row) != null)
+				BoardGravityNodeVO node = nodes[index];
+				if (boardVo.GetPieceAtTile(node.X, node.Y) != null)
 				{
 					continue;
 				}
-				if (boardVo.ProcessingStateVo.IsMovementLocked(column, row, step))
+				if (boardVo.ProcessingStateVo.IsMovementLocked(node.X, node.Y, step))
 				{
 					result.PiecesWaiting = true;
 					continue;
 				}
-				BoardTileVO tileAbove = boardVo.GetTileAt(column, row - 1);
-				BoardPieceVO above = tileAbove != null && BoardHelper.CanTileContainPiece(tileAbove)
-					? boardVo.GetPieceAtTile(column, row - 1) : null;
+				BoardPieceVO above = boardVo.GetPieceAtTile(nodes[index - 1].X, nodes[index - 1].Y);
 				if (above != null && above.BalancingPieceVo.AffectedByGravity && above.CreatedAtStep < step)
 				{
-					var hole = new List<BoardGravityNodeVO> { new BoardGravityNodeVO(column, row) };
+					var hole = new List<BoardGravityNodeVO> { node };
 					PieceGravityCalculator.AdvancePieceMovement(step, 0, above, hole, result.OperationList, new List<BoardGravityNodeVO>());
 					movedPieces.Add(above);
 					result.PiecesMoved = true;
