@@ -103,7 +103,6 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<CalculateSwitchHintSignal>().ToSingleton();
 			commandBinder.Bind<CalculateSwitchHintSignal>().To<CalculateSwitchHintCommand>();
 			commandBinder.Bind<MovesAddedSignal>().To<MovesAddedCommand>();
-			commandBinder.Bind<BoardStateReadySignal>().To<BoardGameStartCommand>();
 			commandBinder.Bind<ApplyLastHurraySignal>().To<ShowLastHurrayFloaterCommand>().To<ApplyLastHurrayCommand>().InSequence();
 
 			// Tutorial: a step's dialog, of the kind the step asks for
