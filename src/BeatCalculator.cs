@@ -3,8 +3,9 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Runs the beat of a move, a step at a time, until the board rests: running effects advance; else the pieces
-/// fall and the board refills (a spawn session a move); once nothing falls, the matches standing start their effects (a cascade each
-/// time). Each step has the board processes' start and end; the cycle ends when a step changes nothing.
+/// fall and the board refills (a spawn session a move); once nothing falls, the matches standing start their
+/// effects (a cascade each time). Each step has the board processes' start and end; the cycle ends when a step
+/// changes nothing.
 /// </summary>
 public class BeatCalculator : IBeatCalculator
 {
