@@ -5,10 +5,10 @@ using Com.ElroRia.CasualUI;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using Com.Elroria.Echaplatformserver.Protobuf.Pushgamestate;
+using Pz.Protobuf.Raw.Client.Puzzlercore.Friends.Fetchpublicplayerinfo;
 using Pz.Protobuf.Raw.Client.Puzzlercore.Levelstate;
 using strange.extensions.context.impl;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 using GameCommands = Pz.Protobuf.Raw.Client.Puzzlergame.Gamecommands.GameCommands;
 
@@ -27,27 +27,34 @@ public class FinishLevelTests : HostRun
         return board.injectionBinder.GetInstance<T>();
     }
 
-    /// <summary>Starts the game with one creature owned, and the board scene for the level, as picked on the map.</summary>
-    private void PlayLevel(int level)
+    private static T GetMap<T>()
     {
-        RunUntil("[STARTUP] Scene loaded: MAP");
+        var bootstrap = GameObject.Find("LevelMapContext").GetComponent<com.elroria.puzzlerone.map.bootstrap.LevelMapContextBootstrap>();
+        return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
+    }
+
+    /// <summary>Starts the game with one creature owned, once the map shows.</summary>
+    private void StartGame(int port)
+    {
+        StartHost(port);
+        RunUntilMapShown();
         Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
         ((AssetBundleModel)Get<IAssetBundleModel>()).PreloadAssets(new AssetBundlePreloadVO(() => { }, null) { AssetBundleNames = new List<string> { "300001" } });
         Frames(2);
-        Get<GameStateModel>().CurrentLevelOrdinal = level;
-        Get<ClientGameStateModel>().SelectedLevel = new LevelMapLevelBalancingVO
-        {
-            LevelOrdinal = level,
-            BalancingLevelVo = new BoardLevelVO("Config/Boards/level_" + level, level, null, 1, level)
-        };
-        SceneLoader.Instance.LoadScene(SceneLoader.Scene.BOARD);
+    }
+
+    /// <summary>Starts the level from the map, whose start loads the board scene.</summary>
+    private void PlayLevel(int level)
+    {
+        GetMap<RequestLevelStartSignal>().Dispatch(new LevelStartRequestPayloadVO(GetMap<LevelMapLayoutModel>().GetLevelByOrdinal(level), StartLevelTypeEnum.Start));
         Frames(2);
         board = (MVCSContext)GameObject.Find("BoardContext").GetComponent<com.elroria.puzzlerone.board.bootstrap.BoardBootstrap>().context;
     }
 
     /// <summary>Plays level 1 to its goal, with the given moves left after the move that meets it.</summary>
-    private void MeetTheGoal(int movesLeft)
+    private void MeetTheGoal(int port, int movesLeft)
     {
+        StartGame(port);
         PlayLevel(1);
         BoardVO boardVo = GetBoard<BoardDataModel>().BoardVo;
         foreach (BoardPieceVO piece in boardVo.PieceList)
@@ -84,24 +91,23 @@ public class FinishLevelTests : HostRun
     public void TheWinFloaterOfALevelWonOnItsLastMoveFinishesItAndTheMapComesBack()
     {
         Server = new GameServer();
-        StartHost(Server.Port);
-        MeetTheGoal(0);
+        MeetTheGoal(Server.Port, 0);
         WinLevelFloaterContent content = UI.GetOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER).GetComponentInChildren<WinLevelFloaterContent>();
         Assert.Equal("All berries collected!", content.transform.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
 
         CloseWinFloater();
 
-        Assert.Equal(SceneLoader.Scene.MAP, SceneLoader.Instance.CurrentScene);
         Assert.Equal(new[] { 1 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
         RunUntil("FinishLevelResponseHandlerCommand: OK");
         Assert.Contains("Game server: level finished WON: level 1, score 0", Log);
+        RunUntil("[UI] Floater of the player over level 2");
+        Assert.Equal(LevelMapLevelStatusEnum.Cleared, GetMap<LevelMapProgressHelper>().GetLevelStatus(GetMap<LevelMapLayoutModel>().GetLevelByOrdinal(1)));
     }
 
     [Fact]
     public void TheWinFloaterClosedWithMovesLeftAppliesTheLastHurrayWhichThenFinishesTheLevel()
     {
-        StartHost(ClosedPort());
-        MeetTheGoal(3);
+        MeetTheGoal(ClosedPort(), 3);
 
         CloseWinFloater();
 
@@ -121,7 +127,7 @@ public class FinishLevelTests : HostRun
     public void ALostLevelLeavesTheGameStateAndIsSentAsLost()
     {
         Server = new GameServer();
-        StartHost(Server.Port);
+        StartGame(Server.Port);
         PlayLevel(1);
 
         Complete(FinishLevelTypeEnum.Lose);
@@ -130,6 +136,34 @@ public class FinishLevelTests : HostRun
         RunUntil("FinishLevelResponseHandlerCommand: OK");
         Assert.Contains("Game server: level finished LOST: level 1", Log);
         Assert.Equal(SceneLoader.Scene.MAP, SceneLoader.Instance.CurrentScene);
+    }
+
+    [Fact]
+    public void AWonLevelShowsTheFriendItPassedOnAFirstWinOrBeatOnAReplay()
+    {
+        StartGame(ClosedPort());
+        Get<IFriendsModel>().Friends = new List<PublicPlayerInfo>
+        {
+            new PublicPlayerInfo
+            {
+                Credentials = new ExternalPlatformCredential { PlatformUserId = "10002" },
+                LevelData = new List<LevelState> { new LevelState { Ordinal = 1, Score = 1000 } }
+            }
+        };
+        Get<GameStateModel>().CurrentGameState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 800 } } };
+
+        PlayLevel(2);
+        Complete(FinishLevelTypeEnum.Win);
+        var passed = (FriendUpdateDialogVO)UI.Properties.GetProperties(UIDialogConstants.FRIEND_UPDATE);
+        Assert.Equal((FriendEventType.Passed, 2), (passed.EventType, passed.LevelNumber));
+
+        UI.DestroyWindow(UIDialogConstants.FRIEND_UPDATE);
+        PlayLevel(1);
+        LevelResultVO replay = GetBoard<LevelResultVOFactory>().GetResultVO(FinishLevelTypeEnum.Win);
+        replay.Score = 1200;
+        GetBoard<BoardCompleteGameSignal>().Dispatch(replay);
+        var beaten = (FriendUpdateDialogVO)UI.Properties.GetProperties(UIDialogConstants.FRIEND_UPDATE);
+        Assert.Equal((FriendEventType.Beaten, 1, 1200, 1000), (beaten.EventType, beaten.LevelNumber, beaten.PlayerScore, beaten.FriendScore));
     }
 
     [Fact]
