@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Lets the pieces fall and the board refill, a tile a step: a piece that falls moves down (rows count
-/// downwards) into an empty tile under it, unless the tile is locked against upcoming pieces; the topmost tile
-/// of a column, left empty, gets a new piece of the board's fill. Pieces that land bounce those on top of them.
+/// Lets the pieces fall along their column's gravity line (over holes), a tile a step: a piece that falls moves
+/// into the empty tile under it, unless the tile is locked against upcoming pieces. Pieces that land bounce those
+/// on top of them.
 /// </summary>
 public class BoardSettlingCalculator : IBoardSettlingCalculator
 {
@@ -15,51 +15,32 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 	[Inject]
 	public IEffectCalculator EffectCalculator { get; set; }
 
-	[Inject]
-	public IBoardOperationFactory BoardOperationFactory { get; set; }
-
-	[Inject]
-	public IBoardPieceFillCalculator BoardPieceFillCalculator { get; set; }
-
-	[Inject]
-	public IBoardPieceFactory BoardPieceFactory { get; set; }
-
-	[Inject]
-	public BoardBalancingModel BoardBalancingModel { get; set; }
-
 	public BoardSettlingResultVO Calculate(BoardVO boardVo, int step)
 	{
 		var result = new BoardSettlingResultVO();
 		var movedPieces = new List<BoardPieceVO>();
-		for (int row = boardVo.BalancingVo.Height - 1; row >= 0; row--)
+		for (int column = 0; column < boardVo.BalancingVo.Width; column++)
 		{
-			for (int column = 0; column < boardVo.BalancingVo.Width; column++)
+			List<BoardGravityNodeVO> nodes = boardVo.GravityField.GetGravityLineByColumn(column).AffectedTilePositionList;
+			for (int index = nodes.Count - 1; index > 0; index--)
 			{
-				BoardTileVO tile = boardVo.GetTileAt(column, row);
-				if (tile == null || !BoardHelper.CanTileContainPiece(tile) || boardVo.GetPieceAtTile(column, row) != null)
+				BoardGravityNodeVO node = nodes[index];
+				if (boardVo.GetPieceAtTile(node.X, node.Y) != null)
 				{
 					continue;
 				}
-				if (boardVo.ProcessingStateVo.IsMovementLocked(column, row, step))
+				if (boardVo.ProcessingStateVo.IsMovementLocked(node.X, node.Y, step))
 				{
 					result.PiecesWaiting = true;
 					continue;
 				}
-				BoardTileVO tileAbove = boardVo.GetTileAt(column, row - 1);
-				if (tileAbove != null && BoardHelper.CanTileContainPiece(tileAbove))
+				BoardPieceVO above = boardVo.GetPieceAtTile(nodes[index - 1].X, nodes[index - 1].Y);
+				if (above != null && above.BalancingPieceVo.AffectedByGravity && above.CreatedAtStep < step)
 				{
-					BoardPieceVO above = boardVo.GetPieceAtTile(column, row - 1);
-					if (above != null && above.BalancingPieceVo.AffectedByGravity && above.CreatedAtStep < step)
-					{
-						PieceGravityCalculator.AdvancePieceMovement(step, 0, above, new List<BoardGravityNodeVO> { new BoardGravityNodeVO(column, row) },
-							result.OperationList, new List<BoardGravityNodeVO>());
-						movedPieces.Add(above);
-						result.PiecesMoved = true;
-					}
-				}
-				else
-				{
-					Spawn(boardVo, step, column, row, result);
+					var hole = new List<BoardGravityNodeVO> { node };
+					PieceGravityCalculator.AdvancePieceMovement(step, 0, above, hole, result.OperationList, new List<BoardGravityNodeVO>());
+					movedPieces.Add(above);
+					result.PiecesMoved = true;
 				}
 			}
 		}
@@ -85,19 +66,5 @@ public class BoardSettlingCalculator : IBoardSettlingCalculator
 			}
 		}
 		_fallingPieces = movedPieces;
-	}
-
-	private void Spawn(BoardVO boardVo, int step, int column, int row, BoardSettlingResultVO result)
-	{
-		int pieceId = BoardPieceFillCalculator.GetNextPieceId(column, row);
-		if (pieceId < 0)
-		{
-			return;
-		}
-		BoardPieceFillCalculator.UsePieceId(pieceId, column, row);
-		BoardPieceVO piece = BoardPieceFactory.ProducePiece(step, BoardBalancingModel.GetBalancingPieceById(pieceId), column, row, false);
-		boardVo.AddPiece(piece);
-		result.OperationList.Add(BoardOperationFactory.ProducePieceSpawnOperation(step, piece, column, row - 1, column, row, 0));
-		result.PiecesMoved = true;
 	}
 }
