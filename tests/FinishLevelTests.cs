@@ -94,6 +94,7 @@ public class FinishLevelTests : HostRun
         MeetTheGoal(Server.Port, 0);
         WinLevelFloaterContent content = UI.GetOpenWindow(UIDialogConstants.WIN_LEVEL_FLOATER).GetComponentInChildren<WinLevelFloaterContent>();
         Assert.Equal("All berries collected!", content.transform.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+        Assert.NotNull(content.transform.GetComponentInChildren<UnityEngine.UI.Image>().sprite);
 
         CloseWinFloater();
 

@@ -276,6 +276,8 @@ namespace UnityEngine
 
         public static Object Load(string path, Type type)
         {
+            // No art ships: a sprite is a blank placeholder.
+            if (type == typeof(Sprite)) return Sprite.Create(new Texture2D(), new Rect(0f, 0f, 0f, 0f), new Vector2(0.5f, 0.5f));
             var dir = Path.GetDirectoryName(Path.Combine(Root, path));
             if (!Directory.Exists(dir)) return Prefab.Load(path, type);
             foreach (var file in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
