@@ -170,8 +170,7 @@ public class FinishLevelTests : HostRun
     [Fact]
     public void ACustomErrorReplyReplacesTheGameStateAndRefreshesTheMapOnlyWhenItShows()
     {
-        StartHost(ClosedPort());
-        RunUntil("[STARTUP] Scene loaded: MAP");
+        StartGame(ClosedPort());
         int refreshes = 0;
         Get<RefreshMapSignal>().AddListener(() => refreshes++);
         var serverState = new GameState { CompletedLevels = new List<LevelState> { new LevelState { Ordinal = 1, Score = 300 } } };
@@ -181,7 +180,7 @@ public class FinishLevelTests : HostRun
         Assert.Equal(1, refreshes);
         Assert.Contains("FinishLevelResponseHandlerCommand: INVALID_ACTION", Log);
 
-        SceneLoader.Instance.LoadScene(SceneLoader.Scene.BOARD);
+        PlayLevel(1);
         Reply(PushGameStateResponse.CustomError.PLAYER_CHEATED, new GameState { CompletedLevels = new List<LevelState>() });
         Assert.Empty(Get<GameStateModel>().GetCompletedLevels());
         Assert.Equal(1, refreshes);
