@@ -148,6 +148,23 @@ public class BeatTests : HostRun
     }
 
     [Fact]
+    public void ALinePieceInAMatchClearsItsRowAndSetsOffTheColourRemovalPieceOnIt()
+    {
+        StartBoard(KnownBoard);
+        At(4, 6).BalancingPieceVo = Get<BoardBalancingModel>().GetBalancingPieceById(14);
+        BoardPieceVO colourRemoval = At(0, 5);
+        colourRemoval.BalancingPieceVo = Get<BoardBalancingModel>().GetBalancingPieceById(40);
+        List<BoardPieceVO> reds = BoardVo.PieceList.FindAll(piece => piece.Row != 5 && piece.BalancingPieceVo.Id == 1);
+
+        Switch(At(4, 5), At(4, 6));
+
+        Assert.Contains(operations, operation => operation.Type == BoardOperationTypeEnum.RowRemoved);
+        Assert.False(BoardVo.HasPiece(colourRemoval));
+        Assert.All(reds, piece => Assert.False(BoardVo.HasPiece(piece)));
+        AssertBoardSettled();
+    }
+
+    [Fact]
     public void TheHintIsTheSwitchThatMakesTheBestMatch()
     {
         StartBoard(KnownBoard);
