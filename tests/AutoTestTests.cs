@@ -31,7 +31,6 @@ public class AutoTestTests : HostRun
         var clock = Stopwatch.StartNew();
         while (!ReactLog.Contains(line))
         {
-            if (clock.Elapsed.TotalSeconds > 30) File.WriteAllText("/tmp/botfail.log", Log);
             Assert.True(clock.Elapsed.TotalSeconds < 30, "No bot log line: " + line + "\n" + ReactLog);
             Frames(1);
             Thread.Sleep(1);
@@ -93,6 +92,10 @@ public class AutoTestTests : HostRun
         Assert.Equal(new[] { 1, 2 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
     }
 
+    /// <summary>
+    /// A board that takes no input for more than 180 s of game time (the bot plays at ten times the speed) ends the play:
+    /// the level is saved and sent as a quit, the map comes back, and the play fails.
+    /// </summary>
     [Fact]
     public void APlayWhoseBoardStaysBlockedEndsAsAQuit()
     {
