@@ -94,7 +94,7 @@ public class AutoTestTests : HostRun
 
     /// <summary>
     /// A board that takes no input for more than 180 s of game time (the bot plays at ten times the speed) ends the play:
-    /// the level is saved and sent as a quit, the map comes back, and the play fails.
+    /// the level is saved and sent as a quit and the map comes back.
     /// </summary>
     [Fact]
     public void APlayWhoseBoardStaysBlockedEndsAsAQuit()
