@@ -6,8 +6,8 @@ using UnityEngine;
 
 /// <summary>
 /// The auto-test's play on the board, a component on the reactor's object: it plays the loaded level with a
-/// BoardAutoBot, and feeds the bot's variables from the board: the combo hint, else the match hint, each time the
-/// board calculates its switch hint (at the start and after each switch), and each move the board counts.
+/// BoardAutoBot, and feeds the bot's variables from the board: the combo hint, else the match hint, on its step after
+/// the board calculates its switch hint (at the start and after each switch), and each move the board counts.
 /// </summary>
 public class BoardNavigator : MonoBehaviour, IBoardNavigator
 {
@@ -33,20 +33,25 @@ public class BoardNavigator : MonoBehaviour, IBoardNavigator
 		var matchTestCalculator = injectionBinder.GetInstance<IMatchTestCalculator>();
 		var operationStepCalculator = injectionBinder.GetInstance<IOperationStepCalculator>();
 		var calculateSwitchHintSignal = injectionBinder.GetInstance<CalculateSwitchHintSignal>();
-		Action<SwitchHintSettingsVO> onCalculateSwitchHint = settings =>
-		{
-			ComboHintTestResult.Value = comboTestCalculator.TestComboHint(boardDataModel.BoardVo);
-			if (ComboHintTestResult.Value == null)
-			{
-				MatchHintTestResult.Value = matchTestCalculator.TestHintMatches(boardDataModel.BoardVo, operationStepCalculator.GetCurrentStep());
-			}
-		};
+		bool hintCalculated = false;
+		Action<SwitchHintSettingsVO> onCalculateSwitchHint = settings => hintCalculated = true;
 		int movesMade = boardDataModel.MovesMade;
 		calculateSwitchHintSignal.AddListener(onCalculateSwitchHint);
 		try
 		{
 			while (true)
 			{
+				// The hint reaches the bot on its step after the board's calculation (which a switch of the bot's own
+				// may run within its step).
+				if (hintCalculated)
+				{
+					hintCalculated = false;
+					ComboHintTestResult.Value = comboTestCalculator.TestComboHint(boardDataModel.BoardVo);
+					if (ComboHintTestResult.Value == null)
+					{
+						MatchHintTestResult.Value = matchTestCalculator.TestHintMatches(boardDataModel.BoardVo, operationStepCalculator.GetCurrentStep());
+					}
+				}
 				if (boardDataModel.MovesMade > movesMade)
 				{
 					movesMade = boardDataModel.MovesMade;
