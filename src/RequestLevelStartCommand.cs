@@ -2,7 +2,8 @@ using com.elroria.cyleNor;
 using strange.extensions.command.impl;
 
 /// <summary>
-/// Starts the level: keeps it as the level played, sends the start request through the request queue and loads the
+/// Starts the level: keeps it as the level played, gives the player the creatures that it and the levels before it
+/// unlock (the level reveals its own on the board), sends the start request through the request queue and loads the
 /// board scene, which plays it.
 /// </summary>
 public class RequestLevelStartCommand : Command
@@ -19,12 +20,29 @@ public class RequestLevelStartCommand : Command
 	[Inject]
 	public StartLevelRequestSignal StartLevelRequestSignal { get; set; }
 
+	[Inject]
+	public LevelMapLayoutModel LevelMapLayoutModel { get; set; }
+
+	[Inject]
+	public CreatureInventoryModel CreatureInventoryModel { get; set; }
+
+	[Inject]
+	public BalancingCreatureModel BalancingCreatureModel { get; set; }
+
 	public override void Execute()
 	{
 		ClientGameStateModel.SelectedLevel = Payload.Level;
 		ClientGameStateModel.LevelStartType = Payload.StartType;
 		GameStateModel.CurrentLevelOrdinal = Payload.Level.LevelOrdinal;
 		CyleNor.Log("Level " + Payload.Level.LevelOrdinal + " starts (" + Payload.StartType + ")", LogMessageType.UI);
+		for (int ordinal = 1; ordinal <= Payload.Level.LevelOrdinal; ordinal++)
+		{
+			string creatureId = LevelMapLayoutModel.GetLevelByOrdinal(ordinal).UnlockCreatureId;
+			if (!string.IsNullOrEmpty(creatureId) && CreatureInventoryModel.GetCreatureMaxLevelById(creatureId) == null)
+			{
+				CreatureInventoryModel.GetAll().Add(new CreatureVO { BalancingCreature = BalancingCreatureModel.GetCreatureById(creatureId) });
+			}
+		}
 		StartLevelRequestSignal.Dispatch(Payload.Level.LevelOrdinal);
 		SceneLoader.Instance.LoadScene(SceneLoader.Scene.BOARD);
 	}

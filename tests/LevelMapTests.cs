@@ -129,6 +129,8 @@ public class LevelMapTests : HostRun
         Assert.Equal(SceneLoader.Scene.BOARD, SceneLoader.Instance.CurrentScene);
         Assert.Null(GameObject.Find("LevelMapContext"));
         Assert.Contains("[BOARD] Board of level 2 made from Config/Boards/level_2", Log);
+        RunUntil("[BOARD] Board ready: level 2");
+        Assert.Equal(new[] { "300001", "300002" }, Get<CreatureInventoryModel>().GetAll().ConvertAll(creature => creature.BalancingCreature.Id));
         Assert.Equal((2, StartLevelTypeEnum.Retry), (Get<ClientGameStateModel>().SelectedLevel.LevelOrdinal, Get<ClientGameStateModel>().LevelStartType));
         Assert.Equal(0, Get<ClientGameStateModel>().EndLevelSalesUsed);
     }
