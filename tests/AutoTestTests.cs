@@ -64,7 +64,7 @@ public class AutoTestTests : HostRun
         Server = new GameServer();
         StartHost(Server.Port);
         RunUntil("[STARTUP] Scene loaded: MAP");
-        Get<CreatureInventoryModel>().GetAll().Add(new CreatureVO { BalancingCreature = Get<BalancingCreatureModel>().GetCreatureById("300001") });
+        RunUntil("[NETWORK] Connected to the game server");
         Program.PlaceAutoTestBot(1, 2);
 
         RunUntilLogged("Level completed: 1 Win");
