@@ -179,6 +179,7 @@ public class FinishLevelTests : HostRun
         Assert.Equal(300, Get<GameStateModel>().GetScoreForLevel(1));
         Assert.Equal(1, refreshes);
         Assert.Contains("FinishLevelResponseHandlerCommand: INVALID_ACTION", Log);
+        RunUntil("[UI] Floater of the player over level 2");
 
         PlayLevel(1);
         Reply(PushGameStateResponse.CustomError.PLAYER_CHEATED, new GameState { CompletedLevels = new List<LevelState>() });

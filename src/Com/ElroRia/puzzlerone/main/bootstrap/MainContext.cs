@@ -108,6 +108,7 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			// Level map: the map scene's context binds the map; shared with the other scenes are the map's refresh, the game
 			// mode, the game state's updates and the check, after a level, of the friends beaten or passed
 			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<RefreshMapSignal>().To<RefreshMapCommand>();
 			injectionBinder.Bind<IGameModeModel>().To<GameModeModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<GameStateModelUpdatedSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
