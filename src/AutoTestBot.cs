@@ -1,10 +1,12 @@
+using Com.ElroRia.CasualUI;
 using React;
 using UnityEngine;
 
 /// <summary>
 /// The auto-test bot: its reactor runs the tree this builds, whose nodes call the navigators on the same object. Once
 /// the map is shown, it plays the levels from FirstLevelOrdinal to LastLevelOrdinal (0: from the first level, to the
-/// map's last one): for each, it unlocks the level on the map, opens it, waits for the board and plays it to its end,
+/// map's last one): for each, it unlocks the level on the map, opens it, waits for the board, closes the creature
+/// selection (the focused creature is played) and plays it to its end,
 /// then goes on to the next level (a level not played to its end is tried again, the range's count of tries allowing).
 /// The object stays over scene loads.
 /// </summary>
@@ -48,6 +50,7 @@ public class AutoTestBot : MonoBehaviour, IReactable
 								new Action_IMapNavigator_UnlockLevel { levelOrdinal = levelOrdinal },
 								new Action_IMapNavigator_OpenLevel { levelOrdinal = levelOrdinal },
 								WaitForScene(SceneTypeEnum.Board),
+								new Function_IUINavigator_CloseDialog { dialogName = UIDialogConstants.CREATURE_SELECTION },
 								new Action_IBoardNavigator_PlayLevel(),
 								new Function_IBlackboardOperations_AddInt { variable = levelOrdinal, value = 1 }
 							}

@@ -56,7 +56,8 @@ public class AutoTestTests : HostRun
 
     /// <summary>
     /// From the map, the bot opens level 1 (unlocked already), plays it from the board's hints to a win (each move but the
-    /// winning one offset against the limit of 25), saves and sends it, and goes on to level 2.
+    /// winning one offset against the limit of 25), saves and sends it, and goes on to level 2, closing its creature
+    /// selection.
     /// </summary>
     [Fact]
     public void TheBotOpensAndPlaysTheLevelsOfItsRange()
@@ -73,6 +74,8 @@ public class AutoTestTests : HostRun
         Assert.Equal(25 + int.Parse(moves.Groups[1].Value) - 1, int.Parse(moves.Groups[2].Value));
         RunUntilLogged("Opening level: 2");
         RunUntil("Game server: level finished WON: level 1");
+        // Two creatures owned now: the bot closes the creature selection and plays the focused one.
+        RunUntil("[CREATURES] Creature chosen: 300002");
         Assert.Equal(new[] { 1 }, Get<GameStateModel>().GetCompletedLevels().Select(level => level.Ordinal));
     }
 
