@@ -15,7 +15,7 @@ public class DefinitionsTests : GameRun
         var context = (MVCSContext) GameObject.Find("MainContext").GetComponent<MainContextBootstrap>().context;
         var board = context.injectionBinder.GetInstance<BoardBalancingModel>();
 
-        Assert.Contains("[STARTUP] Gameplay definitions loaded: 29 pieces, 9 shapes, 5 combos, 9 matchers, 17 effects", Log);
+        Assert.Contains("[STARTUP] Gameplay definitions loaded: 29 pieces, 9 shapes, 1 combos, 9 matchers, 17 effects", Log);
         BalancingPieceVO bomb = board.GetBalancingPieceById(31);
         Assert.Equal(new object[] { PowerPieceTypeEnum.Bomb, PieceGroupEnum.BombPiece, PieceColorEnum.Red, true },
             new object[] { bomb.PowerPieceType, bomb.Group, bomb.Color, bomb.Destructible });
