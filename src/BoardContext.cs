@@ -64,7 +64,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			commandBinder.Bind<CreatureFullyChargedSignal>().To<CreatureFullyChargedCommand>();
 			mediationBinder.Bind<CreatureSelectionView>().To<CreatureSelectionMediator>();
 
-			// The beat: piece switch, matches, effects, falling and refill, goals, hints and the operation player
+			// The beat: piece switch, matches, effects, falling and refill, goals, hints (a shuffle when none), the operation player
 			injectionBinder.Bind<IBalancingBoardGoalSettingsParser>().To<BalancingBoardGoalSettingsParser>();
 			injectionBinder.Bind<BoardGoalDataModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<BoardCollectionModel>().ToSingleton();
@@ -84,6 +84,7 @@ namespace com.elroria.puzzlerone.board.bootstrap
 			injectionBinder.Bind<IFlagRefillCalculator>().To<FlagRefillCalculator>().ToSingleton();
 			injectionBinder.Bind<IPieceAttachedLockerRefillCalculator>().To<PieceAttachedLockerRefillCalculator>().ToSingleton();
 			injectionBinder.Bind<IMatchHintFactory>().To<MatchHintFactory>().ToSingleton();
+			injectionBinder.Bind<IShuffleCalculator>().To<ShuffleCalculator>().ToSingleton();
 			injectionBinder.Bind<GoalCalculator>().ToSingleton();
 			injectionBinder.Bind<IGoalCalculator>().ToValue(injectionBinder.GetInstance<GoalCalculator>());
 			injectionBinder.Bind<IEffectCalculator>().To<EffectCalculator>().ToSingleton();

@@ -26,6 +26,18 @@ public class BeatTests : HostRun
         "3451433"
     };
 
+    /// <summary>No match stands and no switch makes one.</summary>
+    private static readonly string[] NoMoveBoard =
+    {
+        "1234512",
+        "3451234",
+        "5123451",
+        "2345123",
+        "4512345",
+        "1234512",
+        "3451234"
+    };
+
     private MVCSContext board;
     private readonly List<BoardOperationVO> operations = new List<BoardOperationVO>();
 
@@ -75,6 +87,12 @@ public class BeatTests : HostRun
         GetBoard<SwitchPiecesTrigger>()
             .Execute(new SwitchPieceVO { SwitchedPiece = switchedPiece, RelatedPiece = relatedPiece });
         Assert.False(GetBoard<BoardDataModel>().InteractionEnabled);
+        PlayOut();
+    }
+
+    /// <summary>Lets the board's time run until every operation dispatched is played.</summary>
+    private void PlayOut()
+    {
         IOperationStepCalculator steps = GetBoard<IOperationStepCalculator>();
         int lastStep = operations.Max(operation => operation.Step);
         for (int frame = 0; steps.GetActiveStep() <= lastStep; frame++)
@@ -176,6 +194,30 @@ public class BeatTests : HostRun
         Assert.Equal(new Point(2, 3), hint.TargetSwitchPosition);
         Assert.Equal(5, hint.MatchPointList.Count);
         Assert.True(hint.SpecialHint);
+    }
+
+    [Fact]
+    public void ABoardWithNoMoveIsShuffledIntoOneWithAHintAndAMoveCanBeMade()
+    {
+        StartBoard(NoMoveBoard);
+        List<BoardPieceVO> pieces = BoardVo.PieceList.ToList();
+
+        GetBoard<CalculateSwitchHintSignal>().Dispatch(new SwitchHintSettingsVO("test"));
+
+        Assert.Contains("[BOARD] No switch hint", Log);
+        Assert.Contains("[BOARD] Board shuffled: ", Log);
+        Assert.Equal(pieces.OrderBy(piece => piece.Name), BoardVo.PieceList.OrderBy(piece => piece.Name));
+        AssertBoardSettled();
+        BoardSwitchHintVO hint = GetBoard<BoardDataModel>().SwitchHintVo;
+        Assert.Contains(operations, operation => operation.Type == BoardOperationTypeEnum.BoardShuffleStart);
+        PlayOut();
+        Assert.True(GetBoard<BoardDataModel>().InteractionEnabled);
+
+        Switch(At(hint.NeighbourPointToShapeMatch.X, hint.NeighbourPointToShapeMatch.Y),
+            At(hint.TargetSwitchPosition.X, hint.TargetSwitchPosition.Y));
+
+        Assert.Equal(1, GetBoard<BoardDataModel>().MovesMade);
+        AssertBoardSettled();
     }
 
     [Fact]
