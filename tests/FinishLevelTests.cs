@@ -27,12 +27,6 @@ public class FinishLevelTests : HostRun
         return board.injectionBinder.GetInstance<T>();
     }
 
-    private static T GetMap<T>()
-    {
-        var bootstrap = GameObject.Find("LevelMapContext").GetComponent<com.elroria.puzzlerone.map.bootstrap.LevelMapContextBootstrap>();
-        return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
-    }
-
     /// <summary>Starts the game with one creature owned, once the map shows.</summary>
     private void StartGame(int port)
     {

@@ -41,6 +41,13 @@ public abstract class HostRun : GameRun
         return ((MVCSContext)Context.firstContext).injectionBinder.GetInstance<T>();
     }
 
+    /// <summary>The map scene's context's instance of T.</summary>
+    protected static T GetMap<T>()
+    {
+        var bootstrap = GameObject.Find("LevelMapContext").GetComponent<com.elroria.puzzlerone.map.bootstrap.LevelMapContextBootstrap>();
+        return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
+    }
+
     /// <summary>Runs frames in real time until the log holds the line.</summary>
     protected void RunUntil(string line)
     {

@@ -29,12 +29,6 @@ public class LevelMapTests : HostRun
         RunUntilMapShown();
     }
 
-    private static T GetMap<T>()
-    {
-        var bootstrap = GameObject.Find("LevelMapContext").GetComponent<LevelMapContextBootstrap>();
-        return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
-    }
-
     private static Transform Map(string path)
     {
         return GameObject.Find("LevelMapContext").transform.Find("MapView/" + path);
