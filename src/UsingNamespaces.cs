@@ -22,3 +22,7 @@ namespace com.elroria.puzzlerone.common.extensions.time.impl
 namespace Assets.Scripts.View.Board.Creatures
 {
 }
+
+namespace com.elroria.puzzlerone.common.fileLoading.model.generic
+{
+}
