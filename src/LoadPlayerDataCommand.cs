@@ -1,4 +1,5 @@
 using com.elroria.cyleNor;
+using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
 using strange.extensions.command.impl;
 using com.elroria.puzzlerone.common.preferences;
 
@@ -14,6 +15,9 @@ public class LoadPlayerDataCommand : Command
 
     [Inject]
     public GameStateModel GameStateModel { get; set; }
+
+    [Inject]
+    public LocalProtoRequestSignal LocalProtoRequestSignal { get; set; }
     #endregion
 
     public override void Execute()
@@ -53,5 +57,8 @@ public class LoadPlayerDataCommand : Command
             GameStateModel.HardCurrency = (ulong)Preferences.GetInt("playerHardCurrency", 0);
             CyleNor.Log("Loaded PlayerHardCurrency: " + GameStateModel.HardCurrency, LogMessageType.NETWORK);
         }
+
+        GameStateModel.CurrentGameState = new GameState();
+        LocalProtoRequestSignal.Dispatch(new LocalProtoRequestVO(GameStateModel.CurrentGameState));
     }
 }

@@ -100,6 +100,25 @@ public class FinishLevelTests : HostRun
     }
 
     [Fact]
+    public void ASecondStartReadsBackTheSavedGameStateWithTheLevelTheFirstWon()
+    {
+        Server = new GameServer();
+        MeetTheGoal(Server.Port, 0);
+        CloseWinFloater();
+        RunUntil("[UI] Floater of the player over level 2");
+
+        Application.Quit();
+        PlayerLoop.Reset();
+        int secondStart = Log.Length;
+        StartHost(Server.Port);
+
+        RunUntil("[UI] Floater of the player over level 2", secondStart);
+        Frames(2);
+        GetMap<ShowStartLevelDialogSignal>().Dispatch(GetMap<LevelMapLayoutModel>().GetLevelByOrdinal(2));
+        RunUntil("Window " + UIDialogConstants.START_LEVEL + " opened", secondStart);
+    }
+
+    [Fact]
     public void TheWinFloaterClosedWithMovesLeftAppliesTheLastHurrayWhichThenFinishesTheLevel()
     {
         MeetTheGoal(ClosedPort(), 3);

@@ -48,11 +48,11 @@ public abstract class HostRun : GameRun
         return ((MVCSContext)bootstrap.context).injectionBinder.GetInstance<T>();
     }
 
-    /// <summary>Runs frames in real time until the log holds the line.</summary>
-    protected void RunUntil(string line)
+    /// <summary>Runs frames in real time until the log holds the line (from the given position on).</summary>
+    protected void RunUntil(string line, int from = 0)
     {
         var clock = Stopwatch.StartNew();
-        while (!Log.Contains(line))
+        while (Log.IndexOf(line, from, StringComparison.Ordinal) < 0)
         {
             Assert.True(clock.Elapsed.TotalSeconds < 10, "No log line: " + line);
             Frames(1);
