@@ -27,4 +27,16 @@ public class CreatureInventoryModel
 		}
 		return result;
 	}
+
+	/// <summary>
+	/// Gives the player the creature that the level unlocks, where it has one and no level of it is owned.
+	/// </summary>
+	public void AddUnlockedCreature(LevelMapLevelBalancingVO level)
+	{
+		string creatureId = level.UnlockCreatureId;
+		if (!string.IsNullOrEmpty(creatureId) && GetCreatureMaxLevelById(creatureId) == null)
+		{
+			_creatures.Add(new CreatureVO { BalancingCreature = BalancingCreatureModel.GetCreatureById(creatureId) });
+		}
+	}
 }

@@ -17,6 +17,9 @@ public class FinishLevelResponseHandlerCommand : AGameServerMessageCommand<PushG
     public LocalProtoSaveSignal LocalProtoSaveSignal { get; set; }
 
     [Inject]
+    public GameStateModelUpdatedSignal GameStateModelUpdatedSignal { get; set; }
+
+    [Inject]
     public RefreshMapSignal RefreshMapSignal { get; set; }
 
     [Inject]
@@ -78,6 +81,7 @@ public class FinishLevelResponseHandlerCommand : AGameServerMessageCommand<PushG
         {
             GameStateModel.CurrentGameState = MessageObject.GameState;
             LocalProtoSaveSignal.Dispatch(new LocalProtoRequestVO(MessageObject.GameState));
+            GameStateModelUpdatedSignal.Dispatch(GameStateModelUpdateEnum.GameState);
             // Off the map scene, no refresh is sent; the saved state is picked up when the map is
             // next shown.
             if (SceneLoader.Instance.CurrentScene == SceneLoader.Scene.MAP)

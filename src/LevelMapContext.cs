@@ -18,10 +18,7 @@ namespace com.elroria.puzzlerone.map.bootstrap
 		{
 			// The map's data, its players and the player's progress on it
 			injectionBinder.Bind<IEpisodesXMLParser>().To<EpisodesXMLParser>();
-			injectionBinder.Bind<ILevelMapBalancingXMLParser>().To<LevelMapBalancingXMLParser>();
-			injectionBinder.Bind<ILevelMapBackgroundXMLParser>().To<LevelMapBackgroundXMLParser>();
 			injectionBinder.Bind<IEpisodesModel>().To<EpisodesModel>().ToSingleton();
-			injectionBinder.Bind<LevelMapLayoutModel>().ToSingleton();
 			injectionBinder.Bind<LevelMapProgressHelper>().ToSingleton();
 			injectionBinder.Bind<LevelMapPlayerModel>().ToSingleton();
 			injectionBinder.Bind<GameStateHelper>().ToSingleton();

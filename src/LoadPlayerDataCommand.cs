@@ -18,6 +18,9 @@ public class LoadPlayerDataCommand : Command
 
     [Inject]
     public LocalProtoRequestSignal LocalProtoRequestSignal { get; set; }
+
+    [Inject]
+    public GameStateModelUpdatedSignal GameStateModelUpdatedSignal { get; set; }
     #endregion
 
     public override void Execute()
@@ -60,5 +63,6 @@ public class LoadPlayerDataCommand : Command
 
         GameStateModel.CurrentGameState = new GameState();
         LocalProtoRequestSignal.Dispatch(new LocalProtoRequestVO(GameStateModel.CurrentGameState));
+        GameStateModelUpdatedSignal.Dispatch(GameStateModelUpdateEnum.GameState);
     }
 }

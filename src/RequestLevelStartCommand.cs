@@ -26,9 +26,6 @@ public class RequestLevelStartCommand : Command
 	[Inject]
 	public CreatureInventoryModel CreatureInventoryModel { get; set; }
 
-	[Inject]
-	public BalancingCreatureModel BalancingCreatureModel { get; set; }
-
 	public override void Execute()
 	{
 		ClientGameStateModel.SelectedLevel = Payload.Level;
@@ -37,11 +34,7 @@ public class RequestLevelStartCommand : Command
 		CyleNor.Log("Level " + Payload.Level.LevelOrdinal + " starts (" + Payload.StartType + ")", LogMessageType.UI);
 		for (int ordinal = 1; ordinal <= Payload.Level.LevelOrdinal; ordinal++)
 		{
-			string creatureId = LevelMapLayoutModel.GetLevelByOrdinal(ordinal).UnlockCreatureId;
-			if (!string.IsNullOrEmpty(creatureId) && CreatureInventoryModel.GetCreatureMaxLevelById(creatureId) == null)
-			{
-				CreatureInventoryModel.GetAll().Add(new CreatureVO { BalancingCreature = BalancingCreatureModel.GetCreatureById(creatureId) });
-			}
+			CreatureInventoryModel.AddUnlockedCreature(LevelMapLayoutModel.GetLevelByOrdinal(ordinal));
 		}
 		StartLevelRequestSignal.Dispatch(Payload.Level.LevelOrdinal);
 		SceneLoader.Instance.LoadScene(SceneLoader.Scene.BOARD);

@@ -21,6 +21,9 @@ public class StartLevelResponseHandlerCommand : AGameServerMessageCommand<PushGa
     public LocalProtoSaveSignal LocalProtoSaveSignal { get; set; }
 
     [Inject]
+    public GameStateModelUpdatedSignal GameStateModelUpdatedSignal { get; set; }
+
+    [Inject]
     public RefreshMapSignal RefreshMapSignal { get; set; }
 
     [Inject]
@@ -77,6 +80,7 @@ public class StartLevelResponseHandlerCommand : AGameServerMessageCommand<PushGa
                 {
                     GameStateModel.CurrentGameState = MessageObject.GameState;
                     LocalProtoSaveSignal.Dispatch(new LocalProtoRequestVO(MessageObject.GameState));
+                    GameStateModelUpdatedSignal.Dispatch(GameStateModelUpdateEnum.GameState);
                 }
                 break;
             case PushGameStateResponse.CustomError.PLAYER_CHEATED:
@@ -85,6 +89,7 @@ public class StartLevelResponseHandlerCommand : AGameServerMessageCommand<PushGa
                 {
                     GameStateModel.CurrentGameState = MessageObject.GameState;
                     LocalProtoSaveSignal.Dispatch(new LocalProtoRequestVO(MessageObject.GameState));
+                    GameStateModelUpdatedSignal.Dispatch(GameStateModelUpdateEnum.GameState);
                 }
                 break;
         }

@@ -96,6 +96,23 @@ public class AutoTestTests : HostRun
     }
 
     /// <summary>
+    /// Level 3 opened first by a new player: its unlock completes levels 1 and 2, whose creatures are owned, and so
+    /// preloaded, before the level opens; the board shows with them and the bot plays it.
+    /// </summary>
+    [Fact]
+    public void ALevelOpenedFirstOnANewPlayerShowsWithTheCreaturesOfTheLevelsBeforeIt()
+    {
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        RunUntil("[NETWORK] Connected to the game server");
+        Program.PlaceAutoTestBot(3, 3);
+
+        RunUntilLogged("Level completed: 3 Win");
+        Assert.DoesNotContain("EXCEPTION", Log);
+    }
+
+    /// <summary>
     /// A board that takes no input for more than 180 s of game time (the bot plays at ten times the speed) ends the play:
     /// the level is saved and sent as a quit and the map comes back.
     /// </summary>

@@ -105,12 +105,17 @@ namespace com.elroria.puzzlerone.main.bootstrap
 			injectionBinder.Bind<TutorialModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<IBalancingCreaturesParser>().To<BalancingCreaturesParser>();
 
-			// Level map: the map scene's context binds the map; shared with the other scenes are the map's refresh, the game
-			// mode, the game state's updates and the check, after a level, of the friends beaten or passed
+			// Level map: the map scene's context binds the map; shared with the other scenes are the map's levels, its
+			// refresh, the game mode, the game state's updates (the creatures its completed levels unlock) and the check,
+			// after a level, of the friends beaten or passed
+			injectionBinder.Bind<ILevelMapBalancingXMLParser>().To<LevelMapBalancingXMLParser>();
+			injectionBinder.Bind<ILevelMapBackgroundXMLParser>().To<LevelMapBackgroundXMLParser>();
+			injectionBinder.Bind<LevelMapLayoutModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<RefreshMapSignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<RefreshMapSignal>().To<RefreshMapCommand>();
 			injectionBinder.Bind<IGameModeModel>().To<GameModeModel>().ToSingleton().CrossContext();
 			injectionBinder.Bind<GameStateModelUpdatedSignal>().ToSingleton().CrossContext();
+			commandBinder.Bind<GameStateModelUpdatedSignal>().To<AddUnlockedCreaturesCommand>();
 			injectionBinder.Bind<FriendUpdateCheckBeatenSignal>().ToSingleton().CrossContext();
 			injectionBinder.Bind<FriendUpdateCheckPassedSignal>().ToSingleton().CrossContext();
 			commandBinder.Bind<FriendUpdateCheckBeatenSignal>().To<FriendUpdateCheckBeatenCommand>();
