@@ -37,6 +37,15 @@ public class AutoTestTests : HostRun
         }
     }
 
+    /// <summary>Starts the program against the game server stand-in, until the map shows and the game is online.</summary>
+    private void StartOnlineOnMap()
+    {
+        Server = new GameServer();
+        StartHost(Server.Port);
+        RunUntil("[STARTUP] Scene loaded: MAP");
+        RunUntil("[NETWORK] Connected to the game server");
+    }
+
     /// <summary>Loads the board scene for the level, as picked on the map, with one creature owned.</summary>
     private MVCSContext LoadBoard(int level)
     {
@@ -62,10 +71,7 @@ public class AutoTestTests : HostRun
     [Fact]
     public void TheBotOpensAndPlaysTheLevelsOfItsRange()
     {
-        Server = new GameServer();
-        StartHost(Server.Port);
-        RunUntil("[STARTUP] Scene loaded: MAP");
-        RunUntil("[NETWORK] Connected to the game server");
+        StartOnlineOnMap();
         Program.PlaceAutoTestBot(1, 2);
 
         RunUntilLogged("Level completed: 1 Win");
@@ -83,10 +89,7 @@ public class AutoTestTests : HostRun
     [Fact]
     public void ALockedLevelIsUnlockedThroughTheServer()
     {
-        Server = new GameServer();
-        StartHost(Server.Port);
-        RunUntil("[STARTUP] Scene loaded: MAP");
-        RunUntil("[NETWORK] Connected to the game server");
+        StartOnlineOnMap();
         var bot = new GameObject("Bot").AddComponent<Reactor>();
         bot.gameObject.AddComponent<MapNavigator>();
         bot.root = new Root { Child = new Action_IMapNavigator_UnlockLevel { levelOrdinal = new ReactVariableProxy<ReactInt>(new ReactInt { Value = 3 }) } };
@@ -102,10 +105,7 @@ public class AutoTestTests : HostRun
     [Fact]
     public void ALevelOpenedFirstOnANewPlayerShowsWithTheCreaturesOfTheLevelsBeforeIt()
     {
-        Server = new GameServer();
-        StartHost(Server.Port);
-        RunUntil("[STARTUP] Scene loaded: MAP");
-        RunUntil("[NETWORK] Connected to the game server");
+        StartOnlineOnMap();
         Program.PlaceAutoTestBot(3, 3);
 
         RunUntilLogged("Level completed: 3 Win");
