@@ -288,8 +288,6 @@ public class BoardAutoBot : ReactCoroutine
 		_boardCreatureModel = null;
 		_boardCreatureHelper = null;
 		_levelResultVOFactory = null;
-		MatchHintTestResultVar = null;
-		ComboHintTestResultVar = null;
 		_saveLevelResultSignal = null;
 		_boardCompleteGameSignal = null;
 
