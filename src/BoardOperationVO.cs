@@ -23,7 +23,7 @@ public class BoardOperationVO : IComparable {
             if (Type == BoardOperationTypeEnum.PieceAddedGeneric) return 1;
             if (otherOp.Type == BoardOperationTypeEnum.PieceAddedGeneric) return -1;
             
-            return -1;
+            return 0;
         }       
         
         return ActivationTime.CompareTo(otherOp.ActivationTime);
