@@ -168,21 +168,10 @@ public class BombAndLineComboEffectHelper : PieceEffectHelperBase
                     boardOperationList.AddRange(destructionOperationList);
                 }
             }
-
-            // These adds run for every neighbour, so the list gains a fresh copy of both pieces on
-            // each pass.
-            if (null != PieceVO)
-            {
-                activationPieceList.Add(PieceVO);
-            }
-            if (null != PieceVO2)
-            {
-                activationPieceList.Add(PieceVO2);
-            }
-
-            // Called once per neighbour, even for neighbours skipped by the check above.
-            _commonEffectProcess.RegisterPieceGroupDestruction(step, BoardVo, PieceRemoveContextEnum.BombHorizontalLinePieceCombo, BoardVo.ProcessingStateVo.CascadeCount, destructionParamsVO, activationPieceList, null, false);
         }
+
+        // Called once for the whole group, after every neighbour has been handled.
+        _commonEffectProcess.RegisterPieceGroupDestruction(step, BoardVo, PieceRemoveContextEnum.BombHorizontalLinePieceCombo, BoardVo.ProcessingStateVo.CascadeCount, destructionParamsVO, activationPieceList, null, false);
     }
 
     void RemoveComboPieces(int step, List<BoardOperationVO> boardOperationList)
