@@ -102,8 +102,8 @@ namespace Core.Logging
             {
                 // The cast assumes the underlying logger is a log4net Hierarchy Logger.
                 var logger = (Logger)_realLogger.Logger;
-                Level level = logger.Level;
-                // If the level is not in the map, for example a null inherited level, IndexOf
+                Level level = logger.EffectiveLevel;
+                // If the level is not in the map, IndexOf
                 // returns -1 and that value is cast straight into the enum.
                 int ind = Array.IndexOf(LogLevelsMap.map, level);
                 CoreLogLevel logLevel = (CoreLogLevel)ind;
