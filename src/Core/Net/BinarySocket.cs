@@ -96,6 +96,9 @@ namespace Core.Net
                 return;
 			}
 
+            _getHostEntryDone = false;
+            _ipHostInfo = null;
+
             // A one-second timer checks whether the lookup thread has finished, so the connection
             // starts from a timer thread rather than the resolver thread.
             if (_getHostEntryTimer == null) 
@@ -284,14 +287,14 @@ namespace Core.Net
 				return;
 			}
 
-			// Available is read again for the Receive call, so the count can differ from the one
-			// used to size the buffer.
-			if (_socket.Available > 0) 
+			// Available is read once, so the Receive count matches the one used to size the buffer.
+			int available = _socket.Available;
+			if (available > 0) 
 			{   
-				ResizeBufferSize(receiveState, _socket.Available);
+				ResizeBufferSize(receiveState, available);
 
 				SocketError errorCode;
-				receiveState.LastBytesCount = _socket.Receive (receiveState.Buffer, receiveState.Offset, _socket.Available, 0, out errorCode);
+				receiveState.LastBytesCount = _socket.Receive (receiveState.Buffer, receiveState.Offset, available, 0, out errorCode);
 
 				logger.Debug ("Socket received: " + receiveState.LastBytesCount + " bytes | current buffer size " + receiveState.Buffer.Length + "\n");
 
@@ -343,7 +346,7 @@ namespace Core.Net
 
 			if (sendState.TotalBytesCount > sendState.LastBytesCount)
 			{
-				sendState.Offset = sendState.LastBytesCount;
+				sendState.Offset += sendState.LastBytesCount;
 			}
 			sendState.TotalBytesCount -= sendState.LastBytesCount;
 
