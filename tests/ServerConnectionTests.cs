@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Com.ElroRia.CasualUI;
 using Com.Elroria.Echaplatformserver.Protobuf.Common;
 using Com.Elroria.Echaplatformserver.Protobuf.Gamestate;
@@ -27,6 +29,22 @@ public class ServerConnectionTests : HostRun
         Server.Dispose();
         RunUntil("Lost the connection to the game server");
         Assert.True(CasualUIManager.Instance.ExistOpenWindow(UIDialogConstants.NO_SERVER_CONNECTION));
+    }
+
+    [Fact]
+    public void AFrameShorterThanItsHeaderDropsTheConnection()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        StartHost(((IPEndPoint)listener.LocalEndpoint).Port);
+        RunUntil("Connected to the game server");
+
+        using (TcpClient client = listener.AcceptTcpClient())
+        {
+            client.GetStream().Write(new byte[] { 0, 0, 0, 0 }, 0, 4);
+            RunUntil("Lost the connection to the game server");
+        }
+        listener.Stop();
     }
 
     [Fact]

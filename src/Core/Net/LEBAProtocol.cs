@@ -150,7 +150,16 @@ namespace Core.Net
                 _connection.Receive(_receiveState);
                 if (_receiveState.LastBytesCount > 0)
                 {
-                    ProcessRawData(_receiveState);
+                    try
+                    {
+                        ProcessRawData(_receiveState);
+                    }
+                    catch (LEBAProtocolException e)
+                    {
+                        logger.Warn("LEBAProtocol received invalid data: " + e.Message);
+                        _connection.HandleLostConnection();
+                        break;
+                    }
                 }
 
                 // Send all messages in the sendqueue.
@@ -208,6 +217,10 @@ namespace Core.Net
             {
                 ConnectionError clone = _connection.ConnectionError.clone();
                 _connection.ConnectionError = null;
+                if (_workerThread != null)
+                {
+                    StopWorker();
+                }
                 OnConnectionFailedInvocator(clone);
                 _hadConnectionOnLastUpdate = false;
                 return;
