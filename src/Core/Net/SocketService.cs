@@ -80,6 +80,7 @@ namespace Core.Net
 		    logger.Debug("Socket Service will now disconnect");
 		    _protocol.OnConnectionLostHandler -= OnConnectionLost;
 		    _protocol.Disconnect();
+		    _protocol.OnUnsentMessagesHandler -= OnUnsentMessages;
 	    }
 
         /// <summary>
