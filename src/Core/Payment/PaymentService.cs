@@ -43,6 +43,8 @@ namespace Core.Payment
 		private readonly IPaymentShop _activePaymentShop;
 		
 		private Action<bool> _customGameInitCallback;
+		
+		private int _pendingProductInfoRequests;
         #endregion
         
         /// <summary>
@@ -143,9 +145,12 @@ namespace Core.Payment
                 return;
             }
             
-            // Subscribes for a single reply. DiscountedProductInfosReceived removes itself on the
-            // first response, so the shop must answer each call exactly once.
-            _activePaymentShop.OnProductInfosReceived += DiscountedProductInfosReceived;
+            // Subscribes once while requests are pending. DiscountedProductInfosReceived removes itself
+            // when the last pending reply arrives, so the shop must answer each call exactly once.
+            if(_pendingProductInfoRequests++ == 0)
+            {
+                _activePaymentShop.OnProductInfosReceived += DiscountedProductInfosReceived;
+            }
 
             var packageList = new List<IPaymentPackage>();
             for(var i = 0; i < packages.Length; i++)
@@ -172,7 +177,11 @@ namespace Core.Payment
 
         private void DiscountedProductInfosReceived(IPaymentPackage[] packages)
         {
-            _activePaymentShop.OnProductInfosReceived -= DiscountedProductInfosReceived;
+            if(--_pendingProductInfoRequests <= 0)
+            {
+                _pendingProductInfoRequests = 0;
+                _activePaymentShop.OnProductInfosReceived -= DiscountedProductInfosReceived;
+            }
             
             // A null reply from the shop is forwarded as null rather than as an empty array.
             if(packages == null)
