@@ -39,14 +39,17 @@ namespace Core.SSLValidation
 
 		/// <summary>
 		/// Has the ServerCertificateValidationCallback signature. It accepts when there are no
-		/// policy errors. Otherwise it accepts when any certificate in the chain has a hash listed
-		/// in RootCertificates.
+		/// policy errors. When the only errors are in the chain, it accepts when any certificate in
+		/// the chain has a hash listed in RootCertificates.
 		/// </summary>
 		public bool ValidateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
 		{
 
 			if (sslPolicyErrors == SslPolicyErrors.None)
 				return true;
+
+			if (sslPolicyErrors != SslPolicyErrors.RemoteCertificateChainErrors)
+				return false;
 
 			foreach (X509ChainElement element in chain.ChainElements)
 			{
@@ -169,7 +172,7 @@ namespace Core.SSLValidation
 		{
 			if (RootCertificates.ContainsKey(key))
 			{
-				if (!Mappings.ContainsValue(RootCertificates[key]))
+				if (!Mappings.ContainsValue(key))
 				{
 					RootCertificates.Remove(key);
 				}
@@ -217,7 +220,8 @@ namespace Core.SSLValidation
 			if (Uri.IsWellFormedUriString(uri, UriKind.Absolute))
 			{
 				// The callback applies to every request in the process, not only this one.
-				// TempValidation removes itself on its first call, so it fires once.
+				// TempValidation removes itself on its first call, so it fires once; the finally
+				// removes it when no handshake takes place.
 				ServicePointManager.ServerCertificateValidationCallback += TempValidation;
 				try
 				{
@@ -248,6 +252,10 @@ namespace Core.SSLValidation
 				catch (System.Security.SecurityException)
 				{
 
+				}
+				finally
+				{
+					ServicePointManager.ServerCertificateValidationCallback -= TempValidation;
 				}
 
 
