@@ -104,13 +104,19 @@ public class CreatureSelectionView : View
 
         // New creature, bring it to the top
         _focusedItem = 0;
+        ItemAnchor.DOKill();
+        ItemAnchor.localPosition = new Vector3(0f, ItemAnchor.localPosition.y, ItemAnchor.localPosition.z);
+        OnScrollViewMove();
 
         // Disable scrolling if we don't have enough items
         if (_itemList.Count <= VisibleItems)
         {
-            // _draggable is only ever set back to true after a snap completes, so a later longer
-            // list stays undraggable unless that happens.
+            // A later longer list turns dragging back on below.
             _draggable = false;
+        }
+        else
+        {
+            _draggable = true;
         }
 
         UpdateClickability();
