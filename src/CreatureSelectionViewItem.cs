@@ -45,6 +45,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
 
     private int _currentLevel;
     private Collider _collider;
+    private Vector3? _anchorLocalOrigin;
 
     /// <summary>
     /// Three shades per colour, matching ColoredBackgrounds[0..2]. None is the grey used for
@@ -93,7 +94,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
         if (_currentLevel < MaxLevel)
         {
             // Slot _currentLevel is the one after the filled steps, because SetupLevel fills
-            // indices 0 to _currentLevel inclusive.
+            // indices 0 to _currentLevel - 1.
             EvolutionStepSprites[_currentLevel].spriteId = EvolutionStepSprites[_currentLevel].GetSpriteIdByName(canEvolve ? "evolve_step_next" : "evolve_step_empty");
         }
     }
@@ -119,8 +120,13 @@ public class CreatureSelectionViewItem : MonoBehaviour
 
         if (_creature != null)
         {
-            // These three ids shift the anchor left by 0.065. The shift adds up on each re-setup
-            // because the anchor is never reset.
+            // These three ids shift the anchor left by 0.065. The anchor is reset to its original
+            // position on each re-setup first.
+            if (_anchorLocalOrigin == null)
+            {
+                _anchorLocalOrigin = CreatureAnchor.transform.localPosition;
+            }
+            CreatureAnchor.transform.localPosition = _anchorLocalOrigin.Value;
             if (CreatureVo.BalancingCreature.Id == "300045" || CreatureVo.BalancingCreature.Id == "300046" ||
                 CreatureVo.BalancingCreature.Id == "300047")
             {
@@ -188,7 +194,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
         _currentLevel = creatureLevel.Level;
         for (int i = 0; i < MaxLevel; i++)
         {
-            EvolutionStepSprites[i].spriteId = EvolutionStepSprites[i].GetSpriteIdByName(i <= _currentLevel ? "evolve_step_full" : "evolve_step_empty");
+            EvolutionStepSprites[i].spriteId = EvolutionStepSprites[i].GetSpriteIdByName(i < _currentLevel ? "evolve_step_full" : "evolve_step_empty");
         }
     }
 
