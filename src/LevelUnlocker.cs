@@ -98,6 +98,14 @@ public class LevelUnlocker : ReactCoroutine
 
 	protected override void OnFinish()
 	{
+		if (_serverResponseSignal != null)
+		{
+			_serverResponseSignal.RemoveListener(OnServerResponse);
+		}
+		if (_gameStateModelUpdatedSignal != null)
+		{
+			_gameStateModelUpdatedSignal.RemoveListener(OnGameStateModelUpdated);
+		}
 		CleanInjects();
 		base.OnFinish();
 	}
