@@ -324,6 +324,7 @@ public class MapView : View
 					if(!MapAnimationExists(animationName))
 					{
 						GameObject mapAnimation = Instantiate<GameObject>(animationSet.transform.GetChild(i).gameObject);
+						mapAnimation.name = animationName;
 						CreateMapAnimation(mapAnimation, parent, baseRect);
 					}
 					else
