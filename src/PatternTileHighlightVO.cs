@@ -52,6 +52,7 @@ public class PatternTileHighlightVO
 	public void CopyFrom (PatternTileHighlightVO source)
     {
 	    Name = source.Name;
+	    State = source.State;
         
         Column = source.Column;        
         Row = source.Row;
