@@ -83,12 +83,12 @@ public class PlayerFloaterView : strange.extensions.mediation.impl.View, IMapInt
         transform.DOPath(path.ToArray(), 1.8f, PathType.CatmullRom, PathMode.Ignore)
             .SetDelay(1.0f)
             .OnUpdate(TrackPlayerFloater)
-            .OnWaypointChange(MovementCompleteHandler);
+            .OnComplete(() => MovementCompleteHandler(0));
     }
 
     /// <summary>
-    /// The callback runs once, when DOTween reports waypoint index 0, and is then cleared so later
-    /// waypoint changes don't repeat it.
+    /// The callback runs once, when the path tween completes, and is then cleared so it doesn't
+    /// repeat.
     /// </summary>
     private void MovementCompleteHandler(int waypoint)
     {

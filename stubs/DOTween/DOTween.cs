@@ -2,8 +2,7 @@
 // only the members the built files call. Tweens advance with the frame loop (Time.deltaTime, after their delay) in a
 // hidden [DOTween] object that survives scene loads: the eased progress is applied to the target, loops restart or go
 // back and forth (-1 for ever), OnUpdate runs each frame and OnComplete at the end. DOKill stops a target's tweens. A
-// path tween moves a transform along its waypoints, an equal share of the time each, and tells each waypoint it
-// reaches (0 when it starts).
+// path tween moves a transform along its waypoints, an equal share of the time each.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,8 +10,6 @@ using UnityEngine;
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
-
-    public delegate void TweenCallback<in T>(T value);
 
     public delegate void DOSetter<in T>(T value);
 
@@ -88,7 +85,6 @@ namespace DG.Tweening
 
     public class Tweener : Tween
     {
-        internal TweenCallback<int> onWaypointChange;
     }
 
     public static class TweenSettingsExtensions
@@ -121,12 +117,6 @@ namespace DG.Tweening
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
         {
             t.onComplete = action;
-            return t;
-        }
-
-        public static T OnWaypointChange<T>(this T t, TweenCallback<int> action) where T : Tweener
-        {
-            t.onWaypointChange = action;
             return t;
         }
     }
@@ -166,16 +156,11 @@ namespace DG.Tweening
             var points = new List<Vector3> { target.position };
             points.AddRange(path);
             var tween = new Tweener { target = target, duration = duration };
-            int waypoint = -1;
             tween.apply = t =>
             {
                 float along = t * (points.Count - 1);
                 int from = Mathf.Min((int)along, points.Count - 2);
                 if (from >= 0) target.position = points[from] + (points[from + 1] - points[from]) * (along - from);
-                while (waypoint < (int)along && waypoint < path.Length)
-                {
-                    tween.onWaypointChange?.Invoke(++waypoint);
-                }
             };
             return DOTween.Add(tween);
         }
