@@ -74,7 +74,7 @@ namespace Thrift.Collections
             foreach (var item in enumerable)
             {
                 var ienumerable = item as IEnumerable;
-                var hashItem = ienumerable == null ? item.GetHashCode() : TCollections.GetHashCode(ienumerable);
+                var hashItem = ienumerable == null ? (item == null ? 0 : item.GetHashCode()) : TCollections.GetHashCode(ienumerable);
                 // Multiplying before the xor makes the hash depend on order, as Equals does. For
                 // item hashes 1 then 2 this gives 399; for 2 then 1 it gives 795. Overflow wraps
                 // under the default unchecked arithmetic.
