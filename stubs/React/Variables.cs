@@ -170,7 +170,7 @@ public class ReactVariableProxy<T> : IReactVariableProxy where T : class, IReact
 
     public object VariableValue
     {
-        get { return ((IReactVariable)Variable).Value; }
+        get { return Variable.Value; }
     }
 
     public void SetBlackboard(IBlackboard blackboard, bool isFromGlobalBlackboard)
