@@ -263,8 +263,7 @@ namespace Com.Elroria.Echaplatformserver.Protobuf.Approvalcheck
             Com.Elroria.Echaplatformserver.Protobuf.Common.ResponseHeader.Serialize(memStream, instance.Header);
             // Example: a header that serializes to 6 bytes is written as 0A 06 followed by those 6
             // bytes.
-            var protoPreKeyVal = (uint) memStream.Length;
-            SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, protoPreKeyVal);
+            SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, (uint) memStream.Length);
             memStream.WriteTo(stream);
             
             
