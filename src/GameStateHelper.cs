@@ -107,8 +107,7 @@ public class GameStateHelper
                 {
                     if(oldGate.FriendGateId == newGate.FriendGateId)
                     {
-                        FriendGateData old = oldGate;
-                        if (FriendGateVO.IsLocked(old))
+                        if (FriendGateVO.IsLocked(oldGate))
                         {
                             return (int) newGate.FriendGateId;
                         }
