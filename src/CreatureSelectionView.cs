@@ -89,7 +89,7 @@ public class CreatureSelectionView : View
         {
             CreatureInventoryListItemVO item = itemList[i];
             CreatureVO creatureVo = item.CreatureVo;
-            var instance = (Transform)Instantiate(ItemPrefab);
+            var instance = Instantiate(ItemPrefab);
             instance.parent = ItemAnchor;
             // Item 0 sits one offset left of the anchor, so with the anchor at 0 items 0, 1 and 2
             // fill the three slots at -3.8, 0 and 3.8.
@@ -181,7 +181,7 @@ public class CreatureSelectionView : View
             // The thumb covers one of the possible scroll stops. With 5 items there are 5 - 2 = 3
             // stops, giving a width of 576 / 3 = 192.
             var hideableItems = _itemList.Count - (VisibleItems - 1);
-            width = MaxScrollbarWidth / (float)hideableItems;
+            width = MaxScrollbarWidth / hideableItems;
         }
 
         Scrollbar.dimensions = new Vector3(width, MaxScrollbarHeight, 1f);
@@ -193,8 +193,8 @@ public class CreatureSelectionView : View
         {
             // Divides the track by Count - 2, which matches the stop count used for the thumb
             // width; 5 items give a step of 11.5 / 3.
-            float step = ScrollbarSize / (float)(_itemList.Count - 2);
-            Scrollbar.transform.localPosition = new Vector3(ScrollbarLeft + step * (float)_focusedItem, 0f, 0f);
+            float step = ScrollbarSize / (_itemList.Count - 2);
+            Scrollbar.transform.localPosition = new Vector3(ScrollbarLeft + step * _focusedItem, 0f, 0f);
         }
         else
         {
