@@ -12,8 +12,7 @@ public class RequestServerMessageCommand : Command
     /// </summary>
     public override void Execute()
     {
-        var signalTyp = SignalType;
-        var requestMessageConditionsVo = RequestMessageModel.GetCommandBySignalType(signalTyp);
+        var requestMessageConditionsVo = RequestMessageModel.GetCommandBySignalType(SignalType);
         var createdMessage = RequestMessageModel.BuildServerRequestMessageCommand(requestMessageConditionsVo, (object[])data);
         // The message command is executed before its ids and message are read for queueing.
         createdMessage.Execute();
