@@ -1,7 +1,6 @@
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
 using strange.extensions.injector.api;
-using strange.framework.api;
 using System;
 
 public class StartSplitrunTestCommand : Command
@@ -31,7 +30,7 @@ public class StartSplitrunTestCommand : Command
         // The binding is removed right after resolving, so the ICommand slot stays free for the
         // next scenario command.
         InjectionBinder.Bind<ICommand>().To(commandType);
-        var command = ((IInstanceProvider)InjectionBinder).GetInstance<ICommand>();
+        var command = InjectionBinder.GetInstance<ICommand>();
         InjectionBinder.Unbind<ICommand>();
 
         // Scenario commands read the test from data, not injection.
