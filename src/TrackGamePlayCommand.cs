@@ -5,15 +5,15 @@ public class TrackGamePlayCommand : BaseSplunkTrackingCommand<GamePlayEvent>
     [Inject]
     public GameEventVo GameEventVo { get; set; }
 
-    public override void Populate(GamePlayEvent conectionErrorEvent)
+    public override void Populate(GamePlayEvent gamePlayEvent)
     {
-        base.Populate(conectionErrorEvent);
+        base.Populate(gamePlayEvent);
 
         // The event type is a sub-code in the 4001 to 4007 range; any unmapped game event gives 0.
-        conectionErrorEvent.EventType = GetEventId(GameEventVo.GameEvent);
-        conectionErrorEvent.EventId = 4000;
+        gamePlayEvent.EventType = GetEventId(GameEventVo.GameEvent);
+        gamePlayEvent.EventId = 4000;
         // Example: PlayerCheated with message "Level3" gives "PlayerCheated in Level3".
-        conectionErrorEvent.ErrorMessage = GameEventVo.GameEvent + " in " + GameEventVo.ErrrorMessage;    
+        gamePlayEvent.ErrorMessage = GameEventVo.GameEvent + " in " + GameEventVo.ErrrorMessage;    
     }
 
     /// <summary>
