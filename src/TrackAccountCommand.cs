@@ -9,17 +9,17 @@ public class TrackAccountCommand : BaseSplunkTrackingCommand<AccountSplunkEvent>
     {
     }
 
-    public override void Populate(AccountSplunkEvent startupEvent)
+    public override void Populate(AccountSplunkEvent accountEvent)
     {
         // Runs the base population first so the fields set below are written after it and are not
         // overwritten by defaults.
-        base.Populate(startupEvent);
+        base.Populate(accountEvent);
 
         // The enum's integer value becomes the event type, so reordering the account event enum
         // changes reported values.
-        startupEvent.EventType = (int)AccountEventVo.AccountEvent;
-        startupEvent.EventId = 7000;
-        startupEvent.ErrorMessage = AccountEventVo.ErrrorMessage;    
+        accountEvent.EventType = (int)AccountEventVo.AccountEvent;
+        accountEvent.EventId = 7000;
+        accountEvent.ErrorMessage = AccountEventVo.ErrrorMessage;    
     }
 
     public override AccountSplunkEvent Create()
