@@ -8,15 +8,15 @@ public class TrackVersionCheckErrorCommand : BaseSplunkTrackingCommand<VersionCh
     [Inject]
     public string Message { get; set; }
 
-    public override void Populate(VersionCheckErrorEvent startupEvent)
+    public override void Populate(VersionCheckErrorEvent versionCheckErrorEvent)
     {
-        base.Populate(startupEvent);
+        base.Populate(versionCheckErrorEvent);
 
-        startupEvent.EventId = VersionCheckErrorEvent.EVENT_ID;
+        versionCheckErrorEvent.EventId = VersionCheckErrorEvent.EVENT_ID;
         // The enum's integer value is sent, so reordering the version check enum changes reported
         // types.
-        startupEvent.EventType = (int)VersionCheckEvent;
-        startupEvent.ErrorMessage = Message;    
+        versionCheckErrorEvent.EventType = (int)VersionCheckEvent;
+        versionCheckErrorEvent.ErrorMessage = Message;    
     }
 
     public override VersionCheckErrorEvent Create()
