@@ -10,21 +10,21 @@ public class TrackFacebookLoginCommand : BaseSplunkTrackingCommand<FacebookLogin
         return new FacebookLoginSplunkEvent();
     }
 
-    public override void Populate(FacebookLoginSplunkEvent loadingEvent)
+    public override void Populate(FacebookLoginSplunkEvent facebookLoginEvent)
     {
-        base.Populate(loadingEvent);
+        base.Populate(facebookLoginEvent);
 
         // Login events always use id 6500, apart from the 6000 used for request events.
-        loadingEvent.EventId = 6500;
+        facebookLoginEvent.EventId = 6500;
 
-		loadingEvent.RequestType = FacebookLoginVo.RequestType;
-		loadingEvent.ErrorMessage = FacebookLoginVo.ErrorMessage;
-		loadingEvent.Cancelled = FacebookLoginVo.Cancelled;
+		facebookLoginEvent.RequestType = FacebookLoginVo.RequestType;
+		facebookLoginEvent.ErrorMessage = FacebookLoginVo.ErrorMessage;
+		facebookLoginEvent.Cancelled = FacebookLoginVo.Cancelled;
 
 		// Also writes the outcome to the local log under the Facebook category, so a failed or
 		// cancelled login shows up on the device.
-		com.elroria.cyleNor.CyleNor.Log ("FB SplungLogin: requestType:" + loadingEvent.RequestType
-			+ ", errorMessage: " + loadingEvent.ErrorMessage +
-			", cancelled: " + loadingEvent.Cancelled, com.elroria.cyleNor.LogMessageType.FACEBOOK);
+		com.elroria.cyleNor.CyleNor.Log ("FB SplungLogin: requestType:" + facebookLoginEvent.RequestType
+			+ ", errorMessage: " + facebookLoginEvent.ErrorMessage +
+			", cancelled: " + facebookLoginEvent.Cancelled, com.elroria.cyleNor.LogMessageType.FACEBOOK);
     }
 }
