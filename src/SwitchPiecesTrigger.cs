@@ -130,14 +130,14 @@ public class SwitchPiecesTrigger
 
         _moveMade = false;
 
-        ComboTestResult isCombo = ComboTestCalculator.TestCombos(pieceA, pieceB);
+        ComboTestResult comboTestResult = ComboTestCalculator.TestCombos(pieceA, pieceB);
         // Matches are tested on the step after the switch step, because the switch itself occupies
         // startStep.
         List<MatchTestResultBase> matches = MatchTestCalculator.TestMatchesQuick(BoardDataModel.BoardVo, startStep + 1);
 
         // When illegal movements are enabled, every swap counts as valid, even without a match or
         // combo.
-        bool isMatch = matches.Count > 0 || isCombo.ComboFound || BoardHelper.IllegalMovementsEnabled;
+        bool isMatch = matches.Count > 0 || comboTestResult.ComboFound || BoardHelper.IllegalMovementsEnabled;
         _switchMovePayload = new SwitchMovePayloadVO();
         _switchMovePayload.SwitchDirection = BoardDirectionEnumHelper.GetEnumByVector(direction);
         // Read after relocation, so this is piece A's position after the swap.
@@ -187,13 +187,13 @@ public class SwitchPiecesTrigger
             boardOperations.Add(boardOperation);
 
             //Find out combos
-            if (isCombo.ComboFound)
+            if (comboTestResult.ComboFound)
             {
-                string comboId = isCombo.BalancingComboVO.ActivationEffectId;
+                string comboId = comboTestResult.BalancingComboVO.ActivationEffectId;
                 //If you activate distributed combos then remove the if statement 
                 if (EffectCalculator.ComboEffectHandlingEnable(comboId))
                 {
-                    EffectCalculator.StartHandleComboEffect(comboId, BoardDataModel.BoardVo, isCombo.Piece1, isCombo.Piece2, isCombo.SwitchedPieceIsPiece1, isCombo.BalancingComboVO);
+                    EffectCalculator.StartHandleComboEffect(comboId, BoardDataModel.BoardVo, comboTestResult.Piece1, comboTestResult.Piece2, comboTestResult.SwitchedPieceIsPiece1, comboTestResult.BalancingComboVO);
                 }
             }
 
