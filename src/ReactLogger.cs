@@ -38,9 +38,9 @@ public class ReactLogger
 	/// </summary>
 	public static void LogStatus(AutoTestStatusType status, string message)
 	{
-		using (StreamWriter reactLogFile = new StreamWriter(StatusLogFilePath, false))
+		using (StreamWriter statusLogFile = new StreamWriter(StatusLogFilePath, false))
 		{
-			reactLogFile.WriteLine(status + "+" + TimeStampUtil.GetCurrentTime(0) + "+" + DateTime.Now.ToString("HH:mm:ss") + "+ " + message);
+			statusLogFile.WriteLine(status + "+" + TimeStampUtil.GetCurrentTime(0) + "+" + DateTime.Now.ToString("HH:mm:ss") + "+ " + message);
 		}
 	}
 
