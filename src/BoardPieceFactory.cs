@@ -17,7 +17,7 @@ public class BoardPieceFactory : IBoardPieceFactory
 	/// Limits the extra draws in GetGeneratedBalancingPieceVo. The first draw is not counted, so up
 	/// to 11 ids are tried per tile.
 	/// </summary>
-	private const int PieceGeneratingAttemptsAmx = 10;
+	private const int PieceGeneratingAttemptsMax = 10;
 
 	/// <summary>
 	/// Stack state of the predefined piece for the tile being filled. GetPredefinedBalancingPieceVo
@@ -288,7 +288,7 @@ public class BoardPieceFactory : IBoardPieceFactory
 			int loopCounter = 0;
 			int nextPieceId = BoardPieceFillCalculator.GetNextPieceId(column, row);
 			while (!BoardPieceFillValidationCalculator.IsPieceFillValid(column, row, nextPieceId, boardVo)
-				&& loopCounter < PieceGeneratingAttemptsAmx)
+				&& loopCounter < PieceGeneratingAttemptsMax)
 			{
 				loopCounter++;
 				nextPieceId = BoardPieceFillCalculator.GetNextPieceId(column, row);
