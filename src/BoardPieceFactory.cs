@@ -330,7 +330,7 @@ public class BoardPieceFactory : IBoardPieceFactory
 			BalancingPieceFillCategoryVO fillCatVo = boardVo.BalancingVo.GetCategoryById(pieceId);
 			if (fillCatVo != null)
 			{
-				pieceId = fillCatVo.GetPieceIdBySeenIndex((int)BoardDataModel.CategorySeedIndex);
+				pieceId = fillCatVo.GetPieceIdBySeenIndex(BoardDataModel.CategorySeedIndex);
 				balancingPieceVo = BoardBalancingModel.GetBalancingPieceById(pieceId);
 			}
 		}
