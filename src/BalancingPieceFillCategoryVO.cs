@@ -8,7 +8,7 @@ public class BalancingPieceFillCategoryVO
 	public int Id { get; set; }
 	public List<int> PieceIdList { get; set; }
 
-	public int GetPieceIdBySeenIndex(int seedIndex)
+	public int GetPieceIdBySeedIndex(int seedIndex)
 	{
 		return PieceIdList[seedIndex % PieceIdList.Count];
 	}

@@ -330,7 +330,7 @@ public class BoardPieceFactory : IBoardPieceFactory
 			BalancingPieceFillCategoryVO fillCatVo = boardVo.BalancingVo.GetCategoryById(pieceId);
 			if (fillCatVo != null)
 			{
-				pieceId = fillCatVo.GetPieceIdBySeenIndex(BoardDataModel.CategorySeedIndex);
+				pieceId = fillCatVo.GetPieceIdBySeedIndex(BoardDataModel.CategorySeedIndex);
 				balancingPieceVo = BoardBalancingModel.GetBalancingPieceById(pieceId);
 			}
 		}
