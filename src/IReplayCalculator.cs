@@ -8,7 +8,7 @@ public interface IReplayCalculator
     /// Begins recording under the given replay file name and keeps the board file name in
     /// BoardFileName.
     /// </summary>
-    void StartWriteReplay(string replayFileNmae, string boardFileName);
+    void StartWriteReplay(string replayFileName, string boardFileName);
     /// <summary>
     /// Begins replaying from the given source text.
     /// </summary>
