@@ -10,7 +10,7 @@ public interface IQuestCacheService
     /// Stores the slot shown for the given difficulty; the dictionary below holds at most one slot
     /// per difficulty.
     /// </summary>
-    void SaveSlot(QuestDifficultyEnum easy, QuestSlotVO questSlotVO);
+    void SaveSlot(QuestDifficultyEnum difficulty, QuestSlotVO questSlotVO);
     /// <summary>
     /// Returns the slots saved so far, keyed by difficulty, so the quest dialog can show them
     /// again.
