@@ -19,9 +19,9 @@ public class MonetizationEndLevelSaleModel
 	{
 	}
 	
-	public void SetItems(List<MonetizationItemVO> bundleList)
+	public void SetItems(List<MonetizationItemVO> itemList)
 	{
-		_items = bundleList;
+		_items = itemList;
 	}
 	
 	public void SetBundles(List<MonetizationBundleVO> bundleList)
