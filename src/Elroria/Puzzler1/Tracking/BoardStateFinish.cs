@@ -750,147 +750,147 @@ namespace Elroria.Puzzler1.Tracking
 			// code, so the exception does not say which field was absent.
 			if (!hasEventId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasPlayerId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasInstanceId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasNetworkId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasGameId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasZoneId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasAttemptId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasTimestamp)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasAttemptStateId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasFinishType)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasFinalScore)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasStars)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasMoves)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasInvalidMoves)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasBoosterMoves)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasDestroyedBlockers)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasShuffles)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasSubGoalSet)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasObjective1)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasObjective2)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasObjective3)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasObjective4)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasCreatureUses)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasCreatureClicks)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasCreatureCharges)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasHints)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasHintMoves)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasActivePlaytime)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasTotalPlaytime)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasLives)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasTimeToLive)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasIsOnline)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasGameLevel)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasBoardId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasBoardVersion)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 			if (!hasCreatureId)
 			{
-				throw new TProtocolException(1);
+				throw new TProtocolException(TProtocolException.INVALID_DATA);
 			}
 		}
 
