@@ -43,7 +43,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // Merges into this instance rather than a fresh one, so fields already set survive unless
       // the buffer overwrites them.
-      return (IProtoBuf) ResponseEchoRequest.Deserialize(buffer, this);
+      return ResponseEchoRequest.Deserialize(buffer, this);
     }
 
     public static ResponseEchoRequest Deserialize(Stream stream)
@@ -71,14 +71,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       ResponseEchoRequest instance = new ResponseEchoRequest();
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoRequest.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Deserialize(memoryStream, instance);
       return instance;
     }
 
     public static ResponseEchoRequest Deserialize(byte[] buffer, ResponseEchoRequest instance)
     {
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoRequest.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Deserialize(memoryStream, instance);
       return instance;
     }
 
@@ -173,7 +173,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             uint field = key.Field;
             // Field number 0 is never valid, so it signals a misaligned or corrupt stream rather
             // than an unknown field.
-            if ((int) field == 0)
+            if (field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -186,7 +186,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // The leading varint gives the body length; parsing stops at position plus that length, e.g.
       // length 12 at position 3 ends at 15.
-      long num = (long) (ulong) ProtocolParser.ReadUInt32(stream);
+      long num = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
       long length = num + position;
       int num1;
@@ -269,7 +269,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           default:
             Key key = ProtocolParser.ReadKey((byte) num1, stream);
             uint field = key.Field;
-            if ((int) field == 0)
+            if (field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -289,7 +289,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoRequest DeserializeLength(Stream stream, int length, ResponseEchoRequest instance)
     {
       long position = stream.Position;
-      long num1 = (long) length + position;
+      long num1 = length + position;
       int num2;
       while (stream.Position < num1)
       {
@@ -368,7 +368,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           default:
             Key key = ProtocolParser.ReadKey((byte) num2, stream);
             uint field = key.Field;
-            if ((int) field == 0)
+            if (field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -393,11 +393,11 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       // message in the target stream.
       if (instance.Header == null)
         throw new ProtocolBufferException("Header is required by the proto specification.");
-      stream.WriteByte((byte) 10);
+      stream.WriteByte(10);
       // The scratch buffer is reused for each embedded field, so it is cleared first; otherwise
       // bytes from the previous field would be counted and copied again.
       memoryStream1.SetLength(0L);
-      RequestHeader.Serialize((Stream) memoryStream1, instance.Header);
+      RequestHeader.Serialize(memoryStream1, instance.Header);
       // The embedded message is written to the scratch buffer first because its length prefix must
       // precede it and is only known once it is serialized.
       uint num = (uint) memoryStream1.Length;
@@ -405,69 +405,69 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       memoryStream1.WriteTo(stream);
       // CommandCode is always written, even when 0. A negative value is sign-extended to 64 bits
       // and takes ten bytes.
-      stream.WriteByte((byte) 16);
+      stream.WriteByte(16);
       ProtocolParser.WriteUInt64(stream, (ulong) instance.CommandCode);
       // Optional fields are written in ascending field-number order, which matches what the
       // readers above expect but is not required by them.
       if (instance.AutoRegisterResponse != null)
       {
-        stream.WriteByte((byte) 26);
+        stream.WriteByte(26);
         memoryStream1.SetLength(0L);
-        AutoregisterResponse.Serialize((Stream) memoryStream1, instance.AutoRegisterResponse);
+        AutoregisterResponse.Serialize(memoryStream1, instance.AutoRegisterResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.FetchPlayerResponse != null)
       {
-        stream.WriteByte((byte) 34);
+        stream.WriteByte(34);
         memoryStream1.SetLength(0L);
-        FetchPublicPlayerInfoResponse.Serialize((Stream) memoryStream1, instance.FetchPlayerResponse);
+        FetchPublicPlayerInfoResponse.Serialize(memoryStream1, instance.FetchPlayerResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.PushGameStateResponse != null)
       {
-        stream.WriteByte((byte) 42);
+        stream.WriteByte(42);
         memoryStream1.SetLength(0L);
-        PushGameStateResponse.Serialize((Stream) memoryStream1, instance.PushGameStateResponse);
+        PushGameStateResponse.Serialize(memoryStream1, instance.PushGameStateResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.LinkPlatformResponse != null)
       {
-        stream.WriteByte((byte) 50);
+        stream.WriteByte(50);
         memoryStream1.SetLength(0L);
-        LinkPlatformResponse.Serialize((Stream) memoryStream1, instance.LinkPlatformResponse);
+        LinkPlatformResponse.Serialize(memoryStream1, instance.LinkPlatformResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.AcceptMessageResponse != null)
       {
-        stream.WriteByte((byte) 58);
+        stream.WriteByte(58);
         memoryStream1.SetLength(0L);
-        AcceptPlatformMessageResponse.Serialize((Stream) memoryStream1, instance.AcceptMessageResponse);
+        AcceptPlatformMessageResponse.Serialize(memoryStream1, instance.AcceptMessageResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.GetMessagesResponse != null)
       {
-        stream.WriteByte((byte) 66);
+        stream.WriteByte(66);
         memoryStream1.SetLength(0L);
-        GetMessagesResponse.Serialize((Stream) memoryStream1, instance.GetMessagesResponse);
+        GetMessagesResponse.Serialize(memoryStream1, instance.GetMessagesResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.SendMessageResponse != null)
       {
-        stream.WriteByte((byte) 74);
+        stream.WriteByte(74);
         memoryStream1.SetLength(0L);
-        SendPlatformMessageResponse.Serialize((Stream) memoryStream1, instance.SendMessageResponse);
+        SendPlatformMessageResponse.Serialize(memoryStream1, instance.SendMessageResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
@@ -479,7 +479,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        ResponseEchoRequest.Serialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Serialize(memoryStream, instance);
         return memoryStream.ToArray();
       }
     }
