@@ -15,7 +15,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
 
     public IProtoBuf ToObject(byte[] buffer)
     {
-      return (IProtoBuf) ResponseEchoResponse.Deserialize(buffer, this);
+      return ResponseEchoResponse.Deserialize(buffer, this);
     }
 
     public static ResponseEchoResponse Deserialize(Stream stream)
@@ -43,14 +43,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       ResponseEchoResponse instance = new ResponseEchoResponse();
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoResponse.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Deserialize(memoryStream, instance);
       return instance;
     }
 
     public static ResponseEchoResponse Deserialize(byte[] buffer, ResponseEchoResponse instance)
     {
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoResponse.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Deserialize(memoryStream, instance);
       return instance;
     }
 
@@ -67,7 +67,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
         uint field = key.Field;
         // A zero field number means the stream is misaligned or corrupt, so reading stops with an
         // error instead of skipping blindly.
-        if ((int) field == 0)
+        if (field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -78,7 +78,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // An empty reply on the wire is just the single prefix byte 0, giving length 0 and an
       // immediate exit from the loop.
-      long num = (long) (ulong) ProtocolParser.ReadUInt32(stream);
+      long num = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
       long length = num + position;
       int num1;
@@ -89,7 +89,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           throw new EndOfStreamException();
         Key key = ProtocolParser.ReadKey((byte) num1, stream);
         uint field = key.Field;
-        if ((int) field == 0)
+        if (field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -103,7 +103,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoResponse DeserializeLength(Stream stream, int length, ResponseEchoResponse instance)
     {
       long position = stream.Position;
-      long num1 = (long) length + position;
+      long num1 = length + position;
       int num2;
       while (stream.Position < num1)
       {
@@ -112,7 +112,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           throw new EndOfStreamException();
         Key key = ProtocolParser.ReadKey((byte) num2, stream);
         uint field = key.Field;
-        if ((int) field == 0)
+        if (field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -140,7 +140,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        ResponseEchoResponse.Serialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Serialize(memoryStream, instance);
         return memoryStream.ToArray();
       }
     }
