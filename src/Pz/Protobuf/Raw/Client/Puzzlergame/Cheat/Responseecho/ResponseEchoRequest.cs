@@ -89,11 +89,11 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     /// </summary>
     public static ResponseEchoRequest Deserialize(Stream stream, ResponseEchoRequest instance)
     {
-      int num;
+      int keyByte;
       // Running out of bytes at a key boundary is the normal end of a message here, not an error.
-      while ((num = stream.ReadByte()) != -1)
+      while ((keyByte = stream.ReadByte()) != -1)
       {
-        switch (num)
+        switch (keyByte)
         {
           case 10:
             // A repeated occurrence of the same embedded field is merged into the existing object
@@ -169,7 +169,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           // Unknown or multi-byte keys are decoded here from the first byte already consumed and
           // then skipped, so newer senders with extra fields still parse.
           default:
-            Key key = ProtocolParser.ReadKey((byte) num, stream);
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
             uint field = key.Field;
             // Field number 0 is never valid, so it signals a misaligned or corrupt stream rather
             // than an unknown field.
@@ -186,14 +186,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // The leading varint gives the body length; parsing stops at position plus that length, e.g.
       // length 12 at position 3 ends at 15.
-      long num = ProtocolParser.ReadUInt32(stream);
+      long length = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
-      long length = num + position;
-      int num1;
-      while (stream.Position < length)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num1 = stream.ReadByte();
-        switch (num1)
+        keyByte = stream.ReadByte();
+        switch (keyByte)
         {
           // Unlike the unbounded reader, hitting the end before the declared length is reached is
           // an error.
@@ -267,7 +267,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             SendPlatformMessageResponse.DeserializeLengthDelimited(stream, instance.SendMessageResponse);
             continue;
           default:
-            Key key = ProtocolParser.ReadKey((byte) num1, stream);
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
             uint field = key.Field;
             if (field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
@@ -277,7 +277,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       }
       // A nested field or skipped value that overran the declared length leaves the position
       // beyond the end; this catches it.
-      if (stream.Position != length)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -289,12 +289,12 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoRequest DeserializeLength(Stream stream, int length, ResponseEchoRequest instance)
     {
       long position = stream.Position;
-      long num1 = length + position;
-      int num2;
-      while (stream.Position < num1)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num2 = stream.ReadByte();
-        switch (num2)
+        keyByte = stream.ReadByte();
+        switch (keyByte)
         {
           case -1:
             throw new EndOfStreamException();
@@ -366,7 +366,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             SendPlatformMessageResponse.DeserializeLengthDelimited(stream, instance.SendMessageResponse);
             continue;
           default:
-            Key key = ProtocolParser.ReadKey((byte) num2, stream);
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
             uint field = key.Field;
             if (field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
@@ -374,7 +374,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             continue;
         }
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -400,8 +400,8 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       RequestHeader.Serialize(memoryStream1, instance.Header);
       // The embedded message is written to the scratch buffer first because its length prefix must
       // precede it and is only known once it is serialized.
-      uint num = (uint) memoryStream1.Length;
-      ProtocolParser.WriteUInt32(stream, num);
+      uint headerLength = (uint) memoryStream1.Length;
+      ProtocolParser.WriteUInt32(stream, headerLength);
       memoryStream1.WriteTo(stream);
       // CommandCode is always written, even when 0. A negative value is sign-extended to 64 bits
       // and takes ten bytes.
