@@ -60,10 +60,10 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     /// </summary>
     public static ResponseEchoResponse Deserialize(Stream stream, ResponseEchoResponse instance)
     {
-      int num;
-      while ((num = stream.ReadByte()) != -1)
+      int keyByte;
+      while ((keyByte = stream.ReadByte()) != -1)
       {
-        Key key = ProtocolParser.ReadKey((byte) num, stream);
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
         uint field = key.Field;
         // A zero field number means the stream is misaligned or corrupt, so reading stops with an
         // error instead of skipping blindly.
@@ -78,16 +78,16 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // An empty reply on the wire is just the single prefix byte 0, giving length 0 and an
       // immediate exit from the loop.
-      long num = ProtocolParser.ReadUInt32(stream);
+      long length = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
-      long length = num + position;
-      int num1;
-      while (stream.Position < length)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num1 = stream.ReadByte();
-        if (num1 == -1)
+        keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new EndOfStreamException();
-        Key key = ProtocolParser.ReadKey((byte) num1, stream);
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
         uint field = key.Field;
         if (field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
@@ -95,7 +95,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       }
       // Reading beyond the declared length while skipping an unknown field is reported as an error
       // instead of being silently accepted.
-      if (stream.Position != length)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -103,20 +103,20 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoResponse DeserializeLength(Stream stream, int length, ResponseEchoResponse instance)
     {
       long position = stream.Position;
-      long num1 = length + position;
-      int num2;
-      while (stream.Position < num1)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num2 = stream.ReadByte();
-        if (num2 == -1)
+        keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new EndOfStreamException();
-        Key key = ProtocolParser.ReadKey((byte) num2, stream);
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
         uint field = key.Field;
         if (field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
