@@ -170,10 +170,9 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           // then skipped, so newer senders with extra fields still parse.
           default:
             Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-            uint field = key.Field;
             // Field number 0 is never valid, so it signals a misaligned or corrupt stream rather
             // than an unknown field.
-            if (field == 0)
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -268,8 +267,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             continue;
           default:
             Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-            uint field = key.Field;
-            if (field == 0)
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -367,8 +365,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             continue;
           default:
             Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-            uint field = key.Field;
-            if (field == 0)
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
