@@ -64,10 +64,9 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       while ((keyByte = stream.ReadByte()) != -1)
       {
         Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-        uint field = key.Field;
         // A zero field number means the stream is misaligned or corrupt, so reading stops with an
         // error instead of skipping blindly.
-        if (field == 0)
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -88,8 +87,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
         if (keyByte == -1)
           throw new EndOfStreamException();
         Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-        uint field = key.Field;
-        if (field == 0)
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -111,8 +109,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
         if (keyByte == -1)
           throw new EndOfStreamException();
         Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
-        uint field = key.Field;
-        if (field == 0)
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
