@@ -43,7 +43,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // Merges into this instance rather than a fresh one, so fields already set survive unless
       // the buffer overwrites them.
-      return (IProtoBuf) ResponseEchoRequest.Deserialize(buffer, this);
+      return ResponseEchoRequest.Deserialize(buffer, this);
     }
 
     public static ResponseEchoRequest Deserialize(Stream stream)
@@ -71,14 +71,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       ResponseEchoRequest instance = new ResponseEchoRequest();
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoRequest.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Deserialize(memoryStream, instance);
       return instance;
     }
 
     public static ResponseEchoRequest Deserialize(byte[] buffer, ResponseEchoRequest instance)
     {
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoRequest.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Deserialize(memoryStream, instance);
       return instance;
     }
 
@@ -89,11 +89,11 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     /// </summary>
     public static ResponseEchoRequest Deserialize(Stream stream, ResponseEchoRequest instance)
     {
-      int num;
+      int keyByte;
       // Running out of bytes at a key boundary is the normal end of a message here, not an error.
-      while ((num = stream.ReadByte()) != -1)
+      while ((keyByte = stream.ReadByte()) != -1)
       {
-        switch (num)
+        switch (keyByte)
         {
           case 10:
             // A repeated occurrence of the same embedded field is merged into the existing object
@@ -169,11 +169,10 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
           // Unknown or multi-byte keys are decoded here from the first byte already consumed and
           // then skipped, so newer senders with extra fields still parse.
           default:
-            Key key = ProtocolParser.ReadKey((byte) num, stream);
-            uint field = key.Field;
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
             // Field number 0 is never valid, so it signals a misaligned or corrupt stream rather
             // than an unknown field.
-            if ((int) field == 0)
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -186,14 +185,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // The leading varint gives the body length; parsing stops at position plus that length, e.g.
       // length 12 at position 3 ends at 15.
-      long num = (long) (ulong) ProtocolParser.ReadUInt32(stream);
+      long length = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
-      long length = num + position;
-      int num1;
-      while (stream.Position < length)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num1 = stream.ReadByte();
-        switch (num1)
+        keyByte = stream.ReadByte();
+        switch (keyByte)
         {
           // Unlike the unbounded reader, hitting the end before the declared length is reached is
           // an error.
@@ -267,9 +266,8 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             SendPlatformMessageResponse.DeserializeLengthDelimited(stream, instance.SendMessageResponse);
             continue;
           default:
-            Key key = ProtocolParser.ReadKey((byte) num1, stream);
-            uint field = key.Field;
-            if ((int) field == 0)
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
@@ -277,7 +275,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       }
       // A nested field or skipped value that overran the declared length leaves the position
       // beyond the end; this catches it.
-      if (stream.Position != length)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -289,12 +287,12 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoRequest DeserializeLength(Stream stream, int length, ResponseEchoRequest instance)
     {
       long position = stream.Position;
-      long num1 = (long) length + position;
-      int num2;
-      while (stream.Position < num1)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num2 = stream.ReadByte();
-        switch (num2)
+        keyByte = stream.ReadByte();
+        switch (keyByte)
         {
           case -1:
             throw new EndOfStreamException();
@@ -366,15 +364,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
             SendPlatformMessageResponse.DeserializeLengthDelimited(stream, instance.SendMessageResponse);
             continue;
           default:
-            Key key = ProtocolParser.ReadKey((byte) num2, stream);
-            uint field = key.Field;
-            if ((int) field == 0)
+            Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
+            if (key.Field == 0)
               throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
             ProtocolParser.SkipKey(stream, key);
             continue;
         }
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -393,81 +390,81 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
       // message in the target stream.
       if (instance.Header == null)
         throw new ProtocolBufferException("Header is required by the proto specification.");
-      stream.WriteByte((byte) 10);
+      stream.WriteByte(10);
       // The scratch buffer is reused for each embedded field, so it is cleared first; otherwise
       // bytes from the previous field would be counted and copied again.
       memoryStream1.SetLength(0L);
-      RequestHeader.Serialize((Stream) memoryStream1, instance.Header);
+      RequestHeader.Serialize(memoryStream1, instance.Header);
       // The embedded message is written to the scratch buffer first because its length prefix must
       // precede it and is only known once it is serialized.
-      uint num = (uint) memoryStream1.Length;
-      ProtocolParser.WriteUInt32(stream, num);
+      uint headerLength = (uint) memoryStream1.Length;
+      ProtocolParser.WriteUInt32(stream, headerLength);
       memoryStream1.WriteTo(stream);
       // CommandCode is always written, even when 0. A negative value is sign-extended to 64 bits
       // and takes ten bytes.
-      stream.WriteByte((byte) 16);
+      stream.WriteByte(16);
       ProtocolParser.WriteUInt64(stream, (ulong) instance.CommandCode);
       // Optional fields are written in ascending field-number order, which matches what the
       // readers above expect but is not required by them.
       if (instance.AutoRegisterResponse != null)
       {
-        stream.WriteByte((byte) 26);
+        stream.WriteByte(26);
         memoryStream1.SetLength(0L);
-        AutoregisterResponse.Serialize((Stream) memoryStream1, instance.AutoRegisterResponse);
+        AutoregisterResponse.Serialize(memoryStream1, instance.AutoRegisterResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.FetchPlayerResponse != null)
       {
-        stream.WriteByte((byte) 34);
+        stream.WriteByte(34);
         memoryStream1.SetLength(0L);
-        FetchPublicPlayerInfoResponse.Serialize((Stream) memoryStream1, instance.FetchPlayerResponse);
+        FetchPublicPlayerInfoResponse.Serialize(memoryStream1, instance.FetchPlayerResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.PushGameStateResponse != null)
       {
-        stream.WriteByte((byte) 42);
+        stream.WriteByte(42);
         memoryStream1.SetLength(0L);
-        PushGameStateResponse.Serialize((Stream) memoryStream1, instance.PushGameStateResponse);
+        PushGameStateResponse.Serialize(memoryStream1, instance.PushGameStateResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.LinkPlatformResponse != null)
       {
-        stream.WriteByte((byte) 50);
+        stream.WriteByte(50);
         memoryStream1.SetLength(0L);
-        LinkPlatformResponse.Serialize((Stream) memoryStream1, instance.LinkPlatformResponse);
+        LinkPlatformResponse.Serialize(memoryStream1, instance.LinkPlatformResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.AcceptMessageResponse != null)
       {
-        stream.WriteByte((byte) 58);
+        stream.WriteByte(58);
         memoryStream1.SetLength(0L);
-        AcceptPlatformMessageResponse.Serialize((Stream) memoryStream1, instance.AcceptMessageResponse);
+        AcceptPlatformMessageResponse.Serialize(memoryStream1, instance.AcceptMessageResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.GetMessagesResponse != null)
       {
-        stream.WriteByte((byte) 66);
+        stream.WriteByte(66);
         memoryStream1.SetLength(0L);
-        GetMessagesResponse.Serialize((Stream) memoryStream1, instance.GetMessagesResponse);
+        GetMessagesResponse.Serialize(memoryStream1, instance.GetMessagesResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
       }
       if (instance.SendMessageResponse != null)
       {
-        stream.WriteByte((byte) 74);
+        stream.WriteByte(74);
         memoryStream1.SetLength(0L);
-        SendPlatformMessageResponse.Serialize((Stream) memoryStream1, instance.SendMessageResponse);
+        SendPlatformMessageResponse.Serialize(memoryStream1, instance.SendMessageResponse);
         uint length = (uint) memoryStream1.Length;
         ProtocolParser.WriteUInt32(stream, length);
         memoryStream1.WriteTo(stream);
@@ -479,7 +476,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        ResponseEchoRequest.Serialize((Stream) memoryStream, instance);
+        ResponseEchoRequest.Serialize(memoryStream, instance);
         return memoryStream.ToArray();
       }
     }

@@ -15,7 +15,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
 
     public IProtoBuf ToObject(byte[] buffer)
     {
-      return (IProtoBuf) ResponseEchoResponse.Deserialize(buffer, this);
+      return ResponseEchoResponse.Deserialize(buffer, this);
     }
 
     public static ResponseEchoResponse Deserialize(Stream stream)
@@ -43,14 +43,14 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       ResponseEchoResponse instance = new ResponseEchoResponse();
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoResponse.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Deserialize(memoryStream, instance);
       return instance;
     }
 
     public static ResponseEchoResponse Deserialize(byte[] buffer, ResponseEchoResponse instance)
     {
       using (MemoryStream memoryStream = new MemoryStream(buffer))
-        ResponseEchoResponse.Deserialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Deserialize(memoryStream, instance);
       return instance;
     }
 
@@ -60,14 +60,13 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     /// </summary>
     public static ResponseEchoResponse Deserialize(Stream stream, ResponseEchoResponse instance)
     {
-      int num;
-      while ((num = stream.ReadByte()) != -1)
+      int keyByte;
+      while ((keyByte = stream.ReadByte()) != -1)
       {
-        Key key = ProtocolParser.ReadKey((byte) num, stream);
-        uint field = key.Field;
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
         // A zero field number means the stream is misaligned or corrupt, so reading stops with an
         // error instead of skipping blindly.
-        if ((int) field == 0)
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
@@ -78,24 +77,23 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       // An empty reply on the wire is just the single prefix byte 0, giving length 0 and an
       // immediate exit from the loop.
-      long num = (long) (ulong) ProtocolParser.ReadUInt32(stream);
+      long length = ProtocolParser.ReadUInt32(stream);
       long position = stream.Position;
-      long length = num + position;
-      int num1;
-      while (stream.Position < length)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num1 = stream.ReadByte();
-        if (num1 == -1)
+        keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new EndOfStreamException();
-        Key key = ProtocolParser.ReadKey((byte) num1, stream);
-        uint field = key.Field;
-        if ((int) field == 0)
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
       // Reading beyond the declared length while skipping an unknown field is reported as an error
       // instead of being silently accepted.
-      if (stream.Position != length)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -103,20 +101,19 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     public static ResponseEchoResponse DeserializeLength(Stream stream, int length, ResponseEchoResponse instance)
     {
       long position = stream.Position;
-      long num1 = (long) length + position;
-      int num2;
-      while (stream.Position < num1)
+      long limit = length + position;
+      int keyByte;
+      while (stream.Position < limit)
       {
-        num2 = stream.ReadByte();
-        if (num2 == -1)
+        keyByte = stream.ReadByte();
+        if (keyByte == -1)
           throw new EndOfStreamException();
-        Key key = ProtocolParser.ReadKey((byte) num2, stream);
-        uint field = key.Field;
-        if ((int) field == 0)
+        Key key = ProtocolParser.ReadKey((byte) keyByte, stream);
+        if (key.Field == 0)
           throw new ProtocolBufferException("Invalid field id: 0, something went wrong in the stream");
         ProtocolParser.SkipKey(stream, key);
       }
-      if (stream.Position != num1)
+      if (stream.Position != limit)
         throw new ProtocolBufferException("Read past max limit");
       return instance;
     }
@@ -140,7 +137,7 @@ namespace Pz.Protobuf.Raw.Client.Puzzlergame.Cheat.Responseecho
     {
       using (MemoryStream memoryStream = new MemoryStream())
       {
-        ResponseEchoResponse.Serialize((Stream) memoryStream, instance);
+        ResponseEchoResponse.Serialize(memoryStream, instance);
         return memoryStream.ToArray();
       }
     }
