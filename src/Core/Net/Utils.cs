@@ -16,13 +16,13 @@ namespace Core.Net
                 if (b == 0)
                     continue;
 
-                char charni = Convert.ToChar(b);
-                int charCodeion = Convert.ToInt32(charni);
+                char character = Convert.ToChar(b);
+                int charCode = Convert.ToInt32(character);
 
-                if (charCodeion >= 32)
-                    strData += charni;
+                if (charCode >= 32)
+                    strData += character;
                 else
-                    strData += "(" + charCodeion + ")";
+                    strData += "(" + charCode + ")";
             }
 
             return strData;
