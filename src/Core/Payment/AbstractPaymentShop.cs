@@ -8,7 +8,7 @@ namespace Core.Payment
     {
 
 		/// <summary>
-		/// Must be filled before GetPackageVobyId runs, since a null list throws
+		/// Must be filled before GetPackageVOById runs, since a null list throws
 		/// NullReferenceException there.
 		/// </summary>
 		protected IPaymentPackage[] _packageVOList;
@@ -59,7 +59,7 @@ namespace Core.Payment
 		/// Linear search using ordinal string equality. Returns the first match, or null when no
 		/// package has that id.
 		/// </summary>
-		protected IPaymentPackage GetPackageVobyId(string productIdentifier)
+		protected IPaymentPackage GetPackageVOById(string productIdentifier)
 		{
 			for(var i = 0; i < _packageVOList.Length; i++)
 			{

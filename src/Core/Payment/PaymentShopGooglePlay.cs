@@ -106,7 +106,7 @@ namespace Core.Payment
 		{
 			foreach(ShopData details in JsonSerializer.Deserialize<ShopData[]>(detailsJson, JsonOptions))
 			{
-				var package = GetPackageVobyId(details.ProductId);
+				var package = GetPackageVOById(details.ProductId);
 				if(package != null)
 				{
 					package.ShopData = details;
