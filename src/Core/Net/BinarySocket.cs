@@ -182,7 +182,7 @@ namespace Core.Net
 				if (_connectTimer == null)
 				{
 					_connectTimerElapsedHandler = new ElapsedEventHandler(OnConnectionTimedOut);
-                    _connectTimer = new Timer((double)ConnectionSettings.ConnectTimeout);
+                    _connectTimer = new Timer(ConnectionSettings.ConnectTimeout);
                     _connectTimer.Elapsed += _connectTimerElapsedHandler;
                     _connectTimer.Start();
                 }
@@ -368,7 +368,7 @@ namespace Core.Net
             lock (socket_lock) {
                 // A socket that is readable but has zero bytes available means the peer closed the
                 // connection.
-                bool lost = _socket.Poll((int) ConnectionSettings.PollTimeOut, SelectMode.SelectRead) && _socket.Available == 0;
+                bool lost = _socket.Poll(ConnectionSettings.PollTimeOut, SelectMode.SelectRead) && _socket.Available == 0;
                 if (lost) 
                 {
                     logger.Warn ("PollConnection:: connection lost ");
