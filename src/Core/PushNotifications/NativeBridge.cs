@@ -13,7 +13,7 @@ namespace Core.PushNotifications
 		/// Plugin is always the Android wrapper; the null checks below are kept, so the
 		/// unsupported-device fallbacks can only run if this assignment is changed.
 		/// </summary>
-		private static readonly INativeWrapper Plugin = (INativeWrapper)new NativeWrapperAndroid();
+		private static readonly INativeWrapper Plugin = new NativeWrapperAndroid();
 		
 		public static readonly string UNSUPPORTED_DEVICE_ERROR = "Error: Notifications are not supported on this system!";
 		/// <summary>
