@@ -230,8 +230,7 @@ namespace Core.Tracking
         /// </summary>
         public string json()
         {
-            var json = JSON.JsonEncode(dict);
-            return json;
+            return JSON.JsonEncode(dict);
         }
 
         /// <summary>
