@@ -257,8 +257,7 @@ namespace Core.Net
                 {
                     return null;
                 }
-                BinaryServerCommand cmd = (BinaryServerCommand) _receiveQueue.Dequeue();
-                return cmd;
+                return (BinaryServerCommand) _receiveQueue.Dequeue();
             }
         }
 
@@ -321,8 +320,7 @@ namespace Core.Net
             // index 4 until the end
             Array.Copy(data, 4, payload, 0, payloadLength);
 
-            BinaryServerCommand bsc = new BinaryServerCommand(commandID, payload);
-            return bsc;
+            return new BinaryServerCommand(commandID, payload);
         }
 
         /**
