@@ -106,8 +106,7 @@ namespace Core.Logging
                 // If the level is not in the map, IndexOf
                 // returns -1 and that value is cast straight into the enum.
                 int ind = Array.IndexOf(LogLevelsMap.map, level);
-                CoreLogLevel logLevel = (CoreLogLevel)ind;
-                return logLevel;
+                return (CoreLogLevel)ind;
             }
             set
             {
