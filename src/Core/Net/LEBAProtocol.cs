@@ -288,10 +288,10 @@ namespace Core.Net
             }
 
             messageLengthBytes.CopyTo(serializedMsg, 0);
-            messageCommandBytes.CopyTo(serializedMsg, 4);
+            messageCommandBytes.CopyTo(serializedMsg, MSG_LENGTH_BYTES_COUNT);
             if (cmd.Payload != null)
             {
-                cmd.Payload.CopyTo(serializedMsg, 8);
+                cmd.Payload.CopyTo(serializedMsg, MSG_LENGTH_BYTES_COUNT + CMD_ID_BYTES_COUNT);
             }
             return serializedMsg;
         }
@@ -301,10 +301,10 @@ namespace Core.Net
          */
         public BinaryServerCommand deserialize(byte[] data)
         {
-            byte[] commandBytes = new byte[4];
+            byte[] commandBytes = new byte[CMD_ID_BYTES_COUNT];
 
             // index 0 to 3, take 4 bytes
-            Array.Copy(data, 0, commandBytes, 0, 4);
+            Array.Copy(data, 0, commandBytes, 0, CMD_ID_BYTES_COUNT);
             if (BitConverter.IsLittleEndian)
             {
                 Array.Reverse(commandBytes);
@@ -312,13 +312,13 @@ namespace Core.Net
             int commandID = BitConverter.ToInt32(commandBytes, 0);
 
             //array length of byte[N]
-            int payloadLength = data.Length - 4;
+            int payloadLength = data.Length - CMD_ID_BYTES_COUNT;
 
             // values of payload
             byte[] payload = new byte[payloadLength];
 
             // index 4 until the end
-            Array.Copy(data, 4, payload, 0, payloadLength);
+            Array.Copy(data, CMD_ID_BYTES_COUNT, payload, 0, payloadLength);
 
             return new BinaryServerCommand(commandID, payload);
         }
@@ -338,7 +338,7 @@ namespace Core.Net
                         "we received data but not enought to be parsed by LEBA, wait next iteration");
                     break;
                 }
-                if (_frameSize < 8)
+                if (_frameSize < MSG_LENGTH_BYTES_COUNT + CMD_ID_BYTES_COUNT)
                 {
                     logger.Debug(
                         "we received data that is not in LEBA format [4+4+n] because frame length is only " +
@@ -354,7 +354,7 @@ namespace Core.Net
                     byte[] cmdData = new byte[_messageLength];
 
                     // copy from index 4 till index 4 + _messageLength
-                    Array.Copy(state.Buffer, 4, cmdData, 0, _messageLength);
+                    Array.Copy(state.Buffer, MSG_LENGTH_BYTES_COUNT, cmdData, 0, _messageLength);
 
                     // shift stream to continue parsing beginning from the next message
                     state.Buffer = Utils.ShiftN(state.Buffer, _frameSize);
@@ -378,13 +378,13 @@ namespace Core.Net
          */
         private int GetFrameSize(byte[] buffer, int totalBytesCount)
         {
-            if (totalBytesCount < 4) // we need 4 bytes info minimum
+            if (totalBytesCount < MSG_LENGTH_BYTES_COUNT) // we need 4 bytes info minimum
             {
                 return -1;
             }
 
-            byte[] lengthValue = new byte[4];
-            Array.Copy(buffer, 0, lengthValue, 0, 4);
+            byte[] lengthValue = new byte[MSG_LENGTH_BYTES_COUNT];
+            Array.Copy(buffer, 0, lengthValue, 0, MSG_LENGTH_BYTES_COUNT);
 
             if (BitConverter.IsLittleEndian)
             {
