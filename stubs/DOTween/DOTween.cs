@@ -155,14 +155,17 @@ namespace DG.Tweening
         {
             var points = new List<Vector3> { target.position };
             points.AddRange(path);
-            var tween = new Tweener { target = target, duration = duration };
-            tween.apply = t =>
+            return DOTween.Add(new Tweener
             {
-                float along = t * (points.Count - 1);
-                int from = Mathf.Min((int)along, points.Count - 2);
-                if (from >= 0) target.position = points[from] + (points[from + 1] - points[from]) * (along - from);
-            };
-            return DOTween.Add(tween);
+                target = target,
+                duration = duration,
+                apply = t =>
+                {
+                    float along = t * (points.Count - 1);
+                    int from = Mathf.Min((int)along, points.Count - 2);
+                    if (from >= 0) target.position = points[from] + (points[from + 1] - points[from]) * (along - from);
+                }
+            });
         }
 
         public static int DOKill(this Component target, bool complete = false)
