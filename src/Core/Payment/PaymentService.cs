@@ -177,9 +177,8 @@ namespace Core.Payment
 
         private void DiscountedProductInfosReceived(IPaymentPackage[] packages)
         {
-            if(--_pendingProductInfoRequests <= 0)
+            if(--_pendingProductInfoRequests == 0)
             {
-                _pendingProductInfoRequests = 0;
                 _activePaymentShop.OnProductInfosReceived -= DiscountedProductInfosReceived;
             }
             
