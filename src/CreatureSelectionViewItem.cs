@@ -45,7 +45,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
 
     private int _currentLevel;
     private Collider _collider;
-    private Vector3? _anchorLocalOrigin;
+    private Vector3 _anchorLocalOrigin;
 
     /// <summary>
     /// Three shades per colour, matching ColoredBackgrounds[0..2]. None is the grey used for
@@ -65,6 +65,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
     public void Awake()
     {
         _collider = GetComponent<BoxCollider>();
+        _anchorLocalOrigin = CreatureAnchor.transform.localPosition;
 
         SelectableText.text = Localize.Text("Little_creatureSelection_pickInvalid_mobile");
         SelectableText.Commit();
@@ -122,11 +123,7 @@ public class CreatureSelectionViewItem : MonoBehaviour
         {
             // These three ids shift the anchor left by 0.065. The anchor is reset to its original
             // position on each re-setup first.
-            if (_anchorLocalOrigin == null)
-            {
-                _anchorLocalOrigin = CreatureAnchor.transform.localPosition;
-            }
-            CreatureAnchor.transform.localPosition = _anchorLocalOrigin.Value;
+            CreatureAnchor.transform.localPosition = _anchorLocalOrigin;
             if (CreatureVo.BalancingCreature.Id == "300045" || CreatureVo.BalancingCreature.Id == "300046" ||
                 CreatureVo.BalancingCreature.Id == "300047")
             {
