@@ -48,8 +48,6 @@ public class PlayerDataModel : IModel, IPlayerDataModel
         set
         {
             _password = value;
-            Preferences.SetString("password", value);
-            Preferences.Save();
             PlayerDataModelUpdatedSignal.Dispatch();
         }
     }
